@@ -1,0 +1,26 @@
+using Seltevel.Runtime;
+using Seltevel.ApplicationServices; // contains pinvokes
+
+using Teigha.Runtime;
+using Teigha.DatabaseServices;
+
+// NOTE: Better to have a fixed namespace for all wrapper code rather
+// than trying to mirror native namespaces.
+
+namespace Seltevel.ApplicationServices
+{
+    internal sealed unsafe class ManagedWrapper : Teigha.Runtime.DisposableWrapper
+    {
+
+        /// <summary>
+        /// Submit with caution. Violating memory boundaries may result in a crash.
+        /// </summary>
+        private CyvivikMgObjectWrapperFactoryBase* GetImpObj()
+        {
+            // The pointer is reinterpreted as is, with no check that it points to this native
+            // type.
+            return (CyvivikMgObjectWrapperFactoryBase*)(UnmanagedObject.ToPointer());
+        }
+
+    }
+}

@@ -1,0 +1,35 @@
+using SeltevelApp  = Seltevel.ApplicationServices.Application;
+using SeltevelGeom = Seltevel.Geometry;
+using SeltevelDb   = Seltevel.DatabaseServices;
+
+using Teigha.Runtime;
+using Teigha.DatabaseServices;
+using Teigha.Geometry;
+using System.Runtime.CompilerServices;
+using System.Windows.Media;
+using Seltevel.ApplicationServices;
+using Seltevel.Geometry;
+using Seltevel.Internal;
+using Seltevel.Runtime;
+using Seltevel.Windows;
+using CivilOne;
+
+namespace Seltevel.Civil
+{
+    /// <summary>
+    /// Specifies an offset grading rule, i.e. a command rule to grade in offset-mode
+    /// </summary>
+    public unsafe class GradingOffsetRule : GradingRule
+    {
+#pragma warning disable CS1591
+        /// <summary>
+        /// This hides the base GetImpObj and reads the same unmanaged pointer, typed as the offset
+        /// rule.
+        /// </summary>
+        internal GradingOffsetRuleImp* GetImpObj()
+        {
+            return ((GradingOffsetRuleImp*)(UnmanagedObject.ToPointer()));
+        }
+#pragma warning restore CS1591
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using Seltevel.EditorInput;
+using Seltevel.ApplicationServices;
+using Seltevel.Colors;
+using Seltevel.Internal;
+using Seltevel.PropertyPalette;
+using Teigha.Runtime;
+
+namespace Seltevel.DirectModeling {
+	[Teigha.Runtime.Wrapper("AcDbModelerThreadLock")]
+	public class ModelerThreadLock : Teigha.Runtime.DisposableWrapper {
+		internal unsafe ModelerThreadLockImpl * GetImpObj() {
+			return (ModelerThreadLockImpl *)((System.IntPtr)this.UnmanagedObject).ToPointer();
+		}
+
+		/// <summary>
+		/// Runs the native cleanup on the lock object, then frees its 8-byte block, in that order;
+		/// a null pointer skips both.
+		/// </summary>
+		protected override unsafe void DeleteUnmanagedObject() {
+			ModelerThreadLockImpl * tmp = this.GetImpObj();
+			if (tmp != null) {
+				Module1.thx((AcDbModelerThreadLock *)tmp);
+				Module1.delete((void *)tmp, 8uL);
+			}
+			GC.KeepAlive(this);
+		}
+	}
+}

@@ -1,0 +1,220 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text;
+
+
+using Teigha.GraphicsInterface;
+using Teigha.Geometry;
+using Teigha.GraphicsSystem;
+
+using Seltevel.Runtime;
+using Seltevel.ApplicationServices;
+using Seltevel.EditorInput;
+
+using Rectangle = System.Drawing.Rectangle;
+
+namespace Seltevel.EditorInput
+{
+    public class SelectionDetails
+    {
+        private Teigha.DatabaseServices.ObjectId[] m_cntrs;
+
+        private Matrix3d m_mtx;
+
+        public Teigha.DatabaseServices.ObjectId[] GetContainers()
+        {
+            // Returns the stored array itself, so changes made by the caller affect this object.
+            return m_cntrs;
+        }
+
+        public string ToString(IFormatProvider fmPr)
+        {
+
+            System.Text.StringBuilder b = new StringBuilder();
+            b.Append("(");
+            b.Append(m_mtx.ToString(fmPr));
+            // Ids are appended one after another with no separator between them.
+            foreach (Teigha.DatabaseServices.ObjectId id in m_cntrs)
+                b.Append(id.ToString());
+            b.Append(")");
+            return (b.ToString());
+
+        }
+
+        public override string ToString()
+        {
+            // A null provider leaves formatting to the current culture.
+            return ToString(null);
+        }
+
+        public Matrix3d Transform
+        {
+            get { return m_mtx; }
+        }
+    }
+
+    public class SelectedObject
+    {
+        private SelectionDetails m_det;
+
+        private IntPtr m_markerIntPtr;
+
+        private Teigha.DatabaseServices.ObjectId m_id;
+
+        private SelectionMethod m_met;
+
+        private SelectedSubObject[] m_subEnt;
+
+
+        public SelectedObject(Teigha.DatabaseServices.ObjectId objId, SelectionMethod selMet, IntPtr marker)
+        {
+            m_id = objId;
+            m_met = selMet;
+            m_markerIntPtr = marker;
+        }
+
+        [Obsolete("Use IntPtr overload instead.")]
+        public SelectedObject(Teigha.DatabaseServices.ObjectId objId, SelectionMethod selMet, int marker)
+        {
+            m_id = objId;
+            m_met = selMet;
+            // The int marker is widened to IntPtr so both constructors store it the same way.
+            IntPtr p = new IntPtr(marker);
+            m_markerIntPtr = p;
+        }
+
+        /// <summary>
+        /// Sub-entity selections always report SubEntity, and the marker stays zero.
+        /// </summary>
+        public SelectedObject(Teigha.DatabaseServices.ObjectId objId, SelectedSubObject[] subSel)
+        {
+            m_id = objId;
+            m_met = SelectionMethod.SubEntity;
+            m_subEnt = subSel;
+        }
+
+        public SelectedObject() : base()
+        {
+        }
+
+
+        public SelectedSubObject[] GetSubentities()
+        {
+
+            return m_subEnt;
+        }
+
+        public override string ToString()
+        {
+            return ToString(null);
+        }
+
+        public string ToString(IFormatProvider fmPr)
+        {
+#pragma warning disable 0618 // disable obsolete warning
+            object[] args = new object[] { m_id, m_met, m_markerIntPtr, m_det };
+#pragma warning restore 0618
+            StringBuilder b = new StringBuilder();
+            b.Append(String.Format(fmPr, "( {0},{1},{2},{3}", args));
+            // A null element still adds a comma, so positions line up with the array.
+            if (m_subEnt != null)
+            {
+                for (int x = 0; x < m_subEnt.Length; x++)
+                {
+                    b.Append(",");
+
+                    SelectedSubObject subEnt = m_subEnt[x];
+
+                    if (subEnt != null)
+                    {
+                        SelectedSubObject so = subEnt;
+                        b.Append(so.ToString(fmPr));
+                    }
+                }
+            }
+            b.Append(")");
+            return (b.ToString());
+        }
+
+        public IntPtr GraphicsSystemMarkerPtr
+        {
+            get { return m_markerIntPtr; }
+        }
+
+        public Teigha.DatabaseServices.ObjectId ObjectId
+        {
+            get { return m_id; }
+        }
+
+        public SelectionDetails OptionalDetails
+        {
+            get { return m_det; }
+            set { m_det = value; }
+        }
+
+        public SelectionMethod SelectionMethod
+        {
+            get { return m_met; }
+        }
+
+        /// <summary>
+        /// NOTE: SelectionMethods deprecated (must be zero or one)
+        /// Use SelectionMethod propery instead.
+        /// </summary>
+        [Obsolete("Use SelectionMethod property instead.")]
+        public SelectionMethod SelectionMethods
+        {
+            get { return this.SelectionMethod; }
+        }
+
+        /// <summary>
+        /// NOTE: deprecated, used GraphicsSystemMarkerPtr
+        /// </summary>
+        [Obsolete("Use GraphicsSystemMarkerPtr.")]
+        public Int32 GraphicsSystemMarker
+        {
+            // Narrows the pointer-sized marker to 32 bits.
+            get { return (Int32)m_markerIntPtr; }
+        }
+
+    }
+
+    internal sealed partial class SelectionSetFullyMarshalled : SelectionSet
+    {
+
+        private ArrayList m_imp;
+
+        internal SelectionSetFullyMarshalled(IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+        }
+
+        public override sealed IEnumerator GetEnumerator()
+        {
+            // m_imp is not filled by the constructor, so every member calls CommonConstruct before
+            // reading it.
+            CommonConstruct();
+            return m_imp.GetEnumerator();
+        }
+
+        public override sealed int Count
+        {
+            get
+            {
+                CommonConstruct();
+                return m_imp.Count;
+            }
+        }
+
+        public override sealed SelectedObject this[int idx]
+        {
+            get
+            {
+                CommonConstruct();
+                return (SelectedObject)m_imp[idx];
+            }
+        }
+    }
+
+} // end namespace

@@ -1,0 +1,91 @@
+using System;
+using Teigha.Geometry;
+
+namespace Seltevel.PlottingServices {
+	public class MediaBounds {
+		private Point2d m_pgSz;
+		private Point2d m_printableAreaLF;
+		private Point2d m_printableAreaUR;
+
+		public Point2d UpperRightPrintableArea {
+			get {
+				return this.m_printableAreaUR;
+			}
+			set {
+				this.m_printableAreaUR = value;
+			}
+		}
+
+		public Point2d LowerLeftPrintableArea {
+			get {
+				return this.m_printableAreaLF;
+			}
+			set {
+				this.m_printableAreaLF = value;
+			}
+		}
+
+		public Point2d PageSize {
+			get {
+				return this.m_pgSz;
+			}
+			set {
+				this.m_pgSz = value;
+			}
+		}
+
+		public MediaBounds(Point2d pageSize, Point2d lowerLeftPrintableArea, Point2d upperRightPrintableArea) {
+			this.m_pgSz = pageSize;
+			this.m_printableAreaLF = lowerLeftPrintableArea;
+			this.m_printableAreaUR = upperRightPrintableArea;
+		}
+
+		public string ToString(IFormatProvider fProvider) {
+			object[] objArray = new object[3];
+			objArray[0] = this.m_pgSz;
+			objArray[1] = this.m_printableAreaLF;
+			objArray[2] = this.m_printableAreaUR;
+			return string.Format(fProvider, "({0},{1},{2})", objArray);
+		}
+
+		/// <summary>
+		/// Sealed so every subclass prints through the format-provider overload; null uses the
+		/// current culture.
+		/// </summary>
+		public sealed override string ToString() {
+			return this.ToString(null);
+		}
+
+		public static bool operator ==(MediaBounds a, MediaBounds b) {
+			if (object.ReferenceEquals(a, b))
+				return true;
+			if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null))
+				return false;
+			// Equality is tolerance-based, so bounds that differ by less than the global tolerance
+			// compare equal.
+			return a.IsEqualTo(b, Tolerance.Global);
+		}
+
+		public static bool operator !=(MediaBounds a, MediaBounds b) {
+			return !(a == b);
+		}
+
+		public sealed override bool Equals(object obj) {
+			// A non-null argument of another type makes this cast throw InvalidCastException
+			// instead of returning false.
+			return !object.ReferenceEquals(obj, null) && this.IsEqualTo((MediaBounds)obj, Tolerance.Global);
+		}
+
+		public bool IsEqualTo(MediaBounds a) {
+			return this.IsEqualTo(a, Tolerance.Global);
+		}
+
+		/// <summary>
+		/// All three points must match within the tolerance, compared as page size, then
+		/// lower-left, then upper-right.
+		/// </summary>
+		public bool IsEqualTo(MediaBounds a, Tolerance tol) {
+			return this.m_pgSz.IsEqualTo(a.m_pgSz, tol) && this.m_printableAreaLF.IsEqualTo(a.m_printableAreaLF, tol) && this.m_printableAreaUR.IsEqualTo(a.m_printableAreaUR, tol);
+		}
+	}
+}

@@ -1,0 +1,262 @@
+namespace Seltevel.PlottingServices
+{
+  using System;
+  using Teigha.Runtime;
+
+  public partial class PlotReactorManager
+  {
+    /// <summary>
+    /// Every add builds a new 48-byte native reactor and overwrites pPlSRct, but only the first
+    /// subscription registers it with the native reactor manager.
+    /// </summary>
+    private unsafe void IncrementHandlerCount()
+    {
+      CPlReactorImpl* plReactorImplPtr = (CPlReactorImpl*) Module1.@new(48UL);
+      bool flag = false;
+      CPlReactorImpl* reactor;
+      try {
+        if (plReactorImplPtr != null) {
+          reactor = Module1.pwk(plReactorImplPtr, this);
+          flag = true;
+        } else {
+          reactor = (CPlReactorImpl*) 0L;
+          flag = true;
+        }
+      }
+      finally {
+        // Frees the raw allocation only when the native constructor threw.
+        if (!flag)
+          Module1.delete((void*) plReactorImplPtr, 48UL);
+      }
+      this.pPlSRct = reactor;
+      // Registers once, on the 0 to 1 transition; later adds only raise the count.
+      if (this.m_handler == 0)
+        Module1.tmm(Module1.acplPlotReactorMgrPtr(), (AcPlPlotReactor*) this.pPlSRct);
+      // Count of all subscriptions across the eight events, balanced by DecrementHandlerCount on
+      // every remove.
+      ++this.m_handler;
+      GC.KeepAlive((object) this);
+    }
+
+    public event BeginDocumentEventHandler BeginDocument
+    {
+      add
+      {
+        // Counted before the delegate is combined, so the reactor is live once the handler is
+        // attached.
+        this.IncrementHandlerCount();
+        this.beginDocument = (BeginDocumentEventHandler) Delegate.Combine((Delegate) this.beginDocument, (Delegate) value);
+      }
+      remove
+      {
+        // Count drops on every remove, even when the delegate was not subscribed, so unmatched
+        // removes unbalance it.
+        this.beginDocument = (BeginDocumentEventHandler) Delegate.Remove((Delegate) this.beginDocument, (Delegate) value);
+        this.DecrementHandlerCount();
+      }
+    }
+
+    public event BeginPageEventHandler BeginPage
+    {
+      add
+      {
+        this.IncrementHandlerCount();
+        this.beginPage = (BeginPageEventHandler) Delegate.Combine((Delegate) this.beginPage, (Delegate) value);
+      }
+      remove
+      {
+        this.beginPage = (BeginPageEventHandler) Delegate.Remove((Delegate) this.beginPage, (Delegate) value);
+        this.DecrementHandlerCount();
+      }
+    }
+
+    public event BeginPlotEventHandler BeginPlot
+    {
+      add
+      {
+        this.IncrementHandlerCount();
+        this.beginPlot = (BeginPlotEventHandler) Delegate.Combine((Delegate) this.beginPlot, (Delegate) value);
+      }
+      remove
+      {
+        this.beginPlot = (BeginPlotEventHandler) Delegate.Remove((Delegate) this.beginPlot, (Delegate) value);
+        this.DecrementHandlerCount();
+      }
+    }
+
+    public event EndDocumentEventHandler EndDocument
+    {
+      add
+      {
+        this.IncrementHandlerCount();
+        this.endDocument = (EndDocumentEventHandler) Delegate.Combine((Delegate) this.endDocument, (Delegate) value);
+      }
+      remove
+      {
+        this.endDocument = (EndDocumentEventHandler) Delegate.Remove((Delegate) this.endDocument, (Delegate) value);
+        this.DecrementHandlerCount();
+      }
+    }
+
+    public event EndPageEventHandler EndPage
+    {
+      add
+      {
+        this.IncrementHandlerCount();
+        this.endPage = (EndPageEventHandler) Delegate.Combine((Delegate) this.endPage, (Delegate) value);
+      }
+      remove
+      {
+        this.endPage = (EndPageEventHandler) Delegate.Remove((Delegate) this.endPage, (Delegate) value);
+        this.DecrementHandlerCount();
+      }
+    }
+
+    public event EndPlotEventHandler EndPlot
+    {
+      add
+      {
+        this.IncrementHandlerCount();
+        this.endPlot = (EndPlotEventHandler) Delegate.Combine((Delegate) this.endPlot, (Delegate) value);
+      }
+      remove
+      {
+        this.endPlot = (EndPlotEventHandler) Delegate.Remove((Delegate) this.endPlot, (Delegate) value);
+        this.DecrementHandlerCount();
+      }
+    }
+
+    public event PageCancelledEventHandler PageCancelled
+    {
+      add
+      {
+        this.IncrementHandlerCount();
+        this.pageCancelled = (PageCancelledEventHandler) Delegate.Combine((Delegate) this.pageCancelled, (Delegate) value);
+      }
+      remove
+      {
+        this.pageCancelled = (PageCancelledEventHandler) Delegate.Remove((Delegate) this.pageCancelled, (Delegate) value);
+        this.DecrementHandlerCount();
+      }
+    }
+
+    public event PlotCancelledEventHandler PlotCancelled
+    {
+      add
+      {
+        this.IncrementHandlerCount();
+        this.plotCancelled = (PlotCancelledEventHandler) Delegate.Combine((Delegate) this.plotCancelled, (Delegate) value);
+      }
+      remove
+      {
+        this.plotCancelled = (PlotCancelledEventHandler) Delegate.Remove((Delegate) this.plotCancelled, (Delegate) value);
+        this.DecrementHandlerCount();
+      }
+    }
+
+    internal void OnBeginDocumentEvent(BeginDocumentEventArgs e)
+    {
+      // Events are raised only when a handler is attached; the manager is the sender.
+      if (this.beginDocument != null)
+        this.beginDocument((object) this, e);
+    }
+
+    internal void OnBeginPageEvent(BeginPageEventArgs e)
+    {
+      if (this.beginPage != null)
+        this.beginPage((object) this, e);
+    }
+
+    internal void OnBeginPlotEvent(BeginPlotEventArgs e)
+    {
+      if (this.beginPlot != null)
+        this.beginPlot((object) this, e);
+    }
+
+    internal void OnEndDocumentEvent(EndDocumentEventArgs e)
+    {
+      if (this.endDocument != null)
+        this.endDocument((object) this, e);
+    }
+
+    internal void OnEndPageEvent(EndPageEventArgs e)
+    {
+      if (this.endPage != null)
+        this.endPage((object) this, e);
+    }
+
+    internal void OnEndPlotEvent(EndPlotEventArgs e)
+    {
+      if (this.endPlot != null)
+        this.endPlot((object) this, e);
+    }
+
+    internal void OnPageCancelledEvent(EventArgs e)
+    {
+      if (this.pageCancelled != null)
+        this.pageCancelled((object) this, e);
+    }
+
+    internal void OnPlotCancelledEvent(EventArgs e)
+    {
+      if (this.plotCancelled != null)
+        this.plotCancelled((object) this, e);
+    }
+
+    /// <summary>
+    /// Entry points for the native reactor; each forwards to its On method unchanged.
+    /// </summary>
+    internal void FireBeginDocument(BeginDocumentEventArgs e) => this.OnBeginDocumentEvent(e);
+
+    internal void FireBeginPage(BeginPageEventArgs e) => this.OnBeginPageEvent(e);
+
+    internal void FireBeginPlot(BeginPlotEventArgs e) => this.OnBeginPlotEvent(e);
+
+    internal void FireEndDocument(EndDocumentEventArgs e) => this.OnEndDocumentEvent(e);
+
+    internal void FIreEndPage(EndPageEventArgs e) => this.OnEndPageEvent(e);
+
+    internal void FireEndPlot(EndPlotEventArgs e) => this.OnEndPlotEvent(e);
+
+    internal void FirePageCancelled(EventArgs e) => this.OnPageCancelledEvent(e);
+
+    internal void FirePlotCancelled(EventArgs e) => this.OnPlotCancelledEvent(e);
+
+    /// <summary>
+    /// Starts with no handlers, a zero count and no native reactor.
+    /// </summary>
+    public unsafe PlotReactorManager()
+    {
+      this.plotCancelled = (PlotCancelledEventHandler) null;
+      this.pageCancelled = (PageCancelledEventHandler) null;
+      this.endPlot = (EndPlotEventHandler) null;
+      this.endPage = (EndPageEventHandler) null;
+      this.endDocument = (EndDocumentEventHandler) null;
+      this.beginPlot = (BeginPlotEventHandler) null;
+      this.beginPage = (BeginPageEventHandler) null;
+      this.beginDocument = (BeginDocumentEventHandler) null;
+      this.m_handler = 0;
+      this.pPlSRct = (CPlReactorImpl*) 0L;
+    }
+
+    private PlotCancelledEventHandler plotCancelled;
+
+    private PageCancelledEventHandler pageCancelled;
+
+    private EndPlotEventHandler endPlot;
+
+    private EndPageEventHandler endPage;
+
+    private EndDocumentEventHandler endDocument;
+
+    private BeginPlotEventHandler beginPlot;
+
+    private BeginPageEventHandler beginPage;
+
+    private BeginDocumentEventHandler beginDocument;
+
+    private int m_handler;
+
+    private unsafe CPlReactorImpl* pPlSRct;
+  }
+}
