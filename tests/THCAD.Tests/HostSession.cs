@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Concurrent;
+using System.Threading;
+using Thcad;
+using Xunit;
+
+namespace THCAD.Tests
+{
+    /// <summary>
+    /// One thcad.exe session inside the test process, started through the program's own start
+    /// code on its STA UI thread; the tests of the "thcad" collection share it, one at a time.
+    /// </summary>
+    public sealed class HostSession
+    {
+        private static HostSession s_session;
+        private readonly BlockingCollection<string> m_lines = new BlockingCollection<string>();
+
+        public static HostSession Current
+        {
+            get
+            {
+                lock (typeof(HostSession))
+                    return s_session ?? (s_session = new HostSession());
+            }
+        }
+
+        private HostSession()
+        {
+            TestEnvironment.Prepare();
+            var started = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                System.Windows.Forms.Application.Idle += (s, e) => started.Set();
+                Host.Run(new string[0], m_lines);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            if (!started.Wait(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("thcad did not start");
+        }
+
+        /// <summary>Types lines for the commands and prompts to take, as a user at the command line.</summary>
+        public void Type(params string[] lines)
+        {
+            foreach (string line in lines)
+                m_lines.Add(line);
+        }
+
+        /// <summary>Runs a call on the UI thread, as a plug-in's command runs, and returns its result.</summary>
+        public T Invoke<T>(Func<T> call)
+        {
+            T result = default(T);
+            Exception error = null;
+            Host.MainWindow.Invoke((Action)(() =>
+            {
+                try { result = call(); }
+                catch (Exception ex) { error = ex; }
+            }));
+            if (error != null)
+                throw new AggregateException(error);
+            return result;
+        }
+
+        public void Invoke(Action call) => Invoke<object>(() => { call(); return null; });
+
+        /// <summary>Waits until every typed line has been taken and carried out.</summary>
+        public void WaitIdle()
+        {
+            for (int i = 0; i < 3000 && m_lines.Count > 0; i++)
+                Thread.Sleep(10);
+            Invoke(() => { });
+        }
+    }
+
+    [CollectionDefinition("thcad")]
+    public class ThcadCollection
+    {
+    }
+}
