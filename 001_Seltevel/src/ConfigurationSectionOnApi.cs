@@ -4,8 +4,7 @@ using Seltevel.ApplicationServices;
 internal sealed unsafe partial class ConfigurationSectionOnApi : Seltevel.ApplicationServices.IConfigurationSection {
 
     /// <summary>
-    /// Subsection paths are formed by appending the name directly to this value, with no separator
-    /// added.
+    /// Ends with '/' (the constructor adds it), so appending a name gives the subsection's path.
     /// </summary>
     private string path;
 

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 /// <summary>
 /// Owns a native registry key handle and closes it when disposed or closed.
 /// </summary>
-unsafe internal sealed class ConfigurationSectionOnRegistry : Seltevel.ApplicationServices.IConfigurationSection
+unsafe internal sealed partial class ConfigurationSectionOnRegistry : Seltevel.ApplicationServices.IConfigurationSection
 {
   public ConfigurationSectionOnRegistry(HKEY__* hKey, bool readOnly)
   {

@@ -1,7 +1,7 @@
 using System;
 using MSXML2;
 
-unsafe internal sealed class ConfigurationSectionOnXmlNode : Seltevel.ApplicationServices.IConfigurationSection
+unsafe internal sealed partial class ConfigurationSectionOnXmlNode : Seltevel.ApplicationServices.IConfigurationSection
 {
   public ConfigurationSectionOnXmlNode(IXMLDOMNode* node, bool readOnly)
   {

@@ -53,10 +53,11 @@ namespace Thcad
             s_lines = lines;
             MainWindow = new Form { Text = "THCAD", Width = 800, Height = 600 };
             var timer = new System.Windows.Forms.Timer { Interval = 10 };
-            timer.Tick += (s, e) => ExecutePending();
+            timer.Tick += (s, e) => { ExecutePending(); OnIdle(); };
             MainWindow.Load += (s, e) =>
             {
                 Commands["QUIT"] = arg => MainWindow.Close();
+                StartManagedLayer();
                 RegisterCommands();
                 timer.Start();
                 if (input != null)
@@ -66,9 +67,26 @@ namespace Thcad
             Application.Run(MainWindow);
         }
 
+        /// <summary>Starts the managed layer on the UI thread, when it is part of the build (Host.Seltevel.cs).</summary>
+        static partial void StartManagedLayer();
+
+        /// <summary>Tells the managed layer that the program is idle.</summary>
+        static partial void OnIdle();
+
+        /// <summary>Lets the managed layer wrap a command in its command events.</summary>
+        static partial void OnCommand(string name, ref Action run);
+
+        /// <summary>Tells the managed layer of a typed name that is no command.</summary>
+        static partial void OnUnknownCommand(string name);
+
         /// <summary>Each area of the stand-in adds its commands here, one call a line.</summary>
         private static void RegisterCommands()
         {
+            RegisterEditorInput();
+            RegisterIfc();
+            RegisterPlotting();
+            RegisterWindows();
+            RegisterMisc();
         }
 
         internal static void ParseArguments(string[] args)
@@ -141,9 +159,16 @@ namespace Thcad
             string name = (space < 0 ? trimmed : trimmed.Substring(0, space)).ToUpperInvariant();
             string argument = space < 0 ? "" : trimmed.Substring(space + 1).Trim();
             if (Commands.TryGetValue(name, out Action<string> command))
-                command(argument);
+            {
+                Action run = () => command(argument);
+                OnCommand(name, ref run);
+                run();
+            }
             else if (name.Length > 0)
+            {
+                OnUnknownCommand(name);
                 Console.WriteLine("Unknown command \"" + name + "\".");
+            }
         }
     }
 }

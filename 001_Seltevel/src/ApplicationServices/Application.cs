@@ -32,7 +32,7 @@ namespace Seltevel.ApplicationServices
         /// Keyed by the unmanaged document pointer. Document disposal refuses to go ahead while its
         /// pointer is still a key here.
         /// </summary>
-        internal static System.Collections.Generic.Dictionary<IntPtr, Seltevel.ApplicationServices.Document> m_docMap;
+        internal static System.Collections.Generic.Dictionary<IntPtr, Seltevel.ApplicationServices.Document> m_docMap = new System.Collections.Generic.Dictionary<IntPtr, Seltevel.ApplicationServices.Document>();
 
         static UserConfigurationManager m_userConfigurationManager;
 
@@ -238,7 +238,7 @@ namespace Seltevel.ApplicationServices
 
             // Mantain windows forms open/close C++ notification event
             form.Load += new System.EventHandler(FormsMessageLoop.OnWinformOpened);
-            // Attached on every call, whatever the value of persist.
+            // Attached on every call, whatever the value of persist, and removed once ShowDialog returns.
             form.Closed += new System.EventHandler(FormsMessageLoop.OnWinformClosed);
 
             // Keep floating controls visible
@@ -265,6 +265,8 @@ namespace Seltevel.ApplicationServices
                     form.Load -= new System.EventHandler(DialogPersistence.FormLoadHandler);
                     form.Closed -= new System.EventHandler(DialogPersistence.FormCloseHandler);
                 }
+                form.Load -= new System.EventHandler(FormsMessageLoop.OnWinformOpened);
+                form.Closed -= new System.EventHandler(FormsMessageLoop.OnWinformClosed);
             }
 
             return ret;
@@ -794,7 +796,7 @@ namespace Seltevel.ApplicationServices
         /// <summary>
         /// Get the main status bar object for this application.
         /// </summary>
-        public static Seltevel.Windows.StatusBar StatusBar
+        public static unsafe Seltevel.Windows.StatusBar StatusBar
         {
             get
             {

@@ -6,7 +6,7 @@ namespace Seltevel.ApplicationServices
     // Shared class for callbacks
     //
 
-    delegate void ExecuteInApplicationContextCallback(object param);
+    public delegate void ExecuteInApplicationContextCallback(object param);
 
     /// <summary>
     /// Pairs a callback with the object passed to it as its only argument.

@@ -25,10 +25,10 @@ namespace Seltevel.Civil
     /// </summary>
     public unsafe ArcDirection Direction { get { { unsafe { var r = GetImpObj()->isClockwiseDirection() ? ArcDirection.Clockwise : ArcDirection.CounterClockwise; GC.KeepAlive(this); return (ArcDirection)r; } } } set { switch (value) { case ArcDirection.CounterClockwise: case ArcDirection.Clockwise: if (!GetImpObj()->setDirection(value == ArcDirection.Clockwise)) throw new InvalidOperationException(); break; default: throw new InvalidOperationException(); } unsafe { GC.KeepAlive(this); } } }
     /// <summary>
-    /// The getter negates the native isLargeArc result, and the setter passes !value. Read and
-    /// write therefore stay consistent with each other.
+    /// The native isLargeArc flag is read and written as it is, the same flag that AddArcBetween
+    /// passes as greaterThan180.
     /// </summary>
-    public unsafe bool GreaterThan180 { [return: MarshalAs(UnmanagedType.U1)] get { var r = !GetImpObj()->isLargeArc(); GC.KeepAlive(this); return r; } [param: MarshalAs(UnmanagedType.U1)] set { if (!GetImpObj()->setLargeArc(!value)) throw new InvalidOperationException(); unsafe { GC.KeepAlive(this); } } }
+    public unsafe bool GreaterThan180 { [return: MarshalAs(UnmanagedType.U1)] get { var r = GetImpObj()->isLargeArc(); GC.KeepAlive(this); return r; } [param: MarshalAs(UnmanagedType.U1)] set { if (!GetImpObj()->setLargeArc(value)) throw new InvalidOperationException(); unsafe { GC.KeepAlive(this); } } }
     /// <summary>
     /// Returns a single byte, so callers marshalling this bool see 1 byte rather than 4.
     /// </summary>

@@ -16,7 +16,7 @@ namespace Seltevel.Civil
     /// Picks the managed subclass from the native element type, so callers can down-cast the
     /// result. Any type not listed gets a plain AlignmentVerticalElement wrapper.
     /// </summary>
-    protected internal static unsafe AlignmentVerticalElement Create(CivilAlignmentVerticalElementImp* imp)
+    internal static unsafe AlignmentVerticalElement Create(CivilAlignmentVerticalElementImp* imp)
     {
       unsafe
       {

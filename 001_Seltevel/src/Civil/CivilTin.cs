@@ -24,7 +24,7 @@ namespace Seltevel.Civil {
 	/// Base for boundary, breakline and wall constraints; each accessor reads the native object
 	/// through the wrapped pointer.
 	/// </summary>
-	public abstract class TinSurfaceConstraint : Teigha.Runtime.DisposableWrapper {
+	public abstract partial class TinSurfaceConstraint : Teigha.Runtime.DisposableWrapper {
 		internal unsafe TinSurfaceConstraintImp* GetImpObj()
 		{
 			return (TinSurfaceConstraintImp*)this.UnmanagedObject.ToPointer();
@@ -228,7 +228,7 @@ namespace Seltevel.Civil
 	}
 }
 namespace Seltevel.Civil {
-    public class TinSurfaceTriangle : TinSurfaceObject, IComparable<TinSurfaceTriangle> {
+    public partial class TinSurfaceTriangle : TinSurfaceObject, IComparable<TinSurfaceTriangle> {
         private unsafe TinSurfaceTriangleImp *m_imp;
         internal unsafe TinSurfaceTriangleImp *GetImpObj() { return m_imp; }
         public unsafe virtual int CompareTo(TinSurfaceTriangle rhs) {
@@ -279,7 +279,7 @@ namespace Seltevel.Civil {
 
 }
 namespace Seltevel.Civil {
-    public class TinSurfaceVertex : TinSurfaceObject, IComparable<TinSurfaceVertex> {
+    public partial class TinSurfaceVertex : TinSurfaceObject, IComparable<TinSurfaceVertex> {
         private unsafe TinSurfaceVertexImp *m_imp;
         internal unsafe TinSurfaceVertexImp *GetImpObj() { return m_imp; }
         /// <summary>
@@ -294,6 +294,14 @@ namespace Seltevel.Civil {
                 base.Dispose(true);
                 throw;
             }
+        }
+
+        /// <summary>
+        /// Releases the vertex copy and frees its block.
+        /// </summary>
+        protected override void Dispose(bool disposing) {
+            unsafe { if (m_imp != (TinSurfaceVertexImp *)0) { TinSurfaceVertexImp.Release(m_imp); Module1.delete(m_imp, 16uL); m_imp = (TinSurfaceVertexImp *)0; } }
+            base.Dispose(disposing);
         }
 
         public unsafe virtual int CompareTo(TinSurfaceVertex rhs) {
@@ -363,7 +371,7 @@ namespace Seltevel.Civil {
 
         public TinSurfaceVertex Vertex1 { get {
             if (!IsValid)
-              throw new System.InvalidOperationException(); TinSurfaceVertex result; unsafe { result = new TinSurfaceVertex(Surface, Module1.tez((AcCivilTinPoint*)m_imp));
+              throw new System.InvalidOperationException(); TinSurfaceVertex result; unsafe { result = new TinSurfaceVertex(Surface, Module1.tez((AcCivilTinEdge*)m_imp));
             GC.KeepAlive(this);
             return result; } } }
 

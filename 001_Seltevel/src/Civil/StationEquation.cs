@@ -7,7 +7,7 @@ namespace Seltevel.Civil {
   /// Wraps one station equation; unlike the alignment classes its pointer is used directly without
   /// a runtime cast.
   /// </summary>
-  public class StationEquation : DisposableWrapper {
+  public partial class StationEquation : DisposableWrapper {
     #region Constructors & destructor
 
     internal unsafe StationEquationImp* GetImpObj() { return (StationEquationImp*)UnmanagedObject.ToPointer(); }

@@ -7,7 +7,7 @@ namespace Seltevel.Civil {
   /// Wraps the set of station equations of an alignment; equations are addressed by a zero-based
   /// index.
   /// </summary>
-  public class StationEquationCollection : DisposableWrapper {
+  public partial class StationEquationCollection : DisposableWrapper {
     #region Constructors & destructor
 
     internal unsafe StationEquationCollectionImp* GetImpObj() { return (StationEquationCollectionImp*)UnmanagedObject.ToPointer(); }

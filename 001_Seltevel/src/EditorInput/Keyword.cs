@@ -90,7 +90,7 @@ namespace Seltevel.EditorInput
       }
       [param: MarshalAs(UnmanagedType.U1)] set
       {
-        m_isReadO = true;
+        m_isReadO = value;
       }
     }
 

@@ -2,10 +2,23 @@ using System.Runtime.CompilerServices;
 
 namespace Seltevel.EditorInput
 {
-  public sealed class PromptDoubleOptions : PromptNumericalOptions
+  public sealed unsafe class PromptDoubleOptions : PromptNumericalOptions
   {
     public PromptDoubleOptions(string msg) : base(msg)
     {
+    }
+
+    /// <summary>
+    /// Asks for a real number.
+    /// </summary>
+    protected internal override PromptResult DoIt()
+    {
+      double val = 0;
+      InitGet();
+      int rc = MgdAcEditorReactorDispatcher.acedGetReal(FormatPrompt(), &val);
+      string s = KeywordInput(rc);
+      val = (double)ApplyDefaults(&rc, ref s, val);
+      return new PromptDoubleResult(rc, s, val);
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ namespace Seltevel.EditorInput
         /// Keeps val only for status code 5100. Any other code leaves Value at 0.
         /// </summary>
         internal PromptDoubleResult(int retRes, string strRes, double val)
-            : base(retRes, strRes)
+            : base((PromptStatus)retRes, strRes)
         {
             if (retRes == 5100)
                 m_Val = val;

@@ -96,7 +96,7 @@ namespace Seltevel.EditorInput
         {
             PromptParser prsr = new PromptParser();
             prsr.Parse(kW, glKw);
-            if (prsr.Prompt.Length > 0)
+            if (!string.IsNullOrEmpty(prsr.Prompt))
                 throw new ArgumentException("The prompt can't be set in PromptSelectionOptions");
             m_kW = prsr.Kwords;
         }
@@ -166,16 +166,18 @@ namespace Seltevel.EditorInput
         /// Copies the native text into a managed string before raising. With no handler nothing
         /// runs.
         /// </summary>
-        unsafe internal void FireSelectionTextKeyword(char* str)
+        unsafe internal SelectionTextInputEventArgs FireSelectionTextKeyword(char* str)
         {
             SelectionTextInputEventArgs stiea = new SelectionTextInputEventArgs(str);
             OnSelectionTextKeywordInputEvent(stiea);
+            return stiea;
         }
 
-        unsafe internal void FireSelectionTextUnknownInput(char* str)
+        unsafe internal SelectionTextInputEventArgs FireSelectionTextUnknownInput(char* str)
         {
             SelectionTextInputEventArgs stiea = new SelectionTextInputEventArgs(str);
             OnSelectionTextUnknownInputEvent(stiea);
+            return stiea;
         }
 
         internal void OnSelectionTextKeywordInputEvent(SelectionTextInputEventArgs e)

@@ -22,6 +22,16 @@ namespace Seltevel.EditorInput
 
         private Matrix3d m_mtx;
 
+        public SelectionDetails()
+        {
+        }
+
+        internal SelectionDetails(Matrix3d mtx, Teigha.DatabaseServices.ObjectId[] cntrs)
+        {
+            m_mtx = mtx;
+            m_cntrs = cntrs;
+        }
+
         public Teigha.DatabaseServices.ObjectId[] GetContainers()
         {
             // Returns the stored array itself, so changes made by the caller affect this object.
@@ -35,8 +45,9 @@ namespace Seltevel.EditorInput
             b.Append("(");
             b.Append(m_mtx.ToString(fmPr));
             // Ids are appended one after another with no separator between them.
-            foreach (Teigha.DatabaseServices.ObjectId id in m_cntrs)
-                b.Append(id.ToString());
+            if (m_cntrs != null)
+                foreach (Teigha.DatabaseServices.ObjectId id in m_cntrs)
+                    b.Append(id.ToString());
             b.Append(")");
             return (b.ToString());
 

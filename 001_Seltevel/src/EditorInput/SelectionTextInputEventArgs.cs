@@ -46,5 +46,21 @@ namespace Seltevel.EditorInput
         return m_in;
       }
     }
+
+    internal ObjectId[] AddedObjects
+    {
+      get
+      {
+        return m_ids;
+      }
+    }
+
+    internal string ErrorMessage
+    {
+      get
+      {
+        return m_message;
+      }
+    }
   }
 }

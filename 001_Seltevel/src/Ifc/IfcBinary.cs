@@ -63,12 +63,12 @@ namespace Seltevel.Ifc
 		}
 
 		/// <summary>
-		/// Sets the length in bits. If Resize is the last use of the wrapper, nothing keeps it
-		/// alive during the native call.
+		/// Sets the length in bits.
 		/// </summary>
 		public unsafe void Resize(uint nBits)
 		{
 			Module1.snv(GetImpObj(), nBits);
+			GC.KeepAlive(this);
 		}
 
 		public unsafe void Clear()

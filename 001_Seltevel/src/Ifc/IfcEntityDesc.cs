@@ -836,7 +836,7 @@ namespace Seltevel.Ifc
     public static readonly IfcEntityDesc IfcSystemFurnitureElement = new IfcEntityDesc((Ice.IfcApi.EntityDesc*)Module1.trv());
     public static readonly IfcEntityDesc IfcSystemFurnitureElementType = new IfcEntityDesc((Ice.IfcApi.EntityDesc*)Module1.trw());
     public static readonly IfcEntityDesc IfcTShapeProfileDef = new IfcEntityDesc((Ice.IfcApi.EntityDesc*)Module1.trx());
-    public static readonly IfcEntityDesc IfcTable = new IfcEntityDesc((Ice.IfcApi.EntityDesc*)Module1.trx());
+    public static readonly IfcEntityDesc IfcTable = new IfcEntityDesc((Ice.IfcApi.EntityDesc*)Module1.trxa());
     public static readonly IfcEntityDesc IfcTableColumn = new IfcEntityDesc((Ice.IfcApi.EntityDesc*)Module1.@try());
     public static readonly IfcEntityDesc IfcTableRow = new IfcEntityDesc((Ice.IfcApi.EntityDesc*)Module1.trz());
     public static readonly IfcEntityDesc IfcTank = new IfcEntityDesc((Ice.IfcApi.EntityDesc*)Module1.tsa());

@@ -109,6 +109,7 @@ namespace Seltevel.Ifc
             {
                 // This reads the stored truth value. It is meaningful only when IsKnown is true.
                 bool retVal = !! pinvoke.Logical_get_Value(this.GetImpObj());
+                GC.KeepAlive(this);
                 return retVal;
             }
 

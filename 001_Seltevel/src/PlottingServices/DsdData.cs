@@ -313,8 +313,8 @@ public sealed partial class DsdData : DisposableWrapper
   public bool PromptForDwfName
   {
     // Both accessors always throw.
-    [return: MarshalAs(UnmanagedType.U1)] get => throw new Exception("Not implemented yet!");
-    [param: MarshalAs(UnmanagedType.U1)] set => throw new Exception("Not implemented yet!");
+    [return: MarshalAs(UnmanagedType.U1)] get => throw new System.Exception("Not implemented yet!");
+    [param: MarshalAs(UnmanagedType.U1)] set => throw new System.Exception("Not implemented yet!");
   }
 
   /// <summary>

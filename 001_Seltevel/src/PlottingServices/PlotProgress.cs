@@ -33,10 +33,10 @@ namespace Seltevel.PlottingServices
     }
 
     /// <summary>
-    /// Stores the pointer in its own field and not in the base wrapper, so GetImpObj reads the base
-    /// handle and not this field.
+    /// Stores the pointer in its own field and in the base wrapper (not owned), which GetImpObj
+    /// reads.
     /// </summary>
-    internal unsafe PlotProgress(AcPlPlotProgress* p_PltPrgs)
+    internal unsafe PlotProgress(AcPlPlotProgress* p_PltPrgs) : base(new IntPtr((void*) p_PltPrgs), false)
     {
       bool flag = false;
       try {

@@ -6,12 +6,12 @@ namespace Seltevel.PlottingServices
   public partial class PlotReactorManager
   {
     /// <summary>
-    /// Every add builds a new 48-byte native reactor and overwrites pPlSRct, but only the first
-    /// subscription registers it with the native reactor manager.
+    /// The first add builds the 48-byte native reactor and registers it with the native reactor
+    /// manager; later adds only raise the count.
     /// </summary>
     private unsafe void IncrementHandlerCount()
     {
-      CPlReactorImpl* plReactorImplPtr = (CPlReactorImpl*) Module1.@new(48UL);
+      CPlReactorImpl* plReactorImplPtr = this.m_handler == 0 ? (CPlReactorImpl*) Module1.@new(48UL) : null;
       bool flag = false;
       CPlReactorImpl* reactor;
       try {
@@ -28,7 +28,8 @@ namespace Seltevel.PlottingServices
         if (!flag)
           Module1.delete((void*) plReactorImplPtr, 48UL);
       }
-      this.pPlSRct = reactor;
+      if (this.m_handler == 0)
+        this.pPlSRct = reactor;
       // Registers once, on the 0 to 1 transition; later adds only raise the count.
       if (this.m_handler == 0)
         Module1.tmm(Module1.acplPlotReactorMgrPtr(), (AcPlPlotReactor*) this.pPlSRct);

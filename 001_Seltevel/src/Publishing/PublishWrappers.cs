@@ -265,35 +265,33 @@ namespace Seltevel.Publishing
     {
       add
       {
-        if (m_pAboutToBeginPublishingEvent == null)
+        if (m_pAboutToBeginPublishingEvent == null && m_pAboutToBeginBackgroundPublishingEvent == null)
           addPublishEvent(10);
         m_pAboutToBeginPublishingEvent = (AboutToBeginPublishingEventHandler)Delegate.Combine(m_pAboutToBeginPublishingEvent, value);
       }
       remove
       {
         m_pAboutToBeginPublishingEvent = (AboutToBeginPublishingEventHandler)Delegate.Remove(m_pAboutToBeginPublishingEvent, value);
-        if (m_pAboutToBeginPublishingEvent == null)
+        if (m_pAboutToBeginPublishingEvent == null && m_pAboutToBeginBackgroundPublishingEvent == null)
           removePublishEvent(10);
       }
     }
     /// <summary>
-    /// Uses code 10, the same code AboutToBeginPublishing uses. Each event's add and remove track
-    /// only its own delegate field.
+    /// Uses code 10, the same code AboutToBeginPublishing uses, so both events' fields decide when
+    /// the code is registered and dropped.
     /// </summary>
     public event AboutToBeginBackgroundPublishingEventHandler AboutToBeginBackgroundPublishing
     {
       add
       {
-        // Checks only this event's field, so addPublishEvent(10) can be called even when
-        // AboutToBeginPublishing already registered it.
-        if (m_pAboutToBeginBackgroundPublishingEvent == null)
+        if (m_pAboutToBeginBackgroundPublishingEvent == null && m_pAboutToBeginPublishingEvent == null)
           addPublishEvent(10);
         m_pAboutToBeginBackgroundPublishingEvent = (AboutToBeginBackgroundPublishingEventHandler)Delegate.Combine(m_pAboutToBeginBackgroundPublishingEvent, value);
       }
       remove
       {
         m_pAboutToBeginBackgroundPublishingEvent = (AboutToBeginBackgroundPublishingEventHandler)Delegate.Remove(m_pAboutToBeginBackgroundPublishingEvent, value);
-        if (m_pAboutToBeginBackgroundPublishingEvent == null)
+        if (m_pAboutToBeginBackgroundPublishingEvent == null && m_pAboutToBeginPublishingEvent == null)
           removePublishEvent(10);
       }
     }

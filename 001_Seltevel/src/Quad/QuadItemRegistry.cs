@@ -9,7 +9,7 @@ namespace Seltevel.Quad
   /// <summary>
   /// Wrapper over the native quad item registry, passed to QuadReactor.registerQuadItems.
   /// </summary>
-  public class QuadItemRegistry : DisposableWrapper
+  public partial class QuadItemRegistry : DisposableWrapper
   {
     private unsafe AcEdQuadItemRegistry* pQuadItemRegistry;
 

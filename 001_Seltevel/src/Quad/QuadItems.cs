@@ -10,7 +10,7 @@ namespace Seltevel.Quad
   /// <summary>
   /// Wrapper over the native item list that reactors append their entries to.
   /// </summary>
-  public class QuadItems : DisposableWrapper
+  public partial class QuadItems : DisposableWrapper
   {
     private unsafe AcEdQuadItems* acEdQuadItems;
 

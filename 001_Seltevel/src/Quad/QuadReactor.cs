@@ -10,7 +10,7 @@ namespace Seltevel.Quad
   /// Subclasses supply an id, a display name and item callbacks; a bool result from each callback
   /// reports whether it succeeded.
   /// </summary>
-  public abstract class QuadReactor : DisposableWrapper
+  public abstract partial class QuadReactor : DisposableWrapper
   {
     internal unsafe QuadReactorImpl* p_m_AcQuadReactor;
     internal static global::Seltevel.Quad.QuadReactor s_m_QuadReactor;
@@ -62,7 +62,7 @@ namespace Seltevel.Quad
       this.GetImpObj();
     }
 
-    protected virtual unsafe QuadReactorImpl* GetImpObj()
+    internal virtual unsafe QuadReactorImpl* GetImpObj()
     {
       return (QuadReactorImpl*)base.UnmanagedObject.ToPointer();
     }

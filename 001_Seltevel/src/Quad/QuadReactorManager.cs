@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Seltevel.Quad
 {
-	public sealed class QuadReactorManager : Teigha.Runtime.DisposableWrapper
+	public sealed partial class QuadReactorManager : Teigha.Runtime.DisposableWrapper
 	{
 		internal unsafe static AcEdQuadReactorManager* p_QuadReactorManager;
 		internal unsafe QuadReactorImpl* s_myQuadReactor;

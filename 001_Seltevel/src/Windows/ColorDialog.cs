@@ -6,7 +6,7 @@ using Teigha.Colors;
 
 namespace Seltevel.Windows
 {
-	public sealed class ColorDialog
+	public sealed partial class ColorDialog
 	{
 		#region Constructor
 		/// <summary>

@@ -5,7 +5,7 @@ using Teigha.DatabaseServices;
 
 namespace Seltevel.Windows
 {
-	public sealed class LinetypeDialog
+	public sealed partial class LinetypeDialog
 	{
 
 		#region Constructor

@@ -5,7 +5,7 @@ using System.Runtime.Versioning;
 
 namespace Seltevel.Windows
 {
-	public sealed class OpenFileDialog
+	public sealed partial class OpenFileDialog
 	{
 		/// <summary>
 		/// Null strings are stored as empty strings, so the fields are never null.

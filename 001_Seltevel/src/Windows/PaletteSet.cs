@@ -300,6 +300,16 @@ namespace Seltevel.Windows
         GC.KeepAlive(this);
         return DockSides.Left | DockSides.Right | DockSides.Top | DockSides.Bottom;
       }
+      set
+      {
+        // Kept for the first show, which docks the set; a set already shown docks at once.
+        this.m_hDock = value;
+        if (!this.m_visibleFirstTime && this.Visible)
+        {
+          this.m_visibleFirstTime = true;
+          this.Visible = true;
+        }
+      }
     }
 
     public global::Seltevel.Windows.DockSides DockEnabled => this.m_dockS;
@@ -451,9 +461,8 @@ namespace Seltevel.Windows
           }
           this.m_visibleFirstTime = false;
         }
-        // The managed flag is always set true; visibility is then driven by the frame call with
-        // value.
-        base.Visible = true;
+        // The window takes the new visibility; the frame call then shows or hides the bar.
+        base.Visible = value;
         Module1.tps((CFrameWnd*) Module1.acedGetAcadFrame(), (CControlBar*) pAcMgPaletteSetPtr, value ? 1 : 0, 0);
         GC.KeepAlive(this);
       }

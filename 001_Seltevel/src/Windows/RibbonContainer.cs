@@ -120,6 +120,10 @@ namespace Seltevel.Windows
 
             foreach (RibbonPanelSource item in this.Items)
             {
+                if (String.CompareOrdinal(item.Id, id) == 0)
+                {
+                    return item;
+                }
             }
             return null;
         }

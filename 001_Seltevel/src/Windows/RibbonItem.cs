@@ -255,6 +255,13 @@ namespace Seltevel.Windows
                     return null;
                 return theSource.Image;
             }
+            set
+            {
+                if (m_imageSource == null)
+                    m_imageSource = new RibbonImageSource();
+                m_imageSource.Image = value;
+                NotifyPropertyChanged(ImagePropertyName);
+            }
         }
 
         /// <summary>
@@ -269,6 +276,13 @@ namespace Seltevel.Windows
                 if (theSource == null)
                     return null;
                 return theSource.LargeImage;
+            }
+            set
+            {
+                if (m_imageSource == null)
+                    m_imageSource = new RibbonImageSource();
+                m_imageSource.LargeImage = value;
+                NotifyPropertyChanged(LargeImagePropertyName);
             }
         }
         
@@ -590,7 +604,7 @@ namespace Seltevel.Windows
     /// <summary>
     /// Provides support for command invocation through an <see cref="System.Windows.Input.ICommand"/>.
     /// </summary>
-    public class RibbonCommandItem : RibbonItem
+    public partial class RibbonCommandItem : RibbonItem
     {
         #region Members
 
@@ -648,9 +662,22 @@ namespace Seltevel.Windows
         /// user-interactions.
         /// </summary>
         /// <value>The command manager.</value>
-        public virtual System.Windows.Input.ICommand CommandHandler
+        public virtual unsafe System.Windows.Input.ICommand CommandHandler
         {
             get { return m_commandHandler; }
+            set
+            {
+                m_commandHandler = value;
+                // The host calls ExecuteCommand when the item is clicked; the callback is pinned
+                // for the life of the item.
+                if (m_commandHandlerDelegate == null)
+                {
+                    CommandHandlerDelegate callback = ExecuteCommand;
+                    m_commandHandlerDelegate = GCHandle.Alloc(callback);
+                    NativeMethods.SetRibbonCommandCallback(GetImpObj(), Marshal.GetFunctionPointerForDelegate(callback));
+                }
+                NotifyPropertyChanged("CommandHandler");
+            }
         }
 
         /// <summary>
@@ -660,6 +687,11 @@ namespace Seltevel.Windows
         public virtual System.Object CommandParameter
         {
             get { return m_commandParam; }
+            set
+            {
+                m_commandParam = value;
+                NotifyPropertyChanged("CommandParameter");
+            }
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using Seltevel.Private.Windows;
 
@@ -5,5 +6,19 @@ namespace Seltevel.Windows
 {
     public partial class RibbonPanel
     {
+        public RibbonPanel()
+            : this(NativeMethods.CreateRibbonPanel(), true)
+        {
+        }
+
+        /// <summary>
+        /// Returns the first <see cref="RibbonItem"/> of the panel's source with the identifier,
+        /// searching the items inside list buttons when searchSubItems is true.
+        /// </summary>
+        public RibbonItem FindItem(string id, bool searchSubItems)
+        {
+            RibbonPanelSource source = Source;
+            return source == null ? null : source.FindItem(id, searchSubItems);
+        }
     }
 }

@@ -3,7 +3,7 @@ using System;
 
 namespace Seltevel.Windows
 {
-	public sealed class SaveFileDialog
+	public sealed partial class SaveFileDialog
 	{
 		/// <summary>
 		/// Null strings are stored as empty strings, so the fields are never null.

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections;
 using System.Collections.Generic;
+using Seltevel.Runtime;
 
 
 
@@ -112,6 +113,15 @@ public partial class Window : Teigha.Runtime.DisposableWrapper, IWin32Window
 		/// Dynamically moves this Window.
 		/// </summary>
 		public virtual unsafe System.Windows.Point DeviceIndependentLocation {
+			get {
+				tagRECT rect;
+				if (Module1.GetWindowRect(GetWnd(), &rect) == 0)
+				    throw new System.NullReferenceException("Window handle is null");
+				Seltevel.ApplicationServices.Core.POINT pos;
+				pos.x = rect.left;
+				pos.y = rect.top;
+				return Seltevel.ApplicationServices.Core.Application.ConvertToDeviceIndependentCoords(pos);
+			}
 			set {
 				// Get CWnd* referenced by this wrapper
 				CWnd *pWnd = GetWnd();
@@ -135,6 +145,16 @@ public partial class Window : Teigha.Runtime.DisposableWrapper, IWin32Window
 		/// </summary>
 		/// <value>The size.</value>
 		public virtual unsafe System.Windows.Size DeviceIndependentSize {
+			get {
+				tagRECT rect;
+				if (Module1.GetWindowRect(GetWnd(), &rect) == 0)
+				    throw new System.NullReferenceException("Window handle is null");
+				Seltevel.ApplicationServices.Core.POINT size;
+				size.x = rect.right - rect.left;
+				size.y = rect.bottom - rect.top;
+				System.Windows.Point p = Seltevel.ApplicationServices.Core.Application.ConvertToDeviceIndependentCoords(size);
+				return new System.Windows.Size(p.X, p.Y);
+			}
 			set {
 				// Get CWnd* referenced by this wrapper
 				CWnd *pWnd = GetWnd();
@@ -158,6 +178,12 @@ public partial class Window : Teigha.Runtime.DisposableWrapper, IWin32Window
 		/// Sets the visibility of this Window.
 		/// </summary>
 		public virtual unsafe bool Visible {
+			[return: MarshalAsAttribute(UnmanagedType.U1)]
+			get {
+				bool visible = Module1.IsWindowVisible(GetWnd()) != 0;
+				System.GC.KeepAlive(this);
+				return visible;
+			}
 			[param: MarshalAsAttribute(UnmanagedType.U1)]
 			set {
 				// Change the visibility of this UIElement to the specified value
@@ -446,7 +472,7 @@ internal class WindowFromHandle : NonFinalizableWindow
 namespace Seltevel.ApplicationServices
 {
 
-internal sealed class Utilities : System.IDisposable
+internal sealed partial class Utilities : System.IDisposable
 {
   internal Utilities()
   {
@@ -558,6 +584,9 @@ internal sealed class Utilities : System.IDisposable
 	public virtual Icon Icon {
 		get {
 			return m_icon;
+		}
+		set {
+			m_icon = value;
 		}
 	}
 
@@ -772,7 +801,7 @@ internal sealed class Utilities : System.IDisposable
 }
 
   [global::Teigha.Runtime.Wrapper("AcEdUIContext")]
-  public class ContextMenuExtension : Menu
+  public partial class ContextMenuExtension : Menu
 {
 	unsafe ContextMenuExtensionImpl * m_imp;
 	string m_title;

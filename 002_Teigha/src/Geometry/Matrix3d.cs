@@ -8,7 +8,15 @@ namespace Teigha.Geometry
   /// </summary>
   public unsafe struct Matrix3d : IEquatable<Matrix3d>, IFormattable
   {
-    fixed double m_e[16];
+    // Separate fields rather than a fixed buffer: Mono loses a fixed buffer's values when the
+    // struct is returned from a method.
+    double m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33;
+
+    private double Get(int i)
+    {
+      fixed (double* e = &m00)
+        return e[i];
+    }
 
     public Matrix3d(double[] data)
     {
@@ -16,8 +24,10 @@ namespace Teigha.Geometry
         throw new ArgumentNullException("data");
       if (data.Length != 16)
         throw new ArgumentException("Sixteen values are needed.", "data");
-      for (int i = 0; i < 16; i++)
-        m_e[i] = data[i];
+      this = default(Matrix3d);
+      fixed (double* e = &m00)
+        for (int i = 0; i < 16; i++)
+          e[i] = data[i];
     }
 
     public static Matrix3d Identity
@@ -36,7 +46,7 @@ namespace Teigha.Geometry
       {
         if ((uint)row > 3 || (uint)column > 3)
           throw new IndexOutOfRangeException();
-        return m_e[row * 4 + column];
+        return Get(row * 4 + column);
       }
     }
 
@@ -44,7 +54,7 @@ namespace Teigha.Geometry
     {
       double[] a = new double[16];
       for (int i = 0; i < 16; i++)
-        a[i] = m_e[i];
+        a[i] = Get(i);
       return a;
     }
 
@@ -56,7 +66,7 @@ namespace Teigha.Geometry
         {
           double s = 0.0;
           for (int k = 0; k < 4; k++)
-            s += a.m_e[i * 4 + k] * b.m_e[k * 4 + j];
+            s += a.Get(i * 4 + k) * b.Get(k * 4 + j);
           r[i * 4 + j] = s;
         }
       return new Matrix3d(r);
@@ -68,7 +78,7 @@ namespace Teigha.Geometry
     public bool IsEqualTo(Matrix3d a, Tolerance tol)
     {
       for (int i = 0; i < 16; i++)
-        if (Math.Abs(m_e[i] - a.m_e[i]) > tol.EqualPoint)
+        if (Math.Abs(Get(i) - a.Get(i)) > tol.EqualPoint)
           return false;
       return true;
     }
@@ -80,7 +90,7 @@ namespace Teigha.Geometry
     public bool Equals(Matrix3d other)
     {
       for (int i = 0; i < 16; i++)
-        if (m_e[i] != other.m_e[i])
+        if (Get(i) != other.Get(i))
           return false;
       return true;
     }
@@ -91,7 +101,7 @@ namespace Teigha.Geometry
     {
       int h = 0;
       for (int i = 0; i < 16; i++)
-        h = h * 31 + m_e[i].GetHashCode();
+        h = h * 31 + Get(i).GetHashCode();
       return h;
     }
 
@@ -110,7 +120,7 @@ namespace Teigha.Geometry
         {
           if (j > 0)
             sb.Append(',');
-          sb.Append(m_e[i * 4 + j].ToString(format, provider));
+          sb.Append(Get(i * 4 + j).ToString(format, provider));
         }
         sb.Append(')');
       }
@@ -123,7 +133,15 @@ namespace Teigha.Geometry
   /// </summary>
   public unsafe struct Matrix2d : IEquatable<Matrix2d>
   {
-    fixed double m_e[9];
+    // Separate fields rather than a fixed buffer: Mono loses a fixed buffer's values when the
+    // struct is returned from a method.
+    double m00, m01, m02, m10, m11, m12, m20, m21, m22;
+
+    private double Get(int i)
+    {
+      fixed (double* e = &m00)
+        return e[i];
+    }
 
     public Matrix2d(double[] data)
     {
@@ -131,8 +149,10 @@ namespace Teigha.Geometry
         throw new ArgumentNullException("data");
       if (data.Length != 9)
         throw new ArgumentException("Nine values are needed.", "data");
-      for (int i = 0; i < 9; i++)
-        m_e[i] = data[i];
+      this = default(Matrix2d);
+      fixed (double* e = &m00)
+        for (int i = 0; i < 9; i++)
+          e[i] = data[i];
     }
 
     public static Matrix2d Identity { get { return new Matrix2d(new double[] { 1, 0, 0, 0, 1, 0, 0, 0, 1 }); } }
@@ -143,14 +163,14 @@ namespace Teigha.Geometry
       {
         if ((uint)row > 2 || (uint)column > 2)
           throw new IndexOutOfRangeException();
-        return m_e[row * 3 + column];
+        return Get(row * 3 + column);
       }
     }
 
     public bool Equals(Matrix2d other)
     {
       for (int i = 0; i < 9; i++)
-        if (m_e[i] != other.m_e[i])
+        if (Get(i) != other.Get(i))
           return false;
       return true;
     }
@@ -161,7 +181,7 @@ namespace Teigha.Geometry
     {
       int h = 0;
       for (int i = 0; i < 9; i++)
-        h = h * 31 + m_e[i].GetHashCode();
+        h = h * 31 + Get(i).GetHashCode();
       return h;
     }
   }

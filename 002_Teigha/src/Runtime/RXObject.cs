@@ -93,11 +93,18 @@ namespace Teigha.Runtime
       catch (ReflectionTypeLoadException e) { types = e.Types; }
       foreach (Type t in types)
       {
-        if (t == null || t.IsAbstract || t.IsValueType || !typeof(RXObject).IsAssignableFrom(t))
-          continue;
-        string name = WrapperName(t);
-        if (name != null && !s_types.ContainsKey(name))
-          s_types.Add(name, t);
+        try
+        {
+          if (t == null || t.IsAbstract || t.IsValueType || !typeof(RXObject).IsAssignableFrom(t))
+            continue;
+          string name = WrapperName(t);
+          if (name != null && !s_types.ContainsKey(name))
+            s_types.Add(name, t);
+        }
+        catch (TypeLoadException)
+        {
+          // A type whose base class this runtime lacks (WPF under Mono) wraps nothing here.
+        }
       }
     }
   }

@@ -88,17 +88,17 @@ namespace Seltevel.Private.Windows
         {
             if (m_largeImage != null)
             {
-                // Merges the source's small cache into the large one; a new large cache is built
-                // at size 32 from the source's small URI or image.
-                m_largeImage.MergeImage(source.m_smallImage);
+                // Merges the source's large cache into this one; otherwise a new large cache is
+                // built at size 32 from the source's large URI or image.
+                m_largeImage.MergeImage(source.m_largeImage);
             }
-            else if (source.ImageUri != null)
+            else if (source.LargeImageUri != null)
             {
-                m_largeImage = new ThemedImageCache(source.ImageUri, 32);
+                m_largeImage = new ThemedImageCache(source.LargeImageUri, 32);
             }
-            else if (source.Image != null)
+            else if (source.LargeImage != null)
             {
-                m_largeImage = new ThemedImageCache(source.Image, 32);
+                m_largeImage = new ThemedImageCache(source.LargeImage, 32);
             }
         }
 

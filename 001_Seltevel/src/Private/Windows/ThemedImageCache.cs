@@ -337,8 +337,8 @@ namespace Seltevel.Private.Windows
                 if (path != null)
                 {
                     string ext = Path.GetExtension(path);
-                    if (ext != null)
-                        path = path.Insert(path.IndexOf(ext), "_" + themeSuffix);
+                    if (!string.IsNullOrEmpty(ext))
+                        path = path.Insert(path.LastIndexOf(ext), "_" + themeSuffix);
                     else
                         path = (path + string.Concat("_", themeSuffix));
                     // The themed Uri is only returned when the file actually exists, so a missing
@@ -376,8 +376,8 @@ namespace Seltevel.Private.Windows
                 // Drops the trailing "/" that every Uri segment except the last carries.
                 resName = resName.Remove(resName.Length - 1);
                 string ext2 = Path.GetExtension(resName);
-                if (ext2 != null)
-                    resName = resName.Insert(resName.IndexOf(ext2), "_" + themeSuffix);
+                if (!string.IsNullOrEmpty(ext2))
+                    resName = resName.Insert(resName.LastIndexOf(ext2), "_" + themeSuffix);
                 else
                     resName = (resName + string.Concat("_", themeSuffix));
 
@@ -386,8 +386,7 @@ namespace Seltevel.Private.Windows
                 // Replace acts on every occurrence of the segment text in the whole Uri string,
                 // not only the resource segment.
                 string replace = strUri.Replace(segment, newValue);
-                app = app + resName;
-                if (!File.Exists(app))
+                if (!File.Exists(app.Trim('/')))
                     return null;
 
                 uri = null;

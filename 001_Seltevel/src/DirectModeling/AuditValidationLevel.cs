@@ -1,0 +1,12 @@
+namespace Seltevel.DirectModeling
+{
+  /// <summary>
+  /// How thoroughly an audit operation validates a body
+  /// </summary>
+  public enum AuditValidationLevel
+  {
+    Low,
+    Medium,
+    High,
+  }
+}

@@ -1,0 +1,31 @@
+using System;
+using Teigha.Runtime;
+
+#pragma warning disable 1591
+
+namespace Seltevel.Ifc
+{
+  public abstract partial class IFCExportReactor
+  {
+    /// <summary>
+    /// Builds the native reactor and binds it to this object, so the export calls the virtuals of
+    /// the subclass once AttachReactor has registered it.
+    /// </summary>
+    protected unsafe IFCExportReactor()
+      : base(new IntPtr(Seltevel.Ifc.IFCExportReactor.uguwrapper_BimIfcExportReactorImp_constructor()), true)
+    {
+      Seltevel.Ifc.IFCExportReactor.uguwrapper_BimIfcExportReactorImp_SetManagedReactor(GetImpObj(), this);
+    }
+
+    /// <summary>
+    /// Frees the native reactor; a reactor that is still attached is detached by the native side.
+    /// </summary>
+    protected sealed override unsafe void DeleteUnmanagedObject()
+    {
+      Seltevel.Ifc.IFCExportReactor.uguwrapper_BimIfcExportReactorImp_destructor(GetImpObj());
+      GC.KeepAlive(this);
+    }
+  }
+}
+
+#pragma warning restore 1591

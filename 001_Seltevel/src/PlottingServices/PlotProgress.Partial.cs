@@ -1,0 +1,13 @@
+namespace Seltevel.PlottingServices
+{
+  public partial class PlotProgress
+  {
+    /// <summary>
+    /// The host owns the native progress object, so the wrapper only drops its pointer to it.
+    /// </summary>
+    private unsafe void yxo()
+    {
+      this.p_PltPrg = null;
+    }
+  }
+}

@@ -1,0 +1,135 @@
+using System;
+using Teigha.Runtime;
+
+namespace Seltevel.Windows
+{
+    /// <summary>
+    /// Represents a tab of the ribbon holding panels.
+    /// </summary>
+    public partial class RibbonTab : DisposableWrapper
+    {
+        string m_id;
+        string m_title;
+        RibbonPanelCollection m_panels;
+
+        private protected RibbonTab(IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+        }
+
+        public RibbonTab()
+            : this(NativeMethods.CreateRibbonTab(), true)
+        {
+        }
+
+        /// <summary>
+        /// A new wrapper over the native tab; null for a null pointer.
+        /// </summary>
+        internal static RibbonTab FromUnmanaged(IntPtr unmanagedPointer, bool autoDelete)
+        {
+            return (RibbonTab)DisposableWrapper.Create(typeof(RibbonTab), unmanagedPointer, autoDelete);
+        }
+
+        protected override void DeleteUnmanagedObject()
+        {
+            // Handled by the ribbon itself
+        }
+
+        public string Id
+        {
+            get { return m_id; }
+            set { m_id = value; }
+        }
+
+        public string Title
+        {
+            get { return m_title; }
+            set { m_title = value; }
+        }
+
+        public RibbonPanelCollection Panels
+        {
+            get
+            {
+                if (m_panels == null)
+                    m_panels = new RibbonPanelCollection();
+                return m_panels;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Represents the content of a ribbon panel: its items.
+    /// </summary>
+    public partial class RibbonPanelSource : DisposableWrapper
+    {
+        string m_id;
+        string m_title;
+        RibbonItemCollection m_items;
+
+        private protected RibbonPanelSource(IntPtr unmanagedPointer, bool autoDelete)
+            : base(unmanagedPointer, autoDelete)
+        {
+        }
+
+        public RibbonPanelSource()
+            : this(NativeMethods.CreateRibbonPanelSource(), true)
+        {
+        }
+
+        internal static RibbonPanelSource FromUnmanaged(IntPtr unmanagedPointer, bool autoDelete)
+        {
+            return (RibbonPanelSource)DisposableWrapper.Create(typeof(RibbonPanelSource), unmanagedPointer, autoDelete);
+        }
+
+        protected override void DeleteUnmanagedObject()
+        {
+            // Handled by the ribbon itself
+        }
+
+        public string Id
+        {
+            get { return m_id; }
+            set { m_id = value; }
+        }
+
+        public string Title
+        {
+            get { return m_title; }
+            set { m_title = value; }
+        }
+
+        public RibbonItemCollection Items
+        {
+            get
+            {
+                if (m_items == null)
+                    m_items = new RibbonItemCollection();
+                return m_items;
+            }
+        }
+
+        /// <summary>
+        /// The first item with the id; with searchSubItems also the items of list buttons and row
+        /// panels inside.
+        /// </summary>
+        public RibbonItem FindItem(string id, bool searchSubItems)
+        {
+            return FindItem(Items, id, searchSubItems);
+        }
+
+        static RibbonItem FindItem(RibbonItemCollection items, string id, bool searchSubItems)
+        {
+            RibbonItem found = items.Find(id);
+            if (found != null || !searchSubItems)
+                return found;
+            foreach (RibbonItem item in items)
+            {
+                RibbonListButton list = item as RibbonListButton;
+                if (list != null && (found = FindItem(list.Items, id, true)) != null)
+                    return found;
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,135 @@
+// Stands in for the native CAD host: the licence check, the parametric constraints and parameters,
+// the modeler thread lock, and the native types of the mechanical components and the audit wrappers.
+using System;
+
+namespace SelteVel
+{
+    internal enum LicensedFeature
+    {
+        Standard = 0,
+        Communicator = 1,
+        Bim = 2,
+        Mechanical = 3,
+    }
+}
+
+/// <summary>A native constraint: its type.</summary>
+internal struct AcConstraint
+{
+    internal enum ConstraintType
+    {
+        Undefined = 0,
+        Coincident = 1,
+        Concentric = 2,
+        Fixed = 3,
+        Parallel = 4,
+        Perpendicular = 5,
+        Horizontal = 6,
+        Vertical = 7,
+        Angular = 8,
+        Diameter = 9,
+        Distance = 10,
+        Radius = 11,
+        Tangent = 12,
+        Symmetric = 13,
+        Auto = 14,
+        Cluster = 15,
+    }
+}
+
+internal struct AcConstraintsGroup { }
+internal struct AcVariable { }
+internal struct CyvivikComponentDefinition { }
+internal struct CyvivikComponentInstance { }
+internal struct AuditFlawImpl { }
+internal struct AuditReportImpl { }
+internal struct AuditOperationImpl { }
+internal struct ModelerThreadLockImpl { }
+internal struct AcDbModelerThreadLock { }
+
+internal static unsafe partial class NativeMethods
+{
+    /// <summary>A new handle (16 bytes) whose first word is a new native constraint of the type.</summary>
+    internal static ConstraintHandle* NewConstraintHandle(AcConstraint.ConstraintType type)
+    {
+        IntPtr handle = NativeObjects.New("ConstraintHandle", 16);
+        *(IntPtr*)handle = NativeObjects.New(new AcConstraintState { Type = type });
+        return (ConstraintHandle*)handle;
+    }
+
+    internal static ConstraintsGroupHandle* NewConstraintsGroupHandle()
+    {
+        IntPtr handle = NativeObjects.New("ConstraintsGroupHandle", 16);
+        *(IntPtr*)handle = NativeObjects.New("AcConstraintsGroup");
+        return (ConstraintsGroupHandle*)handle;
+    }
+
+    /// <summary>The constraint behind the handle (null once destroyed).</summary>
+    internal static AcConstraint* GetConstraint(ConstraintHandle* handle) => (AcConstraint*)*(IntPtr*)handle;
+
+    internal static AcConstraintsGroup* GetConstraintsGroup(ConstraintsGroupHandle* handle) => (AcConstraintsGroup*)*(IntPtr*)handle;
+
+    internal static AcConstraint.ConstraintType AcConstraint_getConstraintType(AcConstraint* constraint)
+    {
+        return NativeObjects.Get<AcConstraintState>(constraint).Type;
+    }
+}
+
+internal sealed class ModelerLockState
+{
+    public bool Held;
+}
+
+internal sealed class AcConstraintState
+{
+    public AcConstraint.ConstraintType Type;
+}
+
+internal static unsafe partial class Module1
+{
+    /// <summary>The host holds no licence, so it refuses every feature.</summary>
+    internal static bool isLicenseAvailable(SelteVel.LicensedFeature feature)
+    {
+        return false;
+    }
+
+    /// <summary>The number of modeler thread locks held now.</summary>
+    internal static int ModelerLocks;
+
+    /// <summary>A new lock block (8 bytes) that holds the modeler lock until thx.</summary>
+    internal static ModelerThreadLockImpl* NewModelerThreadLock()
+    {
+        ModelerLocks++;
+        return (ModelerThreadLockImpl*)NativeObjects.New(new ModelerLockState { Held = true }, 8);
+    }
+
+    /// <summary>Lets go of the modeler lock the block holds.</summary>
+    internal static void thx(AcDbModelerThreadLock* threadLock)
+    {
+        ModelerLockState state = NativeObjects.Get<ModelerLockState>(threadLock);
+        if (state != null && state.Held)
+        {
+            state.Held = false;
+            ModelerLocks--;
+        }
+    }
+
+    internal static void Management_Paramerizer_Parameter_Destructor(ParameterImp* p) { }
+    internal static void Management_Paramerizer_DesignTable_Destructor(DesignTableImp* p) { }
+    internal static void Management_Paramerizer_DesignTableConfiguration_Destructor(DesignTableConfigurationImp* p) { }
+    internal static void Management_Paramerizer_DesignTableConfigurationEntry_Destructor(DesignTableConfigurationEntryImp* p) { }
+
+    /// <summary>The variable the parameter block names in its first word.</summary>
+    internal static AcVariable* Management_Paramerizer_Parameter_GetImpObj(ParameterImp* p) => p == null ? null : (AcVariable*)*(IntPtr*)p;
+
+    internal static void delete(ParameterImp* p, ulong size) => NativeObjects.Free(p);
+    internal static void delete(DesignTableImp* p, ulong size) => NativeObjects.Free(p);
+    internal static void delete(DesignTableConfigurationImp* p, ulong size) => NativeObjects.Free(p);
+    internal static void delete(DesignTableConfigurationEntryImp* p, ulong size) => NativeObjects.Free(p);
+
+    /// <summary>
+    /// Frees a native block (operator delete). The Civil area declares delete(void*, ulong) too; when both
+    /// are built, calls take that one (it needs no optional argument), so the two do not clash.
+    /// </summary>
+    internal static void delete(void* p, ulong size, int unused = 0) => NativeObjects.Free(p);
+}

@@ -1,0 +1,22 @@
+// Stands in for the CAD program (thcad.exe): the quad menu, opened on the implied (pickfirst)
+// selection; the quad reactors that plug-ins added register and append its items. Compiled only with
+// JoinSeltevel and JoinMisc.
+//   QUADMENU
+using System;
+
+namespace Thcad
+{
+    public static partial class Host
+    {
+        static partial void RegisterMisc()
+        {
+            Commands["QUADMENU"] = arg =>
+            {
+                QuadMenu menu = QuadHost.Show(EditorInputHost.Implied);
+                Console.WriteLine("Quad menu on " + menu.Selection.Count + " selected object(s), from " + string.Join(", ", menu.Reactors) + ":");
+                foreach (string id in menu.Items)
+                    Console.WriteLine("  " + menu.DisplayName(id));
+            };
+        }
+    }
+}

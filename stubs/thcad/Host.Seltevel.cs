@@ -1,0 +1,194 @@
+// Stands in for the CAD program (thcad.exe), the host of the managed layer: it starts Seltevel the
+// way the CAD does (Application.Initialize on the UI thread, the document manager, a document per
+// drawing), loads plug-ins with NETLOAD, opens and closes drawings and quits with the managed
+// events in the CAD's order. Compiled only when Seltevel is part of the build (JoinSeltevel).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Seltevel.ApplicationServices;
+using Seltevel.Runtime;
+using App = Seltevel.ApplicationServices.Application;
+
+namespace Thcad
+{
+    public static partial class Host
+    {
+        /// <summary>The plug-ins' extension applications, terminated at quit.</summary>
+        internal static ExtensionApplications Extensions { get; private set; }
+
+        /// <summary>The per-document classes of the loaded plug-ins, disposed at quit.</summary>
+        internal static List<PerDocumentClass> PerDocumentClasses { get; } = new List<PerDocumentClass>();
+
+        private static readonly List<Assembly> s_loaded = new List<Assembly>();
+
+        static partial void StartManagedLayer()
+        {
+            NativeApplication.ReadLine = NextLine;
+            NativeDocument.MainWindow = MainWindow;
+            App.m_appIcon = MainWindow.Icon;
+            App.Initialize();
+            DocumentCollection dm = App.DocumentManager;
+            Extensions = new ExtensionApplications();
+            foreach (string drawing in Drawings)
+            {
+                if (File.Exists(drawing))
+                    NativeDocument.Open(drawing, false);
+                else
+                    Console.WriteLine("Cannot find \"" + drawing + "\".");
+            }
+            if (dm.Count == 0)
+                NativeDocument.Open(null, false);
+            System.Windows.Forms.Application.AddMessageFilter(new MessageFilter());
+
+            Commands["NETLOAD"] = NetLoad;
+            Commands["OPEN"] = Open;
+            Commands["CLOSE"] = arg => Close();
+            Commands["SETVAR"] = SetVar;
+            Commands["QUIT"] = arg => Quit();
+        }
+
+        /// <summary>Loads a plug-in assembly: each IExtensionApplication, then each per-document class.</summary>
+        internal static void NetLoad(string path)
+        {
+            Assembly assembly = Assembly.LoadFrom(path.Trim('"'));
+            if (s_loaded.Contains(assembly))
+            {
+                Console.WriteLine("Assembly \"" + path + "\" is already loaded.");
+                return;
+            }
+            s_loaded.Add(assembly);
+            Type[] types;
+            try
+            {
+                types = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                types = ex.Types.Where(TypeLambda.IsNotNull).ToArray();
+            }
+            foreach (Type type in types)
+            {
+                if (!type.IsClass || type.IsAbstract || !typeof(IExtensionApplication).IsAssignableFrom(type))
+                    continue;
+                var app = (IExtensionApplication)Factory.Create(type);
+                app.Initialize();
+                Extensions.ExtensionApplicationsList.Add(app);
+            }
+            foreach (PerDocumentClassAttribute attribute in assembly.GetCustomAttributes(typeof(PerDocumentClassAttribute), false))
+                PerDocumentClasses.Add(new PerDocumentClass(attribute.Type));
+        }
+
+        private static void Open(string path)
+        {
+            if (path.Length == 0)
+                path = NextLine() ?? "";
+            try
+            {
+                App.DocumentManager.Open(path.Trim('"'));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Cannot open \"" + path + "\": " + ex.Message);
+            }
+        }
+
+        /// <summary>Closes the active drawing; false when there is none or the close was vetoed.</summary>
+        internal static bool Close()
+        {
+            IntPtr current = NativeDocument.Current;
+            if (current == IntPtr.Zero)
+            {
+                Console.WriteLine("No drawing is open.");
+                return false;
+            }
+            return NativeDocument.Close(current);
+        }
+
+        private static void SetVar(string argument)
+        {
+            string[] parts = argument.Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+            string name = parts.Length > 0 ? parts[0] : NextLine();
+            string value = parts.Length > 1 ? parts[1] : NextLine();
+            if (name != null && value != null)
+                NativeApplication.SetSystemVariable(name, value);
+        }
+
+        /// <summary>
+        /// Quits as the CAD does: BeginQuit, QuitWillStart, every drawing closed (a veto raises
+        /// QuitAborted and the program goes on), the extension applications terminated, the
+        /// per-document classes disposed, CleanUp, and the main window closed.
+        /// </summary>
+        internal static void Quit()
+        {
+            App.OnBeginQuitEvent(EventArgs.Empty);
+            App.OnQuitWillStartEvent(EventArgs.Empty);
+            while (NativeDocument.Current != IntPtr.Zero)
+            {
+                if (!Close())
+                {
+                    App.OnQuitAbortedEvent(EventArgs.Empty);
+                    return;
+                }
+            }
+            Extensions.Dispose();
+            foreach (PerDocumentClass perDocument in PerDocumentClasses)
+                perDocument.Dispose();
+            PerDocumentClasses.Clear();
+            App.CleanUp();
+            MainWindow.Close();
+        }
+
+        static partial void OnIdle()
+        {
+            App.OnIdleCallback();
+        }
+
+        static partial void OnCommand(string name, ref Action run)
+        {
+            Action command = run;
+            run = () =>
+            {
+                Document d = App.DocumentManager.MdiActiveDocument;
+                if (d == null)
+                {
+                    command();
+                    return;
+                }
+                var e = new CommandEventArgs(name);
+                d.OnCommandWillStartEvent(e);
+                try
+                {
+                    command();
+                }
+                catch (Exception ex)
+                {
+                    Console.WriteLine(ex.Message);
+                    if (App.DocumentMap.ContainsValue(d))
+                        d.OnCommandFailedEvent(e);
+                    return;
+                }
+                if (App.DocumentMap.ContainsValue(d))
+                    d.OnCommandEndedEvent(e);
+            };
+        }
+
+        static partial void OnUnknownCommand(string name)
+        {
+            App.DocumentManager.MdiActiveDocument?.OnUnknownCommandEvent(new UnknownCommandEventArgs(name));
+        }
+
+        /// <summary>Raises PreTranslateMessage for each message; a handler that sets Handled keeps it from being dispatched.</summary>
+        private sealed class MessageFilter : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                var e = new PreTranslateMessageEventArgs(null);
+                App.raise_PreTranslateMessage(null, e);
+                return e.Handled;
+            }
+        }
+    }
+}

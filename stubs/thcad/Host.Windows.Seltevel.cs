@@ -1,0 +1,46 @@
+// Stands in for the CAD program (thcad.exe): the user's clicks on its windows, raised by typed
+// commands. Compiled only when Seltevel is part of the build (JoinSeltevel).
+//   RIGHTCLICK [class]                          right-click on nothing (or on an object of the class):
+//                                               shows the context menu, the next line picks an item
+//   STATUSCLICK name [left|right|middle] [double]  clicks a status bar pane or tray item
+using System;
+using System.Windows.Forms;
+
+namespace Thcad
+{
+    public static partial class Host
+    {
+        static partial void RegisterWindowsSeltevel()
+        {
+            Commands["RIGHTCLICK"] = RightClick;
+            Commands["STATUSCLICK"] = StatusClick;
+        }
+
+        private static void RightClick(string className)
+        {
+            foreach (string line in NativeContextMenu.RightClick(className.Length > 0 ? className : null, NextLine))
+                Console.WriteLine(line);
+        }
+
+        private static void StatusClick(string arg)
+        {
+            string[] words = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
+                return;
+            MouseButtons button = MouseButtons.Left;
+            if (words.Length > 1 && !Enum.TryParse(words[1], true, out button))
+                button = MouseButtons.Left;
+            bool doubleClick = Array.Exists(words, w => w.Equals("double", StringComparison.OrdinalIgnoreCase));
+            foreach (NativeStatusBar bar in NativeStatusBar.All)
+            {
+                NativeStatusBarItem item = bar.Find(words[0]);
+                if (item != null)
+                {
+                    item.MouseDown(doubleClick, 0, 0, button);
+                    return;
+                }
+            }
+            Console.WriteLine("No status bar item \"" + words[0] + "\".");
+        }
+    }
+}

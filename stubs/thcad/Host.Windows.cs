@@ -1,0 +1,62 @@
+// Stands in for the CAD program (thcad.exe): the commands of its windows. PROPERTIES and
+// PROPERTIESCLOSE load the property palette module (CPITUiContainerCLR) the way the CAD does, by its
+// entry points PitPalette_EnsurePanel, PitPalette_ShowPanel, PitPalette_GetHostHwnd,
+// PitPalette_SetChildDialogHandle (with the host's own property dialog) and PitPalette_HidePanel.
+// The right-click and status bar commands are in Host.Windows.Seltevel.cs (built with Seltevel).
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Thcad
+{
+    public static partial class Host
+    {
+        /// <summary>The host's own property dialog that the palette hosts.</summary>
+        private static Form s_propertyDialog;
+
+        /// <summary>Adds PROPERTIES and PROPERTIESCLOSE, and the commands built with Seltevel.</summary>
+        private static void RegisterWindows()
+        {
+            Commands["PROPERTIES"] = arg => Properties();
+            Commands["PROPERTIESCLOSE"] = arg => CallPalette("PitPalette_HidePanel");
+            RegisterWindowsSeltevel();
+        }
+
+        /// <summary>RIGHTCLICK and STATUSCLICK, which raise a right-click and a status bar click.</summary>
+        static partial void RegisterWindowsSeltevel();
+
+        /// <summary>Shows the property palette with the host's property dialog inside.</summary>
+        private static void Properties()
+        {
+            try
+            {
+                CallPalette("PitPalette_EnsurePanel");
+                CallPalette("PitPalette_ShowPanel");
+                IntPtr host = (IntPtr)CallPalette("PitPalette_GetHostHwnd");
+                if (host == IntPtr.Zero)
+                {
+                    Console.WriteLine("The property palette has no window.");
+                    return;
+                }
+                if (s_propertyDialog == null || s_propertyDialog.IsDisposed)
+                {
+                    s_propertyDialog = new Form { Text = "Properties", FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false };
+                    s_propertyDialog.Controls.Add(new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = MainWindow });
+                }
+                CallPalette("PitPalette_SetChildDialogHandle", s_propertyDialog.Handle);
+            }
+            catch (Exception ex)
+            {
+                Exception cause = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+                Console.WriteLine("The property palette cannot start: " + cause.GetType().Name + ": " + cause.Message);
+            }
+        }
+
+        /// <summary>Calls an entry point of the palette module, loading the module on first use.</summary>
+        private static object CallPalette(string entryPoint, params object[] args)
+        {
+            Type module = Assembly.Load("CPITUiContainerCLR").GetType("Module1", true);
+            return module.GetMethod(entryPoint, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+        }
+    }
+}

@@ -1,0 +1,316 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Seltevel.ApplicationServices;
+using Seltevel.Internal;
+using Teigha.DatabaseServices;
+using Thcad;
+using Xunit;
+using App = Seltevel.ApplicationServices.Application;
+
+namespace THCAD.Tests.Seltevel
+{
+    /// <summary>
+    /// The application services as thcad.exe starts them: plug-ins, documents, events, system
+    /// variables, dialogs and configuration, status checks and utilities.
+    /// </summary>
+    [Collection("thcad")]
+    public class ApplicationServicesTests
+    {
+        private static string NewDrawing(string name)
+        {
+            string path = Path.Combine(TestEnvironment.Root, name);
+            File.WriteAllText(path, "");
+            return path;
+        }
+
+        [Fact]
+        public void PlugInIsInitialisedGetsOneInstancePerDrawingAndIsTerminatedAtQuit()
+        {
+            string dir = Path.GetDirectoryName(typeof(Host).Assembly.Location);
+            string drawing = NewDrawing("plugin.dwg");
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "thcad.exe") + "\" /nologo")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            start.EnvironmentVariables["HOME"] = TestEnvironment.Root;
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(TestEnvironment.Root, "registry");
+            string output;
+            using (Process process = Process.Start(start))
+            {
+                process.StandardInput.WriteLine("NETLOAD \"" + typeof(TestPlugin).Assembly.Location + "\"");
+                process.StandardInput.WriteLine("OPEN " + drawing);
+                process.StandardInput.WriteLine("CLOSE");
+                process.StandardInput.WriteLine("QUIT");
+                process.StandardInput.Close();
+                output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(60000));
+            }
+            string[] plugIn = output.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("plug-in: ")).ToArray();
+            Assert.Equal(new[]
+            {
+                "plug-in: Initialize, 1 drawing(s)",
+                "plug-in: created for Drawing1.dwg",
+                "plug-in: created for plugin.dwg",
+                "plug-in: disposed for plugin.dwg",
+                "plug-in: disposed for Drawing1.dwg",
+                "plug-in: Terminate",
+            }, plugIn);
+        }
+
+        [Fact]
+        public void DocumentManagerListsOpensLocksAndFindsTheActiveDrawing()
+        {
+            HostSession host = HostSession.Current;
+            string drawing = NewDrawing("manager.dwg");
+            int before = host.Invoke(() => App.DocumentManager.Count);
+            host.Type("OPEN " + drawing);
+            host.WaitIdle();
+            host.Invoke(() =>
+            {
+                DocumentCollection dm = App.DocumentManager;
+                Document d = dm.MdiActiveDocument;
+                Assert.Equal(before + 1, dm.Count);
+                Assert.Equal(drawing, d.Name);
+                Assert.True(d.IsNamedDrawing);
+                Assert.Contains(d, dm.Cast<Document>());
+                Assert.False(dm.Cast<Document>().First().IsNamedDrawing);
+                d.UserData["key"] = 42;
+                Assert.Equal(42, dm.MdiActiveDocument.UserData["key"]);
+                Assert.NotNull(d.Database.TransactionManager);
+
+                var modes = new List<string>();
+                dm.DocumentLockModeChanged += (s, e) => modes.Add(e.MyPreviousMode + ">" + e.MyCurrentMode);
+                using (d.LockDocument())
+                    Assert.Equal(new[] { "NotLocked>Write" }, modes);
+                Assert.Equal(new[] { "NotLocked>Write", "Write>NotLocked" }, modes);
+                Assert.ThrowsAny<Exception>(() => dm.Open(Path.Combine(TestEnvironment.Root, "missing.dwg")));
+            });
+            host.Type("CLOSE");
+            host.WaitIdle();
+            Assert.Equal(before, host.Invoke(() => App.DocumentManager.Count));
+        }
+
+        [Fact]
+        public void OpenAndCloseRaiseTheCollectionAndDocumentEventsInOrder()
+        {
+            HostSession host = HostSession.Current;
+            string drawing = NewDrawing("events.dwg");
+            var log = new List<string>();
+            DocumentCollectionEventHandler Log(string name) => (s, e) => log.Add(name + " " + (e.Document == null ? "-" : Path.GetFileName(e.Document.Name)));
+            host.Invoke(() =>
+            {
+                DocumentCollection dm = App.DocumentManager;
+                dm.DocumentCreateStarted += Log("CreateStarted");
+                dm.DocumentCreated += Log("Created");
+                dm.DocumentToBeDeactivated += Log("ToBeDeactivated");
+                dm.DocumentToBeActivated += Log("ToBeActivated");
+                dm.DocumentActivated += Log("Activated");
+                dm.DocumentBecameCurrent += Log("BecameCurrent");
+                dm.DocumentToBeDestroyed += Log("ToBeDestroyed");
+                dm.DocumentDestroyed += (s, e) => log.Add("Destroyed " + Path.GetFileName(e.FileName));
+                dm.DocumentCreated += (s, e) =>
+                {
+                    e.Document.BeginDocumentClose += (o, a) => log.Add("BeginClose");
+                    e.Document.CloseWillStart += (o, a) => log.Add("CloseWillStart");
+                    e.Document.CommandWillStart += (o, a) => log.Add("CommandWillStart " + a.GlobalCommandName);
+                };
+            });
+            string first = host.Invoke(() => Path.GetFileName(App.DocumentManager.MdiActiveDocument.Name));
+            host.Type("OPEN " + drawing, "CLOSE");
+            host.WaitIdle();
+            Assert.Equal(new[]
+            {
+                "CreateStarted -", "Created events.dwg", "ToBeDeactivated " + first, "ToBeActivated events.dwg",
+                "Activated events.dwg", "BecameCurrent events.dwg",
+                "CommandWillStart CLOSE", "BeginClose", "CloseWillStart", "ToBeDestroyed events.dwg", "Destroyed events.dwg",
+                "ToBeActivated " + first, "Activated " + first, "BecameCurrent " + first,
+            }, log);
+        }
+
+        [Fact]
+        public void VetoedCloseRaisesCloseAbortedAndKeepsTheDrawingOpen()
+        {
+            HostSession host = HostSession.Current;
+            host.Type("OPEN " + NewDrawing("veto.dwg"));
+            host.WaitIdle();
+            var log = new List<string>();
+            DocumentBeginCloseEventHandler veto = (s, e) => e.Veto();
+            Document d = host.Invoke(() =>
+            {
+                Document doc = App.DocumentManager.MdiActiveDocument;
+                doc.BeginDocumentClose += veto;
+                doc.CloseAborted += (s, e) => log.Add("CloseAborted");
+                doc.CloseWillStart += (s, e) => log.Add("CloseWillStart");
+                return doc;
+            });
+            host.Type("CLOSE");
+            host.WaitIdle();
+            Assert.Equal(new[] { "CloseAborted" }, log);
+            Assert.Same(d, host.Invoke(() => App.DocumentManager.MdiActiveDocument));
+
+            host.Invoke(() => d.BeginDocumentClose -= veto);
+            host.Type("CLOSE");
+            host.WaitIdle();
+            Assert.Equal(new[] { "CloseAborted", "CloseWillStart" }, log);
+        }
+
+        [Fact]
+        public void DocumentDisposeIsRefusedWhileTheDocumentIsOpen()
+        {
+            HostSession host = HostSession.Current;
+            host.Type("OPEN " + NewDrawing("dispose.dwg"));
+            host.WaitIdle();
+            var error = Assert.Throws<AggregateException>(() => host.Invoke(() => App.DocumentManager.MdiActiveDocument.Dispose()));
+            Assert.IsType<SystemException>(error.InnerException);
+            Assert.Contains("not allowed until the document is closed", error.InnerException.Message);
+            host.Type("CLOSE");
+            host.WaitIdle();
+            Assert.DoesNotContain("dispose.dwg", host.Invoke(() => string.Join("|", App.DocumentManager.Cast<Document>().Select(x => x.Name))));
+        }
+
+        [Fact]
+        public void SetVarRaisesChangingAndChangedAndGetSystemVariableReadsIt()
+        {
+            HostSession host = HostSession.Current;
+            var log = new List<string>();
+            global::Seltevel.ApplicationServices.SystemVariableChangingEventHandler changing = (s, e) => log.Add("Changing " + e.Name + " " + App.GetSystemVariable(e.Name));
+            global::Seltevel.ApplicationServices.SystemVariableChangedEventHandler changed = (s, e) => log.Add("Changed " + e.Name + " " + App.GetSystemVariable(e.Name));
+            host.Invoke(() => { App.SystemVariableChanging += changing; App.SystemVariableChanged += changed; });
+            host.Type("SETVAR LASTPROMPT Select objects:");
+            host.WaitIdle();
+            host.Invoke(() => { App.SystemVariableChanging -= changing; App.SystemVariableChanged -= changed; });
+            Assert.Equal(new[] { "Changing LASTPROMPT Command:", "Changed LASTPROMPT Select objects:" }, log);
+            Assert.Equal("Select objects:", host.Invoke(() => Utils.GetCommandPromptString()));
+            host.Type("SETVAR LASTPROMPT Command:");
+            host.WaitIdle();
+            var error = Assert.Throws<AggregateException>(() => host.Invoke(() => App.GetSystemVariable("NOSUCHVAR")));
+            Assert.Equal("CYVIVIK Error: 3 eInvalidInput", error.InnerException.Message);
+        }
+
+        [Fact]
+        public void DialogBoundsAreSavedAtCloseAndRestoredAtTheNextShow()
+        {
+            HostSession host = HostSession.Current;
+            var saved = new Rectangle(40, 50, 320, 240);
+            Rectangle restored = host.Invoke(() =>
+            {
+                var modeless = new BoundsDialog();
+                App.ShowModelessDialog(null, modeless, true);
+                modeless.Bounds = saved;
+                modeless.Close();
+
+                var modal = new BoundsDialog();
+                Rectangle shown = Rectangle.Empty;
+                modal.Shown += (s, e) => { shown = modal.Bounds; modal.Close(); };
+                App.ShowModalDialog(modal);
+                return shown;
+            });
+            Assert.Equal(saved, restored);
+        }
+
+        [Fact]
+        public void ConfigurationSubsectionsJoinTheirPathsWithSlashes()
+        {
+            HostSession host = HostSession.Current;
+            host.Invoke(() =>
+            {
+                UserConfigurationManager config = App.UserConfigurationManager;
+                using (IConfigurationSection tools = config.OpenCurrentProfile().CreateSubsection("Dialogs/Tools/"))
+                    tools.WriteProperty("Width", 300);
+                string profile = (string)App.GetSystemVariable("CPROFILE");
+                IConfigurationSection read = config.OpenGlobalSection().OpenSubsection("Profiles/" + profile + "/Dialogs/Tools");
+                Assert.Equal(300, read.ReadProperty("Width", 0));
+                Assert.Equal("none", read.ReadProperty("Height", "none"));
+                Assert.Null(config.OpenCurrentProfile().OpenSubsection("Missing"));
+            });
+        }
+
+        [Theory]
+        [InlineData(Acad.ErrorStatus.eInvalidInput, "CYVIVIK Error: 3 eInvalidInput")]
+        [InlineData(Acad.ErrorStatus.eNoDocument, "CYVIVIK Error: 4 eNoDocument")]
+        public void CheckErrStatThrowsWithTheCodeAndItsText(Acad.ErrorStatus status, string message)
+        {
+            Assert.Equal(message, Assert.Throws<Exception>(() => global::Seltevel.Runtime.Interop.CheckErrStat(status)).Message);
+            global::Seltevel.Runtime.Interop.CheckErrStat(Acad.ErrorStatus.eOk);
+        }
+
+        [Fact]
+        public void PromptStatusChecksThrowButLetCancelThroughAsFalse()
+        {
+            Assert.Equal("CYVIVIK Error: -5002 eCancel",
+                Assert.Throws<Exception>(() => global::Seltevel.Runtime.Interop.CheckPromptStat(Acad.PromptStatus.eCancel)).Message);
+            Assert.False(global::Seltevel.Runtime.CyvivikInterop.CheckPromptStatCancel(Acad.PromptStatus.eCancel));
+            Assert.True(global::Seltevel.Runtime.CyvivikInterop.CheckPromptStatCancel(Acad.PromptStatus.eNone));
+            Assert.Throws<Exception>(() => global::Seltevel.Runtime.CyvivikInterop.CheckPromptStatCancel(Acad.PromptStatus.eRejected));
+        }
+
+        [Fact]
+        public void UtilitiesReachTheHost()
+        {
+            HostSession host = HostSession.Current;
+            host.Invoke(() =>
+            {
+                Assert.True(Utils.SetUndoMark(true));
+                Assert.True(Utils.SetUndoMark(false));
+                Assert.False(Utils.SetUndoMark(false));
+
+                global::Teigha.Geometry.Point2d extents = Utils.GetTextExtents(ObjectId.Null, "abcd", 2.0);
+                Assert.Equal(4 * 2.0 * 0.6, extents.X, 6);
+                Assert.Equal(2.0, extents.Y, 6);
+
+                LayerUtilities.RegenLayers(new ObjectId[0], 0);
+                Assert.NotEqual(0, LayerUtilities.RegenPending());
+                LayerUtilities.RegenLayers(new ObjectId[0], 1);
+                Assert.Equal(0, LayerUtilities.RegenPending());
+
+                var walked = new List<ObjectId>();
+                for (ObjectId id = Utils.EntNext(ObjectId.Null); !id.IsNull; id = Utils.EntNext(id))
+                    walked.Add(id);
+                Assert.Equal(NativeObjects.Get<NativeDocument>(NativeDocument.Current).Entities, walked);
+
+                int prompts = NativeApplication.PostCommandPromptCount, zooms = NativeApplication.ZoomExtentsCount, updates = NativeApplication.UpdateDisplayCount;
+                Utils.PostCommandPrompt();
+                Utils.ZoomObjects(false);
+                App.UpdateScreen();
+                Assert.Equal(new[] { prompts + 1, zooms + 1, updates + 1 },
+                    new[] { NativeApplication.PostCommandPromptCount, NativeApplication.ZoomExtentsCount, NativeApplication.UpdateDisplayCount });
+
+                App.DisplayTextScreen = true;
+                Assert.True(NativeApplication.TextScreen);
+                CoreUtils.GraphScr();
+                Assert.False(NativeApplication.TextScreen);
+
+                Utils.SetFocusToDwgView();
+                Assert.Equal(NativeApplication.DrawingView, NativeApplication.Focus);
+
+                using (var settings = new InplaceTextEditorSettings(global::Seltevel.ApplicationServices.Module1.NewInplaceTextEditorSettings(), true))
+                {
+                    settings.DefinedHeight = 3.5;
+                    settings.Type = InplaceTextEditorSettings.EntityType.TableCell;
+                    settings.Flags = InplaceTextEditorSettings.EditFlags.SelectAll | InplaceTextEditorSettings.EditFlags.CursorAtEnd;
+                    Assert.Equal(3.5, settings.DefinedHeight);
+                    Assert.Equal(InplaceTextEditorSettings.EntityType.TableCell, settings.Type);
+                    Assert.Equal(InplaceTextEditorSettings.EditFlags.SelectAll | InplaceTextEditorSettings.EditFlags.CursorAtEnd, settings.Flags);
+                }
+            });
+        }
+
+        /// <summary>A sizable dialog placed at the default location, so its bounds are kept.</summary>
+        private sealed class BoundsDialog : Form
+        {
+            public BoundsDialog()
+            {
+                StartPosition = FormStartPosition.WindowsDefaultLocation;
+                FormBorderStyle = FormBorderStyle.Sizable;
+                ShowInTaskbar = false;
+            }
+        }
+    }
+}

@@ -1,0 +1,62 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Seltevel.Windows;
+using Thcad;
+using Xunit;
+using App = Seltevel.ApplicationServices.Application;
+
+namespace THCAD.Tests.Seltevel.Windows
+{
+    /// <summary>Window over thcad's own windows: a palette set's form and the status bar.</summary>
+    [Collection("thcad")]
+    public class HostWindowTests
+    {
+        [Fact]
+        public void WindowMovesSizesShowsAndMinimizesTheHostWindow()
+        {
+            HostSession.Current.Invoke(() =>
+            {
+                using (var set = new PaletteSet("Window A"))
+                {
+                    set.Add("Only", new Label());
+                    set.Visible = true;
+                    Window window = set;
+                    var form = (Form)Control.FromHandle(window.Handle);
+
+                    window.SetLocation(new Point(40, 50));
+                    window.SetSize(new Size(330, 250));
+                    Assert.Equal(new Point(40, 50), window.GetLocation());
+                    Assert.Equal(new Size(330, 250), window.GetSize());
+                    Assert.Equal(new Rectangle(40, 50, 330, 250), form.Bounds);
+
+                    window.WindowState = FormWindowState.Minimized;
+                    Assert.Equal(FormWindowState.Minimized, form.WindowState);
+                    window.WindowState = FormWindowState.Normal;
+                    Assert.Equal(FormWindowState.Normal, form.WindowState);
+
+                    using (Graphics g = form.CreateGraphics())
+                    {
+                        System.Windows.Vector scale = Window.GetDeviceIndependentScale(window.Handle);
+                        Assert.Equal(g.DpiX / 96.0, scale.X, 3);
+                        Assert.Equal(g.DpiY / 96.0, scale.Y, 3);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void TheStatusBarWindowIsTheStripAtTheBottomOfTheMainWindow()
+        {
+            HostSession.Current.Invoke(() =>
+            {
+                Window window = App.StatusBar.Window;
+                Control strip = Control.FromHandle(window.Handle);
+                Assert.IsType<StatusStrip>(strip);
+                Assert.Same(Host.MainWindow, strip.Parent);
+                Assert.True(window.Visible);
+                Assert.Equal(strip.Size, window.GetSize());
+            });
+        }
+    }
+}
