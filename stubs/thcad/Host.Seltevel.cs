@@ -159,6 +159,7 @@ namespace Thcad
                 }
                 var e = new CommandEventArgs(name);
                 d.OnCommandWillStartEvent(e);
+                MgdAcEditorReactorDispatcher.RaiseQuiescentState(false);
                 try
                 {
                     command();
@@ -172,6 +173,7 @@ namespace Thcad
                 }
                 if (App.DocumentMap.ContainsValue(d))
                     d.OnCommandEndedEvent(e);
+                MgdAcEditorReactorDispatcher.RaiseQuiescentState(true);
             };
         }
 

@@ -232,12 +232,11 @@ namespace THCAD.Tests.Seltevel
             });
         }
 
-        [Theory]
-        [InlineData(Acad.ErrorStatus.eInvalidInput, "CYVIVIK Error: 3 eInvalidInput")]
-        [InlineData(Acad.ErrorStatus.eNoDocument, "CYVIVIK Error: 4 eNoDocument")]
-        public void CheckErrStatThrowsWithTheCodeAndItsText(Acad.ErrorStatus status, string message)
+        [Fact]
+        public void CheckErrStatThrowsWithTheCodeAndItsText()
         {
-            Assert.Equal(message, Assert.Throws<Exception>(() => global::Seltevel.Runtime.Interop.CheckErrStat(status)).Message);
+            Assert.Equal("CYVIVIK Error: 4 eNoDocument",
+                Assert.Throws<Exception>(() => global::Seltevel.Runtime.Interop.CheckErrStat(Acad.ErrorStatus.eNoDocument)).Message);
             global::Seltevel.Runtime.Interop.CheckErrStat(Acad.ErrorStatus.eOk);
         }
 

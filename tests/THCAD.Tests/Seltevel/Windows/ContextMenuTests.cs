@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Seltevel.Windows;
-using Teigha.Runtime;
+using global::Teigha.Runtime;
 using Xunit;
 using App = Seltevel.ApplicationServices.Application;
 
@@ -52,7 +52,7 @@ namespace THCAD.Tests.Seltevel.Windows
 
             host.Invoke(() =>
             {
-                objects = RXObject.GetClass(typeof(Teigha.DatabaseServices.DBObject));
+                objects = RXObject.GetClass(typeof(global::Teigha.DatabaseServices.DBObject));
                 App.AddObjectContextMenuExtension(objects, menu);
             });
             host.Type("RIGHTCLICK", "RIGHTCLICK " + objects.Name, "Second");

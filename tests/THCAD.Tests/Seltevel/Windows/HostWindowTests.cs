@@ -37,9 +37,11 @@ namespace THCAD.Tests.Seltevel.Windows
 
                     using (Graphics g = form.CreateGraphics())
                     {
-                        System.Windows.Vector scale = Window.GetDeviceIndependentScale(window.Handle);
-                        Assert.Equal(g.DpiX / 96.0, scale.X, 3);
-                        Assert.Equal(g.DpiY / 96.0, scale.Y, 3);
+                        // The scale is a System.Windows.Vector (WindowsBase, which this project does
+                        // not reference), so its parts are read by name.
+                        object scale = typeof(Window).GetMethod("GetDeviceIndependentScale").Invoke(null, new object[] { window.Handle });
+                        Assert.Equal(g.DpiX / 96.0, (double)scale.GetType().GetProperty("X").GetValue(scale), 3);
+                        Assert.Equal(g.DpiY / 96.0, (double)scale.GetType().GetProperty("Y").GetValue(scale), 3);
                     }
                 }
             });

@@ -62,7 +62,7 @@ namespace THCAD.Tests.Seltevel.Windows
                         Tuple.Create(Native(set[1]), Native(set[0])),
                         Tuple.Create(Native(set[0]), Native(set[1])),
                     }, events);
-                    Assert.Throws<Teigha.Runtime.Exception>(() => set.Activate(2));
+                    Assert.Throws<global::Teigha.Runtime.Exception>(() => set.Activate(2));
                 }
             });
         }
@@ -148,7 +148,8 @@ namespace THCAD.Tests.Seltevel.Windows
                     set.SetSize(new System.Drawing.Size(320, 240));
                     PaletteSetSizeEventArgs last = sizes.Last();
                     Assert.Equal(new System.Drawing.Size(320, 240), new System.Drawing.Size(last.Width, last.Height));
-                    Assert.Equal(320.0, last.DeviceIndependentWidth * Window.GetDeviceIndependentScale(set.Handle).X, 3);
+                    using (System.Drawing.Graphics g = Control.FromHandle(set.Handle).CreateGraphics())
+                        Assert.Equal(320.0 * 96.0 / g.DpiX, last.DeviceIndependentWidth, 3);
                 }
             });
         }

@@ -48,7 +48,7 @@ namespace THCAD.Tests.Seltevel.Windows
                 bar.TrayItems.Remove(tray);
                 Assert.Equal(panes, bar.Panes.Count);
                 Assert.Equal(trays, bar.TrayItems.Count);
-                Assert.Throws<Teigha.Runtime.Exception>(() => bar.Panes.Remove(pane));
+                Assert.Throws<global::Teigha.Runtime.Exception>(() => bar.Panes.Remove(pane));
             });
             Assert.Equal(new[] { "pane Right double", "tray Left", "pane deleted" }, events);
         }
