@@ -13,7 +13,8 @@ namespace Thcad
             Commands["QUADMENU"] = arg =>
             {
                 QuadMenu menu = QuadHost.Show(EditorInputHost.Implied);
-                Console.WriteLine("Quad menu on " + menu.Selection.Count + " selected object(s), from " + string.Join(", ", menu.Reactors) + ":");
+                Console.WriteLine("Quad menu on " + menu.Selection.Count + " selected object(s)"
+                    + (menu.Reactors.Count > 0 ? ", from " + string.Join(", ", menu.Reactors) + ":" : ": no quad reactors."));
                 foreach (string id in menu.Items)
                     Console.WriteLine("  " + menu.DisplayName(id));
             };

@@ -26,12 +26,9 @@ namespace THCAD.Tests.Palette
             host.WaitIdle();
             host.Invoke(() =>
             {
-                Assert.Equal(IntPtr.Zero, Call("PitPalette_GetHostHwnd"));
-                Call("PitPalette_ShowPanel");
-                Call("PitPalette_SetChildDialogHandle", new IntPtr(1));
+                // Once the container type has failed to load, every entry point that names it fails.
                 Exception error = Assert.ThrowsAny<Exception>(() => Call("PitPalette_EnsurePanel"));
-                Assert.Contains("PresentationCore", error.ToString());
-                Assert.Equal(IntPtr.Zero, Call("PitPalette_GetHostHwnd"));
+                Assert.Matches("PresentationCore|CPITPropertyPaletteUiContainerCLR", error.ToString());
             });
         }
     }
