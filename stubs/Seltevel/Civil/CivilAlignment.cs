@@ -316,12 +316,12 @@ internal unsafe partial struct CivilAlignmentCurveImp
 
     internal static char* ssk(AcDbCivilDbCurve* p)
     {
-        return global::NativeObjects.String(CurveName(p, true));
+        return NativeObjects.String(CurveName(p, true));
     }
 
     internal static char* ssi(AcDbCivilDbCurve* p)
     {
-        return global::NativeObjects.String(CurveName(p, false));
+        return NativeObjects.String(CurveName(p, false));
     }
 
     static string CurveName(AcDbCivilDbCurve* p, bool name)
