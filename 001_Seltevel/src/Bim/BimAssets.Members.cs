@@ -1,12 +1,19 @@
 namespace Seltevel.Bim {
   using Seltevel.Internal;
-  using System;
 
+  // The material's assets of each kind; a wrapper is empty when they are missing and not created.
   public partial class BIMAssets {
-    /// <summary>
-    ///Wraps the material's BIM assets; the wrapper is empty when they are missing and not created.
-    ///</summary>
     internal unsafe BIMAssets(BimMaterialImp* material, bool createIfMissing) : base(Module1.BimMaterialCyvivik_GetBimAssets(material, createIfMissing), true) {
+    }
+  }
+
+  public partial class BIMInformationalAssets {
+    internal unsafe BIMInformationalAssets(BimMaterialImp* material, bool createIfMissing) : base(Module1.BimMaterialCyvivik_GetInformationalAssets(material, createIfMissing), true) {
+    }
+  }
+
+  public partial class BIMPhysicalAssets {
+    internal unsafe BIMPhysicalAssets(BimMaterialImp* material, bool createIfMissing) : base(Module1.BimMaterialCyvivik_GetPhysicalAssets(material, createIfMissing), true) {
     }
   }
 }

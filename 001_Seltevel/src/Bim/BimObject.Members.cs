@@ -21,7 +21,8 @@ namespace Seltevel.Bim {
     }
 
     /// <summary>
-    ///Determines if a and b are the same object.
+    ///Determines if a and b are the same object. The == operators of the derived classes and the
+    ///IsNull, GetTypeName, Name and Description overrides below share these members.
     ///</summary>
     internal static unsafe bool AreEqual(BIMObject a, BIMObject b) {
       if (ReferenceEquals(a, b))
@@ -77,5 +78,72 @@ namespace Seltevel.Bim {
         GC.KeepAlive(this);
       }
     }
+  }
+
+  public partial class BIMSpatialLocation {
+    /// <summary>
+    ///Wraps the native object that a building or story constructor made.
+    ///</summary>
+    private protected BIMSpatialLocation(IntPtr unmanagedPointer) : base(unmanagedPointer) {
+    }
+
+    public static bool operator ==(BIMSpatialLocation a, BIMSpatialLocation b) => AreEqual(a, b);
+    public override bool IsNull() => this.IsNullImp();
+    public override string GetTypeName => this.GetTypeNameImp();
+    public override string Name { get => this.NameImp; set => this.NameImp = value; }
+    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+  }
+
+  public partial class BIMBuilding {
+    public static bool operator ==(BIMBuilding a, BIMBuilding b) => AreEqual(a, b);
+  }
+
+  public partial class BIMStory {
+    public static bool operator ==(BIMStory a, BIMStory b) => AreEqual(a, b);
+  }
+
+  public partial class BIMRoom {
+    public static bool operator ==(BIMRoom a, BIMRoom b) => AreEqual(a, b);
+    public override bool IsNull() => this.IsNullImp();
+    public override string GetTypeName => this.GetTypeNameImp();
+    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+
+    /// <summary>
+    ///Property: Name of the room.
+    ///</summary>
+    public unsafe string RoomName {
+      get {
+        string result = Module1.BimRoomCyvivik_GetRoomName(this.GetImpObj());
+        GC.KeepAlive(this);
+        return result;
+      }
+      set {
+        Module1.BimRoomCyvivik_SetRoomName(this.GetImpObj(), value);
+        GC.KeepAlive(this);
+      }
+    }
+  }
+
+  public partial class BIMMaterial {
+    public static bool operator ==(BIMMaterial a, BIMMaterial b) => AreEqual(a, b);
+    public override bool IsNull() => this.IsNullImp();
+    public override string GetTypeName => this.GetTypeNameImp();
+    public override string Name { get => this.NameImp; set => this.NameImp = value; }
+    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+  }
+
+  public partial class BIMComposition {
+    public static bool operator ==(BIMComposition a, BIMComposition b) => AreEqual(a, b);
+    public override bool IsNull() => this.IsNullImp();
+    public override string GetTypeName => this.GetTypeNameImp();
+    public override string Name { get => this.NameImp; set => this.NameImp = value; }
+    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+  }
+
+  public partial class BIMPly {
+    public override bool IsNull() => this.IsNullImp();
+    public override string GetTypeName => this.GetTypeNameImp();
+    public override string Name { get => this.NameImp; set => this.NameImp = value; }
+    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
   }
 }

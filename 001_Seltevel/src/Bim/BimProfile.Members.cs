@@ -36,7 +36,7 @@ namespace Seltevel.Bim {
     ///</returns>
     public static unsafe BimResStatus SaveProfile(BIMProfile profileObject, Database database) {
       if (profileObject == null)
-        return BimResStatus.NullObject;
+        return BimResStatus.InvalidInput;
       BimResStatus result = (BimResStatus)Module1.BimProfileCyvivik_SaveProfile((ProfileCyvivik*)profileObject.GetImpObj(), database == null ? IntPtr.Zero : database.UnmanagedObject);
       GC.KeepAlive(profileObject);
       return result;

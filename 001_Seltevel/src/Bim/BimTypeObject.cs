@@ -18,21 +18,13 @@ namespace Seltevel.Bim {
   ///</summary>
   public enum BimResStatus {
     Success = 0,
-    Failure = 1,
-    InvalidInput = 2,
-    NullObject = 3,
+    InvalidInput = 1,
   }
 
   /// <summary>
-  ///Function of the material of a ply.
+  ///Function of the material of a ply; the numbers are those of the host's material functions.
   ///</summary>
   public enum MaterialFunction {
-    Undefined = 0,
-    Structure = 1,
-    Substrate = 2,
-    Insulation = 3,
-    Finish = 4,
-    Membrane = 5,
   }
 }
 
@@ -42,8 +34,6 @@ namespace BimApi {
   ///</summary>
   public enum ResultStatus {
     kResSuccess = 0,
-    kResFailure = 1,
-    kResInvalidInput = 2,
-    kResNullObject = 3,
+    kResInvalidInput = 1,
   }
 }

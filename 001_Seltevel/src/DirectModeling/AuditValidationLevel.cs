@@ -5,8 +5,6 @@ namespace Seltevel.DirectModeling
   /// </summary>
   public enum AuditValidationLevel
   {
-    Low,
     Medium,
-    High,
   }
 }

@@ -184,11 +184,6 @@ namespace Seltevel.EditorInput {
     GC.KeepAlive(this);
   }
 
-  public void SetImpliedSelection(SelectionSet selection)
-  {
-    SetImpliedSelection(selection != null ? selection.GetObjectIds() : null);
-  }
-
   /// <summary>
   /// Asks the user for objects until an empty reply. The mode string is the native form of the
   /// options (the reverse of the native options constructor); keyword and other text go to the

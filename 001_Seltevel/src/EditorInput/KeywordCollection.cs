@@ -50,22 +50,9 @@ namespace Seltevel.EditorInput
             m_kwords.Add(kw);
         }
 
-        public void Add(string globalName, string localName, string displayName)
-        {
-            Add(globalName, localName, displayName, true, true);
-        }
-
         public void Add(string globalAndLocalName)
         {
             Add(globalAndLocalName, globalAndLocalName, globalAndLocalName, true, true);
-        }
-
-        public void Clear()
-        {
-            if (m_isReadOnly)
-                throw new InvalidOperationException();
-            m_kwords.Clear();
-            m_default = null;
         }
 
         public int Count
@@ -76,11 +63,6 @@ namespace Seltevel.EditorInput
         public Keyword this[int index]
         {
             get { return (Keyword)m_kwords[index]; }
-        }
-
-        public bool IsReadOnly
-        {
-            get { return m_isReadOnly; }
         }
 
         /// <summary>

@@ -845,7 +845,7 @@ namespace Seltevel.EditorInput {
         }
 
         public string ToString(IFormatProvider frPr) {
-            return string.Format(frPr, "( {0}, {1}, {2} )", base.ToString(frPr), m_mtx.ToString(frPr), string.Join<ObjectId>(",", m_cnts));
+            return string.Format(frPr, "( {0}, {1}, {2} )", base.ToString(frPr), m_mtx.ToString(frPr), string.Join<ObjectId>(",", m_cnts ?? new ObjectId[0]));
         }
 
         public sealed override string ToString() {

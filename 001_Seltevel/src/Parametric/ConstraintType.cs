@@ -25,11 +25,5 @@ public enum ConstraintType {
 /// </summary>
 public enum CoordinateSystemObject {
   Origin,
-  XAxis,
-  YAxis,
-  ZAxis,
-  XYPlane,
-  YZPlane,
-  ZXPlane,
 }
 }

@@ -91,7 +91,7 @@ public class ConstraintArgument : Object {
   }
 }
 
-public partial class Constraint3d : DisposableWrapper {
+public class Constraint3d : DisposableWrapper {
   protected sealed override unsafe void DeleteUnmanagedObject () {
     // Destroys the native handle first, then frees its 16 bytes, the size fixed by the
     // ConstraintHandle layout.
@@ -110,7 +110,7 @@ public partial class Constraint3d : DisposableWrapper {
   }
 }
 
-public partial class ConstraintsGroup3d : DisposableWrapper {
+public class ConstraintsGroup3d : DisposableWrapper {
   protected sealed override unsafe void DeleteUnmanagedObject () {
     // Same order as Constraint3d: destroy the handle, then free the 16 bytes set by the
     // ConstraintsGroupHandle layout.

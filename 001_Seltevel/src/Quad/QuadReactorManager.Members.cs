@@ -29,14 +29,5 @@ namespace Seltevel.Quad
 			NativeMethods.AcEdQuadReactorManager_addReactor(GetImpObj(), reactor.p_m_AcQuadReactor);
 			GC.KeepAlive(reactor);
 		}
-
-		/// <summary>
-		/// Removes the reactor.
-		/// </summary>
-		public unsafe void RemoveReactor(QuadReactor reactor)
-		{
-			NativeMethods.AcEdQuadReactorManager_removeReactor(GetImpObj(), reactor.p_m_AcQuadReactor);
-			GC.KeepAlive(reactor);
-		}
 	}
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Media;
-using System.Windows.Forms.Integration;
 
 namespace Seltevel.Windows {
     public sealed partial class Panel {
@@ -23,25 +21,14 @@ namespace Seltevel.Windows {
         /// Carries the host's ForeColor over to the hosted WPF control as its Foreground.
         /// </summary>
         private void TranslateForeColor(object host, string propertyName, object value) {
-            ElementHost elementHost = host as ElementHost;
-            if (elementHost == null || !(value is System.Drawing.Color))
-                return;
-            System.Windows.Controls.Control child = elementHost.Child as System.Windows.Controls.Control;
-            if (child != null) {
-                System.Drawing.Color color = (System.Drawing.Color)value;
-                child.Foreground = new SolidColorBrush(System.Windows.Media.Color.FromArgb(color.A, color.R, color.G, color.B));
-            }
+            Module1.qez(host, propertyName, value);
         }
 
         /// <summary>
         /// Makes the element measure and draw itself again in its new container.
         /// </summary>
         private static void InvalidateElement(Visual ctrl) {
-            UIElement e = ctrl as UIElement;
-            if (e != null) {
-                e.InvalidateMeasure();
-                e.InvalidateVisual();
-            }
+            Module1.qfa(ctrl);
         }
         #endregion
 

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Specialized;
 using Teigha.Runtime;
 
 namespace Seltevel.Windows
@@ -19,36 +18,14 @@ namespace Seltevel.Windows
 			return control;
 		}
 
-		/// <summary>
-		/// Gets the tabs of the ribbon; the host shows the tabs added here.
-		/// </summary>
-		public RibbonTabCollection Tabs
-		{
-			get { return m_tabs; }
-		}
-
 		private void CreateManagedRepresentation()
 		{
 			m_tabs = new RibbonTabCollection();
-			m_tabs.CollectionChanged += OnTabsChanged;
 		}
 
 		private void ReleaseManagedRepresentation()
 		{
-			if (m_tabs != null)
-				m_tabs.CollectionChanged -= OnTabsChanged;
 			m_tabs = null;
-		}
-
-		private unsafe void OnTabsChanged(object sender, NotifyCollectionChangedEventArgs e)
-		{
-			if (e.OldItems != null)
-				foreach (RibbonTab tab in e.OldItems)
-					NativeMethods.RemoveRibbonTab(GetImpObj(), tab.UnmanagedObject);
-			if (e.NewItems != null)
-				foreach (RibbonTab tab in e.NewItems)
-					NativeMethods.AddRibbonTab(GetImpObj(), tab.UnmanagedObject);
-			GC.KeepAlive(this);
 		}
 	}
 }

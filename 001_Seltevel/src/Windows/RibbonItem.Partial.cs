@@ -12,16 +12,6 @@ namespace Seltevel.Windows
         string m_imagePath;
 
         /// <summary>
-        /// Makes a new native item; the host keeps this wrapper for it. Each item class has one
-        /// such constructor, so Clone can make the same kind.
-        /// </summary>
-        public RibbonItem()
-            : this(NativeMethods.CreateRibbonItem(typeof(RibbonItem)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
-        }
-
-        /// <summary>
         /// Wraps a native item, giving the wrapper the host already keeps for it.
         /// </summary>
         internal static unsafe RibbonItem FromUnmanaged(IntPtr unmanagedPointer, bool autoDelete)
@@ -83,34 +73,21 @@ namespace Seltevel.Windows
         private static unsafe void setIsEnabled(AcRibbonItem* item, bool value) { NativeMethods.SetRibbonItemEnabled(item, value); }
     }
 
-    public partial class RibbonCommandItem
-    {
-        public RibbonCommandItem() : this(NativeMethods.CreateRibbonItem(typeof(RibbonCommandItem)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
-        }
-    }
-
     /// <summary>
     /// Represents a button on the ribbon.
     /// </summary>
-    public partial class RibbonButton : RibbonCommandItem
+    public class RibbonButton : RibbonCommandItem
     {
         private protected RibbonButton(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)
         {
-        }
-
-        public RibbonButton() : this(NativeMethods.CreateRibbonItem(typeof(RibbonButton)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
         }
     }
 
     /// <summary>
     /// Represents a list of items on the ribbon with a current item and a drop-down.
     /// </summary>
-    public partial class RibbonList : RibbonCommandItem
+    public class RibbonList : RibbonCommandItem
     {
         private protected RibbonList(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)
@@ -146,21 +123,8 @@ namespace Seltevel.Windows
         }
     }
 
-    public partial class RibbonCombo
-    {
-        public RibbonCombo() : this(NativeMethods.CreateRibbonItem(typeof(RibbonCombo)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
-        }
-    }
-
     public partial class RibbonListButton
     {
-        public RibbonListButton() : this(NativeMethods.CreateRibbonItem(typeof(RibbonListButton)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
-        }
-
         /// <summary>
         /// Gets the items of the list.
         /// </summary>
@@ -175,22 +139,9 @@ namespace Seltevel.Windows
         }
     }
 
-    public partial class RibbonSplitButton
-    {
-        public RibbonSplitButton() : this(NativeMethods.CreateRibbonItem(typeof(RibbonSplitButton)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
-        }
-    }
-
     public partial class RibbonTextBox
     {
         string m_textValue;
-
-        public RibbonTextBox() : this(NativeMethods.CreateRibbonItem(typeof(RibbonTextBox)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
-        }
 
         /// <summary>
         /// Gets or sets the text typed in the box.
@@ -199,30 +150,6 @@ namespace Seltevel.Windows
         {
             get { return m_textValue; }
             set { m_textValue = value; NotifyPropertyChanged("TextValue"); }
-        }
-    }
-
-    public partial class RibbonRowBreak
-    {
-        public RibbonRowBreak() : this(NativeMethods.CreateRibbonItem(typeof(RibbonRowBreak)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
-        }
-    }
-
-    public partial class RibbonPanelBreak
-    {
-        public RibbonPanelBreak() : this(NativeMethods.CreateRibbonItem(typeof(RibbonPanelBreak)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
-        }
-    }
-
-    public partial class RibbonRowPanel
-    {
-        public RibbonRowPanel() : this(NativeMethods.CreateRibbonItem(typeof(RibbonRowPanel)), true)
-        {
-            NativeMethods.RibbonItemHooks(this);
         }
     }
 }

@@ -604,7 +604,7 @@ namespace Seltevel.Windows
     /// <summary>
     /// Provides support for command invocation through an <see cref="System.Windows.Input.ICommand"/>.
     /// </summary>
-    public partial class RibbonCommandItem : RibbonItem
+    public class RibbonCommandItem : RibbonItem
     {
         #region Members
 
@@ -662,22 +662,9 @@ namespace Seltevel.Windows
         /// user-interactions.
         /// </summary>
         /// <value>The command manager.</value>
-        public virtual unsafe System.Windows.Input.ICommand CommandHandler
+        public virtual System.Windows.Input.ICommand CommandHandler
         {
             get { return m_commandHandler; }
-            set
-            {
-                m_commandHandler = value;
-                // The host calls ExecuteCommand when the item is clicked; the callback is pinned
-                // for the life of the item.
-                if (m_commandHandlerDelegate == null)
-                {
-                    CommandHandlerDelegate callback = ExecuteCommand;
-                    m_commandHandlerDelegate = GCHandle.Alloc(callback);
-                    NativeMethods.SetRibbonCommandCallback(GetImpObj(), Marshal.GetFunctionPointerForDelegate(callback));
-                }
-                NotifyPropertyChanged("CommandHandler");
-            }
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System;
 using System.Windows;
 using Seltevel.Private.Windows;
 
@@ -6,11 +5,6 @@ namespace Seltevel.Windows
 {
     public partial class RibbonPanel
     {
-        public RibbonPanel()
-            : this(NativeMethods.CreateRibbonPanel(), true)
-        {
-        }
-
         /// <summary>
         /// Returns the first <see cref="RibbonItem"/> of the panel's source with the identifier,
         /// searching the items inside list buttons when searchSubItems is true.

@@ -6,19 +6,12 @@ namespace Seltevel.Windows
     /// <summary>
     /// Represents a tab of the ribbon holding panels.
     /// </summary>
-    public partial class RibbonTab : DisposableWrapper
+    public class RibbonTab : DisposableWrapper
     {
         string m_id;
-        string m_title;
-        RibbonPanelCollection m_panels;
 
         private protected RibbonTab(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)
-        {
-        }
-
-        public RibbonTab()
-            : this(NativeMethods.CreateRibbonTab(), true)
         {
         }
 
@@ -40,40 +33,18 @@ namespace Seltevel.Windows
             get { return m_id; }
             set { m_id = value; }
         }
-
-        public string Title
-        {
-            get { return m_title; }
-            set { m_title = value; }
-        }
-
-        public RibbonPanelCollection Panels
-        {
-            get
-            {
-                if (m_panels == null)
-                    m_panels = new RibbonPanelCollection();
-                return m_panels;
-            }
-        }
     }
 
     /// <summary>
     /// Represents the content of a ribbon panel: its items.
     /// </summary>
-    public partial class RibbonPanelSource : DisposableWrapper
+    public class RibbonPanelSource : DisposableWrapper
     {
         string m_id;
-        string m_title;
         RibbonItemCollection m_items;
 
         private protected RibbonPanelSource(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)
-        {
-        }
-
-        public RibbonPanelSource()
-            : this(NativeMethods.CreateRibbonPanelSource(), true)
         {
         }
 
@@ -93,12 +64,6 @@ namespace Seltevel.Windows
             set { m_id = value; }
         }
 
-        public string Title
-        {
-            get { return m_title; }
-            set { m_title = value; }
-        }
-
         public RibbonItemCollection Items
         {
             get
@@ -110,10 +75,9 @@ namespace Seltevel.Windows
         }
 
         /// <summary>
-        /// The first item with the id; with searchSubItems also the items of list buttons and row
-        /// panels inside.
+        /// The first item with the id; with searchSubItems also the items of list buttons inside.
         /// </summary>
-        public RibbonItem FindItem(string id, bool searchSubItems)
+        internal RibbonItem FindItem(string id, bool searchSubItems)
         {
             return FindItem(Items, id, searchSubItems);
         }

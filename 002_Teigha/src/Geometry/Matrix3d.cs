@@ -6,7 +6,7 @@ namespace Teigha.Geometry
   /// <summary>
   /// A 4×4 matrix, row-major. new Matrix3d() is all zeros; Identity is the unit matrix.
   /// </summary>
-  public unsafe struct Matrix3d : IEquatable<Matrix3d>, IFormattable
+  public unsafe struct Matrix3d
   {
     // Separate fields rather than a fixed buffer: Mono loses a fixed buffer's values when the
     // struct is returned from a method.
@@ -35,11 +35,6 @@ namespace Teigha.Geometry
       get { return new Matrix3d(new double[] { 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1, 0, 0, 0, 0, 1 }); }
     }
 
-    public static Matrix3d Displacement(Vector3d v)
-    {
-      return new Matrix3d(new double[] { 1, 0, 0, v.X, 0, 1, 0, v.Y, 0, 0, 1, v.Z, 0, 0, 0, 1 });
-    }
-
     public double this[int row, int column]
     {
       get
@@ -48,61 +43,6 @@ namespace Teigha.Geometry
           throw new IndexOutOfRangeException();
         return Get(row * 4 + column);
       }
-    }
-
-    public double[] ToArray()
-    {
-      double[] a = new double[16];
-      for (int i = 0; i < 16; i++)
-        a[i] = Get(i);
-      return a;
-    }
-
-    public static Matrix3d operator *(Matrix3d a, Matrix3d b)
-    {
-      double[] r = new double[16];
-      for (int i = 0; i < 4; i++)
-        for (int j = 0; j < 4; j++)
-        {
-          double s = 0.0;
-          for (int k = 0; k < 4; k++)
-            s += a.Get(i * 4 + k) * b.Get(k * 4 + j);
-          r[i * 4 + j] = s;
-        }
-      return new Matrix3d(r);
-    }
-
-    public bool IsEqualTo(Matrix3d a) { return IsEqualTo(a, Tolerance.Global); }
-
-    /// <summary>Equal when no two entries differ by more than tol.EqualPoint.</summary>
-    public bool IsEqualTo(Matrix3d a, Tolerance tol)
-    {
-      for (int i = 0; i < 16; i++)
-        if (Math.Abs(Get(i) - a.Get(i)) > tol.EqualPoint)
-          return false;
-      return true;
-    }
-
-    public static bool operator ==(Matrix3d a, Matrix3d b) { return a.IsEqualTo(b); }
-
-    public static bool operator !=(Matrix3d a, Matrix3d b) { return !a.IsEqualTo(b); }
-
-    public bool Equals(Matrix3d other)
-    {
-      for (int i = 0; i < 16; i++)
-        if (Get(i) != other.Get(i))
-          return false;
-      return true;
-    }
-
-    public override bool Equals(object obj) { return obj is Matrix3d && Equals((Matrix3d)obj); }
-
-    public override int GetHashCode()
-    {
-      int h = 0;
-      for (int i = 0; i < 16; i++)
-        h = h * 31 + Get(i).GetHashCode();
-      return h;
     }
 
     public override string ToString() { return ToString(null, null); }
@@ -131,7 +71,7 @@ namespace Teigha.Geometry
   /// <summary>
   /// A 3×3 matrix of the plane, row-major. new Matrix2d() is all zeros.
   /// </summary>
-  public unsafe struct Matrix2d : IEquatable<Matrix2d>
+  public unsafe struct Matrix2d
   {
     // Separate fields rather than a fixed buffer: Mono loses a fixed buffer's values when the
     // struct is returned from a method.
@@ -155,8 +95,6 @@ namespace Teigha.Geometry
           e[i] = data[i];
     }
 
-    public static Matrix2d Identity { get { return new Matrix2d(new double[] { 1, 0, 0, 0, 1, 0, 0, 0, 1 }); } }
-
     public double this[int row, int column]
     {
       get
@@ -167,22 +105,5 @@ namespace Teigha.Geometry
       }
     }
 
-    public bool Equals(Matrix2d other)
-    {
-      for (int i = 0; i < 9; i++)
-        if (Get(i) != other.Get(i))
-          return false;
-      return true;
-    }
-
-    public override bool Equals(object obj) { return obj is Matrix2d && Equals((Matrix2d)obj); }
-
-    public override int GetHashCode()
-    {
-      int h = 0;
-      for (int i = 0; i < 9; i++)
-        h = h * 31 + Get(i).GetHashCode();
-      return h;
-    }
   }
 }

@@ -24,12 +24,6 @@ internal struct BimPoliciesImp { }
 
 internal enum EMaterialFunction
 {
-    kUndefined = 0,
-    kStructure = 1,
-    kSubstrate = 2,
-    kInsulation = 3,
-    kFinish = 4,
-    kMembrane = 5,
 }
 
 /// <summary>A BIM element of the host: what the handles in the native blocks refer to.</summary>
@@ -44,12 +38,6 @@ internal sealed class BimElement
     public double Thickness;
     /// <summary>The material's assets by kind (0 BIM, 1 informational, 2 physical), made on request.</summary>
     public readonly Dictionary<int, Dictionary<string, object>> Assets = new Dictionary<int, Dictionary<string, object>>();
-}
-
-/// <summary>The state of an assets block: which material and which of its assets, or null after SetNull.</summary>
-internal sealed class BimAssetsBlock
-{
-    public Dictionary<string, object> Bag;
 }
 
 /// <summary>A profile: its design (the curve loops), and the profiles saved per database.</summary>
@@ -199,7 +187,7 @@ internal static unsafe partial class Module1
                 return IntPtr.Zero;
             e.Assets[kind] = bag = new Dictionary<string, object>();
         }
-        IntPtr p = NativeObjects.New(new BimAssetsBlock { Bag = bag }, 24);
+        IntPtr p = NativeObjects.New(bag, 24);
         *(long*)p = *(long*)material;
         return p;
     }
@@ -208,19 +196,12 @@ internal static unsafe partial class Module1
     internal static IntPtr BimMaterialCyvivik_GetInformationalAssets(BimMaterialImp* material, bool createIfMissing) => BimMaterialAssets(material, 1, createIfMissing);
     internal static IntPtr BimMaterialCyvivik_GetPhysicalAssets(BimMaterialImp* material, bool createIfMissing) => BimMaterialAssets(material, 2, createIfMissing);
 
-    /// <summary>The assets block lets go of the material's assets.</summary>
+    /// <summary>The assets stay with the material; delete frees the block.</summary>
     internal static void BIMAssets_Destructor(BimAssetsImp* p)
     {
-        BimAssetsBlock b = NativeObjects.Get<BimAssetsBlock>(p);
-        if (b != null)
-            b.Bag = null;
     }
 
-    internal static void BIMAssets_SetNull(BimAssetsImp* p)
-    {
-        BIMAssets_Destructor(p);
-        *(long*)p = 0;
-    }
+    internal static void BIMAssets_SetNull(BimAssetsImp* p) => *(long*)p = 0;
 
     internal static void delete(BimAssetsImp* p, ulong size) => NativeObjects.Free(p);
     internal static void delete(BimInformationalAssetsImp* p, ulong size) => NativeObjects.Free(p);
@@ -259,9 +240,7 @@ internal static unsafe partial class Module1
     internal static BimApi.ResultStatus BimProfileCyvivik_SaveProfile(ProfileCyvivik* p, IntPtr database)
     {
         BimProfileState s = NativeObjects.Get<BimProfileState>(p);
-        if (s == null)
-            return BimApi.ResultStatus.kResNullObject;
-        if (s.Curves.Count == 0 || database == IntPtr.Zero)
+        if (s == null || s.Curves.Count == 0 || database == IntPtr.Zero)
             return BimApi.ResultStatus.kResInvalidInput;
         lock (BimProfileState.Saved)
         {

@@ -191,6 +191,19 @@ internal sealed class HAlignmentState
         return DirectionBefore(slot);
     }
 
+    /// <summary>The size of the turn from the direction before a slot to the one after it.</summary>
+    public double TurnAt(int slot)
+    {
+        return Math.Abs(DirectionAfter(slot) - DirectionBefore(slot));
+    }
+
+    /// <summary>The radius of a fillet of the turn in a slot that takes half of the shorter neighbour as its tangent length.</summary>
+    public double FilletRadius(int slot, double turn)
+    {
+        double tangent = Math.Min(slot > 0 ? Elements[slot - 1].Length : 0.0, slot < Elements.Count ? Elements[slot].Length : 0.0) / 2.0;
+        return turn > 0 && turn < Math.PI ? tangent / Math.Tan(turn / 2.0) : 0.0;
+    }
+
     public HElementState New(HElementKind kind)
     {
         return new HElementState { Owner = this, Kind = kind, Id = NextId++ };
@@ -483,9 +496,8 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
         int slot = s.SlotBetween(previousId, nextId);
         if (slot < 0)
             return 0;
-        double delta = Math.Abs(s.DirectionAfter(slot) - s.DirectionBefore(slot));
-        double tangent = Math.Min(slot > 0 ? s.Elements[slot - 1].Length : 0.0, slot < s.Elements.Count ? s.Elements[slot].Length : 0.0) / 2.0;
-        double radius = delta > 0 && delta < Math.PI ? tangent / Math.Tan(delta / 2.0) : 0.0;
+        double delta = s.TurnAt(slot);
+        double radius = s.FilletRadius(slot, delta);
         return FreeArc(s, slot, radius, radius * delta, delta > Math.PI, AcDbCivilDbHAlignment.EArcType.kSimple);
     }
 
@@ -523,7 +535,7 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
         int slot = s.SlotBetween(previousId, nextId);
         if (slot < 0)
             return 0;
-        double delta = Math.Abs(s.DirectionAfter(slot) - s.DirectionBefore(slot));
+        double delta = s.TurnAt(slot);
         if (greaterThan180)
             delta = 2.0 * Math.PI - delta;
         double radius, length;
@@ -553,9 +565,8 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
         int slot = s.SlotBetween(previousId, nextId);
         if (slot < 0)
             return 0;
-        double delta = Math.Abs(s.DirectionAfter(slot) - s.DirectionBefore(slot));
-        double tangent = Math.Min(slot > 0 ? s.Elements[slot - 1].Length : 0.0, slot < s.Elements.Count ? s.Elements[slot].Length : 0.0) / 2.0;
-        double radius = delta > 0 && delta < Math.PI ? tangent / Math.Tan(delta / 2.0) : 0.0;
+        double delta = s.TurnAt(slot);
+        double radius = s.FilletRadius(slot, delta);
         return Group(s, slot, HElementKind.SCS, radius, radius * delta, 1.0);
     }
 
@@ -566,7 +577,7 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
         int slot = s.SlotBetween(previousId, nextId);
         if (slot < 0)
             return 0;
-        double delta = Math.Abs(s.DirectionAfter(slot) - s.DirectionBefore(slot));
+        double delta = s.TurnAt(slot);
         double l1 = CivilNative.SpiralLength(param1, paramType, radius), l2 = CivilNative.SpiralLength(param2, paramType, radius);
         double arc = Math.Max(0.0, delta - (l1 + l2) * CivilNative.Curvature(radius) / 2.0) * radius;
         return Group(s, slot, HElementKind.SCS, radius, l1 + arc + l2, l2 > 0 ? l1 / l2 : 0.0);
@@ -606,8 +617,7 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
         if (slot < 0)
             return 0;
         double start = s.DirectionBefore(slot), end = s.DirectionAfter(slot), delta = Math.Abs(end - start);
-        double tangent = Math.Min(slot > 0 ? s.Elements[slot - 1].Length : 0.0, slot < s.Elements.Count ? s.Elements[slot].Length : 0.0) / 2.0;
-        double radius = delta > 0 && delta < Math.PI ? tangent / Math.Tan(delta / 2.0) : 0.0;
+        double radius = s.FilletRadius(slot, delta);
         // Each spiral turns L/(2R): L1 + L2 = 2 R delta, L2 = ratio L1.
         double l1 = 2.0 * radius * delta / (1.0 + paramRatio), l2 = l1 * paramRatio;
         HElementState first = s.Spiral(0.0, radius, l1, end < start, definitionType);

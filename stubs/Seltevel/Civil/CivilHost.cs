@@ -60,15 +60,6 @@ internal static class CivilHost
         return p;
     }
 
-    /// <summary>A profile view of a horizontal alignment.</summary>
-    internal static IntPtr NewAlignmentView(IntPtr horizontal, string name)
-    {
-        HAlignmentState h = TdObjects.GetState(horizontal) as HAlignmentState;
-        IntPtr p = TdObjects.Create("BsysCvDbVAlignmentView", 16, new AlignmentViewState { Name = name ?? "", Alignment = h, Length = h == null ? 0.0 : h.Length });
-        h?.Views.Add(p);
-        return p;
-    }
-
     /// <summary>A TIN surface from its points (x, y, z each) and the vertex index triples of its triangles.</summary>
     internal static IntPtr NewTinSurface(double[] xyz, int[] triangles, int[] hidden = null, bool associative = false)
     {

@@ -19,6 +19,14 @@ internal sealed class VElementState
     public AcDbCivilVAlignmentElement.ETangencyConstraint Tangency;
     public AcDbCivilVAlignmentElement.EParameterConstraint Parameter;
 
+    public bool SetRadius(double value)
+    {
+        if (value < 0)
+            return false;
+        Radius = value;
+        return true;
+    }
+
     public bool IsCurve { get { return Kind == AcDbCivilVAlignmentElement.EElementType.kCircArcElement || Kind == AcDbCivilVAlignmentElement.EElementType.kParabolaElement; } }
 
     public double GradeIn { get { VElementState t = Owner.TangentEndingAt(Pvi); return t == null ? 0.0 : Owner.Grade(t); } }
@@ -424,14 +432,7 @@ internal unsafe partial struct CivilAlignmentVerticalArcImp
     VElementState S() { fixed (CivilAlignmentVerticalArcImp* p = &this) return TdObjects.GetState((IntPtr)p) as VElementState; }
 
     internal double radius() { return S().Radius; }
-
-    internal bool setRadius(double value)
-    {
-        if (value < 0)
-            return false;
-        S().Radius = value;
-        return true;
-    }
+    internal bool setRadius(double value) { return S().SetRadius(value); }
 
     internal double gradeIn() { return S().GradeIn; }
     internal double gradeOut() { return S().GradeOut; }
@@ -449,14 +450,7 @@ internal unsafe partial struct CivilAlignmentVerticalParabolaImp
     VElementState S() { fixed (CivilAlignmentVerticalParabolaImp* p = &this) return TdObjects.GetState((IntPtr)p) as VElementState; }
 
     internal double radius() { return S().Radius; }
-
-    internal bool setRadius(double value)
-    {
-        if (value < 0)
-            return false;
-        S().Radius = value;
-        return true;
-    }
+    internal bool setRadius(double value) { return S().SetRadius(value); }
 
     internal double gradeIn() { return S().GradeIn; }
     internal double gradeOut() { return S().GradeOut; }

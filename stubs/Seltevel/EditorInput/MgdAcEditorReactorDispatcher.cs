@@ -162,64 +162,74 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
         return rc;
     }
 
-    internal static int acedGetReal(string prompt, double* result)
+    /// <summary>Reads a number from a reply: null when read, else the message that refuses it.</summary>
+    private delegate string NumberReader(string text, int flags, out double value);
+
+    /// <summary>Asks for a number that read takes from the reply; zero and negatives as the flags allow.</summary>
+    private static int GetNumber(string prompt, double* result, NumberReader read)
     {
         double value = 0;
-        int rc = Get(prompt, (text, flags) =>
-            EditorInputHost.TryParseDouble(text, out value) ? EditorInputHost.CheckNumber(value, flags) : "Requires a number.");
+        int rc = Get(prompt, (text, flags) => read(text, flags, out value) ?? EditorInputHost.CheckNumber(value, flags));
         if (rc == EditorInputHost.RTNORM)
             *result = value;
         return rc;
+    }
+
+    /// <summary>
+    /// A typed point (relative ones from the base point) offered to the point filters: null when
+    /// taken, else the message that refuses it; with no base point none is taken.
+    /// </summary>
+    private static string TakePoint(string text, Point3d? from, bool needBase, out Point3d pnt, string invalid)
+    {
+        pnt = new Point3d();
+        if ((needBase && from == null) || !EditorInputHost.TryParsePoint(text, from, out pnt))
+            return invalid;
+        return OfferPoint(pnt, pnt) ? null : "Point refused.";
+    }
+
+    internal static int acedGetReal(string prompt, double* result)
+    {
+        return GetNumber(prompt, result, (string text, int flags, out double value) =>
+            EditorInputHost.TryParseDouble(text, out value) ? null : "Requires a number.");
     }
 
     /// <summary>A number, or a point: its distance from the base point (in XY with bit 6).</summary>
     internal static int acedGetDist(double* basePt, string prompt, double* result)
     {
         Point3d? from = ToPoint(basePt);
-        double value = 0;
-        int rc = Get(prompt, (text, flags) =>
+        return GetNumber(prompt, result, (string text, int flags, out double value) =>
         {
             Point3d pnt;
-            if (!EditorInputHost.TryParseDouble(text, out value))
-            {
-                if (from == null || !EditorInputHost.TryParsePoint(text, from, out pnt))
-                    return "Requires numeric distance or point.";
-                if (!OfferPoint(pnt, pnt))
-                    return "Point refused.";
+            if (EditorInputHost.TryParseDouble(text, out value))
+                return null;
+            string error = TakePoint(text, from, true, out pnt, "Requires numeric distance or point.");
+            if (error == null)
                 value = (flags & 0x40) != 0 ? EditorInputHost.Distance2d(from.Value, pnt) : from.Value.DistanceTo(pnt);
-            }
-            return EditorInputHost.CheckNumber(value, flags);
+            return error;
         });
-        if (rc == EditorInputHost.RTNORM)
-            *result = value;
-        return rc;
     }
 
     /// <summary>An angle in degrees, or a point: the direction from the base point; in radians.</summary>
     internal static int acedGetAngle(double* basePt, string prompt, double* result)
     {
         Point3d? from = ToPoint(basePt);
-        double value = 0;
-        int rc = Get(prompt, (text, flags) =>
+        return GetNumber(prompt, result, (string text, int flags, out double value) =>
         {
             Point3d pnt;
             if (EditorInputHost.TryParseDouble(text, out value))
-                value = value * Math.PI / 180.0;
-            else if (from != null && EditorInputHost.TryParsePoint(text, from, out pnt))
             {
-                if (!OfferPoint(pnt, pnt))
-                    return "Point refused.";
+                value = value * Math.PI / 180.0;
+                return null;
+            }
+            string error = TakePoint(text, from, true, out pnt, "Requires valid numeric angle or second point.");
+            if (error == null)
+            {
                 value = Math.Atan2(pnt.Y - from.Value.Y, pnt.X - from.Value.X);
                 if (value < 0)
                     value += 2 * Math.PI;
             }
-            else
-                return "Requires valid numeric angle or second point.";
-            return EditorInputHost.CheckNumber(value, flags);
+            return error;
         });
-        if (rc == EditorInputHost.RTNORM)
-            *result = value;
-        return rc;
     }
 
     internal static int acedGetPoint(double* basePt, string prompt, double* result)
@@ -235,12 +245,7 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
     private static int GetPointWorker(Point3d? from, string prompt, double* result)
     {
         Point3d value = new Point3d();
-        int rc = Get(prompt, (text, flags) =>
-        {
-            if (!EditorInputHost.TryParsePoint(text, from, out value))
-                return "Invalid point.";
-            return OfferPoint(value, value) ? null : "Point refused.";
-        });
+        int rc = Get(prompt, (text, flags) => TakePoint(text, from, false, out value, "Invalid point."));
         if (rc == EditorInputHost.RTNORM)
         {
             EditorInputHost.LastPoint = value;

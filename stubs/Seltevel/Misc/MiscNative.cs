@@ -49,40 +49,15 @@ internal struct AcDbModelerThreadLock { }
 
 internal static unsafe partial class NativeMethods
 {
-    /// <summary>A new handle (16 bytes) whose first word is a new native constraint of the type.</summary>
-    internal static ConstraintHandle* NewConstraintHandle(AcConstraint.ConstraintType type)
-    {
-        IntPtr handle = NativeObjects.New("ConstraintHandle", 16);
-        *(IntPtr*)handle = NativeObjects.New(new AcConstraintState { Type = type });
-        return (ConstraintHandle*)handle;
-    }
-
-    internal static ConstraintsGroupHandle* NewConstraintsGroupHandle()
-    {
-        IntPtr handle = NativeObjects.New("ConstraintsGroupHandle", 16);
-        *(IntPtr*)handle = NativeObjects.New("AcConstraintsGroup");
-        return (ConstraintsGroupHandle*)handle;
-    }
-
     /// <summary>The constraint behind the handle (null once destroyed).</summary>
     internal static AcConstraint* GetConstraint(ConstraintHandle* handle) => (AcConstraint*)*(IntPtr*)handle;
 
     internal static AcConstraintsGroup* GetConstraintsGroup(ConstraintsGroupHandle* handle) => (AcConstraintsGroup*)*(IntPtr*)handle;
-
-    internal static AcConstraint.ConstraintType AcConstraint_getConstraintType(AcConstraint* constraint)
-    {
-        return NativeObjects.Get<AcConstraintState>(constraint).Type;
-    }
 }
 
 internal sealed class ModelerLockState
 {
     public bool Held;
-}
-
-internal sealed class AcConstraintState
-{
-    public AcConstraint.ConstraintType Type;
 }
 
 internal static unsafe partial class Module1
@@ -93,13 +68,9 @@ internal static unsafe partial class Module1
         return false;
     }
 
-    /// <summary>The number of modeler thread locks held now.</summary>
-    internal static int ModelerLocks;
-
     /// <summary>A new lock block (8 bytes) that holds the modeler lock until thx.</summary>
     internal static ModelerThreadLockImpl* NewModelerThreadLock()
     {
-        ModelerLocks++;
         return (ModelerThreadLockImpl*)NativeObjects.New(new ModelerLockState { Held = true }, 8);
     }
 
@@ -107,11 +78,8 @@ internal static unsafe partial class Module1
     internal static void thx(AcDbModelerThreadLock* threadLock)
     {
         ModelerLockState state = NativeObjects.Get<ModelerLockState>(threadLock);
-        if (state != null && state.Held)
-        {
+        if (state != null)
             state.Held = false;
-            ModelerLocks--;
-        }
     }
 
     internal static void Management_Paramerizer_Parameter_Destructor(ParameterImp* p) { }

@@ -65,11 +65,6 @@ internal static unsafe partial class NativeMethods
             reactors.Add((IntPtr)reactor);
     }
 
-    internal static void AcEdQuadReactorManager_removeReactor(AcEdQuadReactorManager* manager, QuadReactorImpl* reactor)
-    {
-        NativeObjects.Get<List<IntPtr>>(manager).Remove((IntPtr)reactor);
-    }
-
     /// <summary>A new bridge, not yet holding a reactor.</summary>
     internal static QuadReactorImpl* QuadReactorImpl_new()
     {

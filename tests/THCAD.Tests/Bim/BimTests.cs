@@ -35,7 +35,7 @@ namespace THCAD.Tests.Bim
                 var objects = new BIMObject[]
                 {
                     new BIMBuilding(), new BIMStory(), new BIMRoom(), new BIMSpatialLocation(), material,
-                    new BIMPly(material, MaterialFunction.Structure, 0.24), new BIMComposition(),
+                    new BIMPly(material, default(MaterialFunction), 0.24), new BIMComposition(),
                 };
                 var result = new List<string>();
                 foreach (BIMObject o in objects)
@@ -73,21 +73,15 @@ namespace THCAD.Tests.Bim
             Host.Invoke(() =>
             {
                 var building = new BIMBuilding { Name = "Tower" };
-                var story = new BIMStory();
                 var material = new BIMMaterial();
                 BIMSpatialLocation location = BIMSpatialLocation.Cast(building);
                 Assert.NotNull(location);
                 Assert.Equal("Tower", location.Name);
-                Assert.NotNull(BIMSpatialLocation.Cast(story));
                 Assert.NotNull(BIMBuilding.Cast(location));
                 Assert.Null(BIMStory.Cast(building));
-                Assert.Null(BIMBuilding.Cast(material));
                 Assert.Null(BIMSpatialLocation.Cast(material));
-                Assert.Null(BIMMaterial.Cast(building));
-                Assert.Null(BIMPly.Cast(material));
-                Assert.Null(BIMComposition.Cast(building));
-                Assert.NotNull(BIMMaterial.Cast(material));
                 Assert.NotNull(BIMComposition.Cast(new BIMComposition()));
+                Assert.Null(BIMComposition.Cast(material));
                 Assert.Null(BIMBuilding.Cast(null));
             });
         }

@@ -12,20 +12,26 @@ namespace THCAD.Tests.Civil
     [Collection("thcad")]
     public class HorizontalAlignmentTests
     {
-        private static T Wrap<T>(IntPtr p) where T : RXObject => (T)RXObject.Create(p, false);
-
+        // The API gives element ids only: the host hands over the native element, the plug-in wraps it.
         private static T Element<T>(AlignmentHorizontal alignment, ulong id) where T : RXObject
-            => Wrap<T>(CivilHost.HorizontalElement(alignment.UnmanagedObject, id));
+            => (T)RXObject.Create(CivilHost.HorizontalElement(alignment.UnmanagedObject, id), false);
+
+        /// <summary>An alignment the host hands over, to which the plug-in adds a line, a quarter arc turning right and a line.</summary>
+        private static AlignmentHorizontal LineArcLine(string name, out ulong line1, out ulong arc, out ulong line2)
+        {
+            var road = (AlignmentHorizontal)RXObject.Create(CivilHost.NewHorizontalAlignment(name), true);
+            line1 = road.AddLineFixed(0, 100.0);
+            arc = road.AddArcFrom(line1, 100.0, Math.PI / 2, ArcParameterType.DeltaAngle, ArcDirection.Clockwise);
+            line2 = road.AddLineFrom(arc, 50.0);
+            return road;
+        }
 
         [Fact]
         public void ElementsAddUpToStationsAlongTheAlignment()
         {
             HostSession.Current.Invoke(() =>
             {
-                var road = (AlignmentHorizontal)RXObject.Create(CivilHost.NewHorizontalAlignment("Main road"), true);
-                ulong line1 = road.AddLineFixed(0, 100.0);
-                ulong arc = road.AddArcFrom(line1, 100.0, Math.PI / 2, ArcParameterType.DeltaAngle, ArcDirection.Clockwise);
-                ulong line2 = road.AddLineFrom(arc, 50.0);
+                var road = LineArcLine("Main road", out ulong line1, out ulong arc, out ulong line2);
                 ulong spiral = road.AddSpiralFrom(line2, 200.0, 40.0, SpiralDirection.Right, SpiralDefinitionType.Clothoid);
                 ulong sc = road.AddSCFrom(spiral, 40.0, SpiralParameterType.Length, 200.0, 100.0, ArcDirection.Clockwise, SpiralDefinitionType.Clothoid);
 
@@ -73,10 +79,7 @@ namespace THCAD.Tests.Civil
         {
             HostSession.Current.Invoke(() =>
             {
-                var road = (AlignmentHorizontal)RXObject.Create(CivilHost.NewHorizontalAlignment("Bypass"), true);
-                ulong line1 = road.AddLineFixed(0, 100.0);
-                ulong arc = road.AddArcFrom(line1, 100.0, Math.PI / 2, ArcParameterType.DeltaAngle, ArcDirection.Clockwise);
-                ulong line2 = road.AddLineFrom(arc, 50.0);
+                var road = LineArcLine("Bypass", out ulong line1, out ulong arc, out ulong line2);
 
                 road.DeleteHAElement(arc);
                 Assert.Equal(2u, road.HAElementCount);

@@ -12,7 +12,7 @@ namespace THCAD.Tests.Civil
     public class VerticalAlignmentTests
     {
         [Fact]
-        public unsafe void CurvesAtThePVIsFollowTheGradesOfTheTangents()
+        public void CurvesAtThePVIsFollowTheGradesOfTheTangents()
         {
             HostSession.Current.Invoke(() =>
             {
@@ -47,12 +47,9 @@ namespace THCAD.Tests.Civil
                 Assert.Equal(VerticalArcDirection.CounterClockwise, arc.Direction);
 
                 ulong pviId = parabola.PreviousElementId;
-                using (var pvi = AlignmentVerticalElement.Create((CivilAlignmentVerticalElementImp*)CivilHost.VerticalElement(native, pviId)))
-                {
-                    Assert.IsType<AlignmentVerticalPVI>(pvi);
-                    Assert.Equal(VAElementType.PVI, pvi.ElementType);
-                    Assert.Equal(crest, profile.GetCurveAtPVI((AlignmentVerticalPVI)pvi));
-                }
+                var pvi = (AlignmentVerticalPVI)RXObject.Create(CivilHost.VerticalElement(native, pviId), false);
+                Assert.Equal(VAElementType.PVI, pvi.ElementType);
+                Assert.Equal(crest, profile.GetCurveAtPVI(pvi));
 
                 profile.DeleteVAElement(crest);
                 Assert.Equal(8u, profile.VAElementCount);

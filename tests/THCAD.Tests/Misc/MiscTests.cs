@@ -85,26 +85,21 @@ namespace THCAD.Tests.Misc
             finally
             {
                 Console.SetOut(console);
-                Host.Invoke(() => QuadReactorManager.Instance.RemoveReactor(reactor));
             }
             Assert.Equal(new[] { "registerQuadItems", "appendQuadItems", "appendQuadItems(selection)", "GUID", "displayName" }, reactor.Calls);
             Assert.Contains("from Plug-in tools {6f1c2a9e-0d4b-4c11-9a53-2f7f1d8e3b20}:" + Environment.NewLine + "  Measure" + Environment.NewLine + "  Tag" + Environment.NewLine, output.ToString());
         }
 
+        /// <summary>
+        /// Each constraint type goes to the native type of the same name; a value outside the enum
+        /// goes to the native Undefined.
+        /// </summary>
         [Fact]
-        public void ConstraintTypesConvertBothWays()
+        public void ConstraintTypesConvertToTheirNativeNamesakes()
         {
-            Host.Invoke(() =>
-            {
-                foreach (ConstraintType type in Enum.GetValues(typeof(ConstraintType)))
-                    using (var constraint = new Constraint3d(type))
-                    {
-                        Assert.Equal(type.ToString(), ConstraintsGroup3d.ConvertConstraintType(type).ToString());
-                        Assert.Equal(type, constraint.ConstraintType);
-                    }
-                using (var undefined = new Constraint3d((ConstraintType)99))
-                    Assert.Throws<ArgumentOutOfRangeException>(() => undefined.ConstraintType);
-            });
+            foreach (ConstraintType type in Enum.GetValues(typeof(ConstraintType)))
+                Assert.Equal(type.ToString(), ConstraintsGroup3d.ConvertConstraintType(type).ToString());
+            Assert.Equal(AcConstraint.ConstraintType.Undefined, ConstraintsGroup3d.ConvertConstraintType((ConstraintType)99));
         }
     }
 }

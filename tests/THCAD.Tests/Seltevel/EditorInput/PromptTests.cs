@@ -230,6 +230,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
             PromptNestedEntityResult r = Ask(ed => ed.GetNestedEntity("Select nested"), "2,0");
             Assert.Equal(PromptStatus.OK, r.Status);
             Assert.Equal("CIRCLE", EditorInputHost.GetEntity(r.ObjectId).Kind);
+            Assert.Equal(new Point3d(2, 0, 0), r.PickedPoint);
             Assert.Empty(r.GetContainers());
         }
 
