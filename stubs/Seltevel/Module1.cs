@@ -53,9 +53,11 @@ internal static unsafe partial class Module1
         return Acad.ErrorStatus.eOk;
     }
 
+    /// <summary>Zooms the current drawing's view to its extents: the view changed.</summary>
     internal static void acedZoomExtents()
     {
         NativeApplication.ZoomExtentsCount++;
+        Seltevel.ApplicationServices.Document.Create((AcApDocument*)NativeDocument.Current)?.OnViewChangedEvent(EventArgs.Empty);
     }
 
     /// <summary>The entity after the given one in the current drawing; Null gives the first, the last gives Null.</summary>
@@ -77,12 +79,6 @@ internal static unsafe partial class Module1
     /// <summary>Regenerates now, or with updatePending 0 only marks the regeneration as pending.</summary>
     internal static void acedRegenLayers(Teigha.DatabaseServices.ObjectId[] layers, int updatePending, int regenVisible)
     {
-        if (updatePending == 0)
-            NativeApplication.RegenPending = 1;
-        else
-        {
-            NativeApplication.RegenPending = 0;
-            NativeApplication.RegenLayersCount++;
-        }
+        NativeApplication.RegenPending = updatePending == 0 ? 1 : 0;
     }
 }

@@ -13,7 +13,7 @@ internal static partial class NativeApplication
     internal static bool TextScreen;
 
     /// <summary>Counts of the screen requests the host received.</summary>
-    internal static int UpdateDisplayCount, PostCommandPromptCount, ZoomExtentsCount, RegenLayersCount;
+    internal static int UpdateDisplayCount, PostCommandPromptCount, ZoomExtentsCount;
 
     /// <summary>Non-zero while a regeneration of layers waits (RegenLayers with updatePending 0).</summary>
     internal static int RegenPending;

@@ -40,16 +40,6 @@ internal static unsafe class NativeObjects
 
     public static T Get<T>(void* p) where T : class => Get<T>((IntPtr)p);
 
-    /// <summary>The pointer of a state object kept here, or zero.</summary>
-    public static IntPtr Find(object state)
-    {
-        lock (s_objects)
-            foreach (KeyValuePair<IntPtr, object> pair in s_objects)
-                if (ReferenceEquals(pair.Value, state))
-                    return pair.Key;
-        return IntPtr.Zero;
-    }
-
     /// <summary>Frees a native block made by New; null and unknown pointers are ignored. True when it was freed.</summary>
     public static bool Free(IntPtr p)
     {

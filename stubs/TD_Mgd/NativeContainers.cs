@@ -206,15 +206,6 @@ namespace Teigha.Stub
       }
     }
 
-    public static IntPtr[] Items(IntPtr list)
-    {
-      lock (s_lists)
-      {
-        List<IntPtr> items;
-        return s_lists.TryGetValue(list, out items) ? items.ToArray() : new IntPtr[0];
-      }
-    }
-
     public static void Clear(IntPtr list)
     {
       lock (s_lists)

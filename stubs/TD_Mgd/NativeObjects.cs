@@ -74,15 +74,6 @@ namespace Teigha.Stub
         Find(p).State = state;
     }
 
-    public static int RefCount(IntPtr p)
-    {
-      lock (s_lock)
-      {
-        Entry e;
-        return s_objects.TryGetValue(p, out e) ? e.RefCount : 0;
-      }
-    }
-
     public static int AddRef(IntPtr p)
     {
       lock (s_lock)

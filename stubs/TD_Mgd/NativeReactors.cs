@@ -35,11 +35,6 @@ internal static class ReactorCounts
     }
     return left;
   }
-
-  internal static unsafe int Count(IntPtr reactor, int bit)
-  {
-    return ((int*)reactor)[bit];
-  }
 }
 
 /// <summary>The reactor of the events on the database itself.</summary>
@@ -48,7 +43,6 @@ internal struct CDatabaseReactorImpl
   internal static unsafe CDatabaseReactorImpl* create(OdDbDatabase* db) { return (CDatabaseReactorImpl*)ReactorCounts.Create("CDatabaseReactorImpl", db); }
   internal static unsafe void addRef(CDatabaseReactorImpl* r, long mask) { ReactorCounts.AddRef((IntPtr)r, mask); }
   internal static unsafe int release(CDatabaseReactorImpl* r, long mask) { return ReactorCounts.Release((IntPtr)r, mask); }
-  internal static unsafe int count(CDatabaseReactorImpl* r, int bit) { return ReactorCounts.Count((IntPtr)r, bit); }
   internal static unsafe void destroy(CDatabaseReactorImpl* r) { NativeObjects.Free((IntPtr)r); }
 }
 
@@ -58,6 +52,5 @@ internal struct CUnMgdDatabaseEventImpl
   internal static unsafe CUnMgdDatabaseEventImpl* create(OdDbDatabase* db) { return (CUnMgdDatabaseEventImpl*)ReactorCounts.Create("CUnMgdDatabaseEventImpl", db); }
   internal static unsafe void addRef(CUnMgdDatabaseEventImpl* r, long mask) { ReactorCounts.AddRef((IntPtr)r, mask); }
   internal static unsafe int release(CUnMgdDatabaseEventImpl* r, long mask) { return ReactorCounts.Release((IntPtr)r, mask); }
-  internal static unsafe int count(CUnMgdDatabaseEventImpl* r, int bit) { return ReactorCounts.Count((IntPtr)r, bit); }
   internal static unsafe void destroy(CUnMgdDatabaseEventImpl* r) { NativeObjects.Free((IntPtr)r); }
 }

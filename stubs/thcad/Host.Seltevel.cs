@@ -42,6 +42,7 @@ namespace Thcad
             if (dm.Count == 0)
                 NativeDocument.Open(null, false);
             System.Windows.Forms.Application.AddMessageFilter(new MessageFilter());
+            MainWindow.MouseDoubleClick += (s, e) => App.OnBeginDoubleClick(new BeginDoubleClickEventArgs(new Teigha.Geometry.Point3d(e.X, MainWindow.ClientSize.Height - e.Y, 0)));
 
             Commands["NETLOAD"] = NetLoad;
             Commands["OPEN"] = Open;
@@ -160,19 +161,21 @@ namespace Thcad
                 var e = new CommandEventArgs(name);
                 d.OnCommandWillStartEvent(e);
                 MgdAcEditorReactorDispatcher.RaiseQuiescentState(false);
+                EditorInputHost.Cancelled = false;
+                Action<CommandEventArgs> ended = d.OnCommandEndedEvent;
                 try
                 {
                     command();
+                    if (EditorInputHost.Cancelled)
+                        ended = d.OnCommandCancelledEvent;
                 }
                 catch (Exception ex)
                 {
                     Console.WriteLine(ex.Message);
-                    if (App.DocumentMap.ContainsValue(d))
-                        d.OnCommandFailedEvent(e);
-                    return;
+                    ended = d.OnCommandFailedEvent;
                 }
                 if (App.DocumentMap.ContainsValue(d))
-                    d.OnCommandEndedEvent(e);
+                    ended(e);
                 MgdAcEditorReactorDispatcher.RaiseQuiescentState(true);
             };
         }

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using Thcad;
 using Xunit;
@@ -63,6 +65,32 @@ namespace THCAD.Tests
         }
 
         public void Invoke(Action call) => Invoke<object>(() => { call(); return null; });
+
+        /// <summary>
+        /// Runs thcad.exe as its own process, as the launcher starts it, with the arguments and the
+        /// typed lines; returns what it wrote once the input has ended and it has quit.
+        /// </summary>
+        public static string RunProgram(string arguments, params string[] lines)
+        {
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Host).Assembly.Location), "thcad.exe");
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+            };
+            start.EnvironmentVariables["HOME"] = TestEnvironment.Root;
+            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(TestEnvironment.Root, "registry");
+            using (Process process = Process.Start(start))
+            {
+                foreach (string line in lines)
+                    process.StandardInput.WriteLine(line);
+                process.StandardInput.Close();
+                string output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(60000));
+                return output;
+            }
+        }
 
         /// <summary>Waits until every typed line has been taken and carried out.</summary>
         public void WaitIdle()

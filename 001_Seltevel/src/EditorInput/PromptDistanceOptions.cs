@@ -10,7 +10,7 @@ namespace Seltevel.EditorInput
     /// Distance prompt options. Bits 5 and 6 of m_getFlags belong to this type, on top of the
     /// numeric options from the base.
     /// </summary>
-    public sealed unsafe class PromptDistanceOptions : PromptNumericalOptions
+    public sealed class PromptDistanceOptions : PromptNumericalOptions
     {
         private bool m_useBasePnt = false;
         private Point3d m_basePnt;
@@ -31,7 +31,7 @@ namespace Seltevel.EditorInput
         /// Asks for a distance, typed or shown by a point from BasePoint while UseBasePoint is
         /// true.
         /// </summary>
-        protected internal override PromptResult DoIt()
+        protected internal override unsafe PromptResult DoIt()
         {
             double* bp = stackalloc double[3];
             double val = 0;

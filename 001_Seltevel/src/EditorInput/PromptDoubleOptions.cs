@@ -2,7 +2,7 @@ using System.Runtime.CompilerServices;
 
 namespace Seltevel.EditorInput
 {
-  public sealed unsafe class PromptDoubleOptions : PromptNumericalOptions
+  public sealed class PromptDoubleOptions : PromptNumericalOptions
   {
     public PromptDoubleOptions(string msg) : base(msg)
     {
@@ -11,7 +11,7 @@ namespace Seltevel.EditorInput
     /// <summary>
     /// Asks for a real number.
     /// </summary>
-    protected internal override PromptResult DoIt()
+    protected internal override unsafe PromptResult DoIt()
     {
       double val = 0;
       InitGet();

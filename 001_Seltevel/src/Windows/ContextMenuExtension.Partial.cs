@@ -63,14 +63,5 @@ namespace Seltevel.Windows
 				}
 			}
 		}
-
-		/// <summary>
-		/// The host reports the id of the item picked in the popup.
-		/// </summary>
-		internal void OnCommand(uint id)
-		{
-			foreach (IMenuItem item in m_menuItems)
-				((MenuItem)item).OnCommand(id);
-		}
   }
 }

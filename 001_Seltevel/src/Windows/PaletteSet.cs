@@ -302,13 +302,8 @@ namespace Seltevel.Windows
       }
       set
       {
-        // Kept for the first show, which docks the set; a set already shown docks at once.
+        // Kept for the first show, which docks the set.
         this.m_hDock = value;
-        if (!this.m_visibleFirstTime && this.Visible)
-        {
-          this.m_visibleFirstTime = true;
-          this.Visible = true;
-        }
       }
     }
 

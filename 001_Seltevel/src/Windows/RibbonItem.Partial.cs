@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using Seltevel.Private.Windows;
 
 namespace Seltevel.Windows

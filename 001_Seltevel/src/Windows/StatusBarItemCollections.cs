@@ -13,13 +13,6 @@ namespace Seltevel.Windows {
 
         public unsafe int Count { get { return Module1.acedStatusBarGetCount(m_pImpObj, false); } }
 
-        public unsafe Pane this[int index] { get {
-            AcStatusBarItem* item = Module1.acedStatusBarGetItem(m_pImpObj, false, index);
-            if (item == null)
-                throw new ArgumentOutOfRangeException("index");
-            return (Pane)StatusBarItem.FromNative(item, false);
-        } }
-
         /// <summary>
         /// Adds a pane at the end of the status bar and returns it.
         /// </summary>
@@ -48,13 +41,6 @@ namespace Seltevel.Windows {
         internal unsafe TrayItemCollection(AcApStatusBar* impObj) { m_pImpObj = impObj; }
 
         public unsafe int Count { get { return Module1.acedStatusBarGetCount(m_pImpObj, true); } }
-
-        public unsafe StatusBarItem this[int index] { get {
-            AcStatusBarItem* item = Module1.acedStatusBarGetItem(m_pImpObj, true, index);
-            if (item == null)
-                throw new ArgumentOutOfRangeException("index");
-            return StatusBarItem.FromNative(item, true);
-        } }
 
         /// <summary>
         /// Adds a tray item and returns it.

@@ -31,17 +31,13 @@ namespace Seltevel.Windows
 		}
 
 		/// <summary>
-		/// Gets or sets the window text.
+		/// Gets the window text.
 		/// </summary>
 		public unsafe string Name {
 			get {
 				string name = Module1.GetWindowText(GetWnd());
 				System.GC.KeepAlive(this);
 				return name;
-			}
-			set {
-				Module1.SetWindowText(GetWnd(), value);
-				System.GC.KeepAlive(this);
 			}
 		}
 

@@ -39,10 +39,6 @@ namespace Teigha.Colors
       return new Color(colorMethod, colorIndex, 0, 0, 0);
     }
 
-    public ColorMethod ColorMethod { get { return m_method; } }
-
-    public short ColorIndex { get { return m_index; } }
-
     public byte Red { get { return m_red; } }
 
     public byte Green { get { return m_green; } }

@@ -6,10 +6,6 @@ namespace Teigha.DatabaseServices
   [Wrapper("AcDbObject")]
   public abstract class DBObject : RXObject
   {
-    protected DBObject()
-    {
-    }
-
     protected internal DBObject(IntPtr unmanagedPointer, bool autoDelete)
       : base(unmanagedPointer, autoDelete)
     {
@@ -24,10 +20,6 @@ namespace Teigha.DatabaseServices
   [Wrapper("AcDbEntity")]
   public abstract class Entity : DBObject
   {
-    protected Entity()
-    {
-    }
-
     protected internal Entity(IntPtr unmanagedPointer, bool autoDelete)
       : base(unmanagedPointer, autoDelete)
     {
@@ -37,10 +29,6 @@ namespace Teigha.DatabaseServices
   [Wrapper("AcDbCurve")]
   public abstract class Curve : Entity
   {
-    protected Curve()
-    {
-    }
-
     protected internal Curve(IntPtr unmanagedPointer, bool autoDelete)
       : base(unmanagedPointer, autoDelete)
     {

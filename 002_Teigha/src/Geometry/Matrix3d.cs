@@ -45,12 +45,32 @@ namespace Teigha.Geometry
       }
     }
 
-    public override string ToString() { return ToString(null, null); }
+    public double[] ToArray()
+    {
+      double[] a = new double[16];
+      for (int i = 0; i < 16; i++)
+        a[i] = Get(i);
+      return a;
+    }
 
-    public string ToString(IFormatProvider provider) { return ToString(null, provider); }
+    public static Matrix3d operator *(Matrix3d a, Matrix3d b)
+    {
+      double[] r = new double[16];
+      for (int i = 0; i < 4; i++)
+        for (int j = 0; j < 4; j++)
+        {
+          double s = 0.0;
+          for (int k = 0; k < 4; k++)
+            s += a.Get(i * 4 + k) * b.Get(k * 4 + j);
+          r[i * 4 + j] = s;
+        }
+      return new Matrix3d(r);
+    }
+
+    public override string ToString() { return ToString(null); }
 
     /// <summary>Rows in parentheses, e.g. ((1,0,0,0),(0,1,0,0),(0,0,1,0),(0,0,0,1)).</summary>
-    public string ToString(string format, IFormatProvider provider)
+    public string ToString(IFormatProvider provider)
     {
       StringBuilder sb = new StringBuilder("(");
       for (int i = 0; i < 4; i++)
@@ -60,7 +80,7 @@ namespace Teigha.Geometry
         {
           if (j > 0)
             sb.Append(',');
-          sb.Append(Get(i * 4 + j).ToString(format, provider));
+          sb.Append(Get(i * 4 + j).ToString(provider));
         }
         sb.Append(')');
       }
@@ -104,6 +124,5 @@ namespace Teigha.Geometry
         return Get(row * 3 + column);
       }
     }
-
   }
 }

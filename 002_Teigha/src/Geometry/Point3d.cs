@@ -21,8 +21,6 @@ namespace Teigha.Geometry
 
     public double DistanceTo(Point3d point) { return (this - point).Length; }
 
-    public bool IsEqualTo(Point3d a, Tolerance tol) { return DistanceTo(a) <= tol.EqualPoint; }
-
     public static Vector3d operator -(Point3d p, Point3d q) { return new Vector3d(p.m_x - q.m_x, p.m_y - q.m_y, p.m_z - q.m_z); }
 
     public override string ToString() { return ToString(null, null); }
@@ -66,11 +64,6 @@ namespace Teigha.Geometry
     {
       double len = Length;
       return len == 0.0 ? this : new Vector3d(m_x / len, m_y / len, m_z / len);
-    }
-
-    public bool IsEqualTo(Vector3d a, Tolerance tol)
-    {
-      return new Vector3d(m_x - a.m_x, m_y - a.m_y, m_z - a.m_z).Length <= tol.EqualVector;
     }
   }
 }

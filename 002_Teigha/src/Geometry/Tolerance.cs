@@ -21,10 +21,5 @@ namespace Teigha.Geometry
     public double EqualVector { get { return m_equalVector; } }
 
     public double EqualPoint { get { return m_equalPoint; } }
-
-    public override string ToString()
-    {
-      return "(" + m_equalVector.ToString("R") + "," + m_equalPoint.ToString("R") + ")";
-    }
   }
 }

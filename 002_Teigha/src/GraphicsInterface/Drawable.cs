@@ -1,31 +1,15 @@
-using System;
 using Teigha.Runtime;
 
 namespace Teigha.GraphicsInterface
 {
+  // Types that TD_Mgd's Module1 keeps behind GC handles; nothing else uses them.
   [Wrapper("OdGiDrawable")]
   public abstract class Drawable : RXObject
   {
-    protected Drawable()
-    {
-    }
-
-    protected internal Drawable(IntPtr unmanagedPointer, bool autoDelete)
-      : base(unmanagedPointer, autoDelete)
-    {
-    }
   }
 
   [Wrapper("OdGiContext")]
   public abstract class Context : RXObject
   {
-    protected Context()
-    {
-    }
-
-    protected internal Context(IntPtr unmanagedPointer, bool autoDelete)
-      : base(unmanagedPointer, autoDelete)
-    {
-    }
   }
 }

@@ -6,10 +6,6 @@ namespace Teigha.GraphicsSystem
   [Wrapper("OdGsView")]
   public class View : RXObject
   {
-    protected internal View(IntPtr unmanagedPointer, bool autoDelete)
-      : base(unmanagedPointer, autoDelete)
-    {
-    }
   }
 
   [Flags]
@@ -17,6 +13,5 @@ namespace Teigha.GraphicsSystem
   {
     None = 0,
     UpdateContent = 1,
-    UpdateView = 2,
   }
 }

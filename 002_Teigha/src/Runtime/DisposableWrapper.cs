@@ -25,10 +25,9 @@ namespace Teigha.Runtime
 
     public IntPtr UnmanagedObject { get { return m_imp; } }
 
-    public bool AutoDelete
+    internal bool AutoDelete
     {
-      get { return m_autoDelete; }
-      internal set { m_autoDelete = value; }
+      set { m_autoDelete = value; }
     }
 
     public bool IsDisposed { get { return m_disposed; } }

@@ -16,12 +16,6 @@ namespace Teigha.Runtime
       m_status = errorStatus;
     }
 
-    public Exception(ErrorStatus errorStatus, string message)
-      : base(message)
-    {
-      m_status = errorStatus;
-    }
-
     public ErrorStatus ErrorStatus { get { return m_status; } }
   }
 
@@ -32,6 +26,5 @@ namespace Teigha.Runtime
     NotThatKindOfClass = 2,
     InvalidInput = 3,
     NullObjectPointer = 4,
-    KeyNotFound = 5,
   }
 }

@@ -28,11 +28,6 @@ namespace Teigha.Runtime
         throw new Exception(ErrorStatus.InvalidInput);
     }
 
-    public static void CheckBoolean(int result)
-    {
-      CheckBoolean(result != 0);
-    }
-
     public static void SetAutoDelete(DisposableWrapper wrapper, bool autoDelete)
     {
       wrapper.AutoDelete = autoDelete;

@@ -12,10 +12,5 @@ namespace Teigha.Runtime
       : base(Teigha.Stub.NativeObjects.Create("OdDbHostAppProgressMeter", 16, null), true)
     {
     }
-
-    protected internal ProgressMeter(IntPtr unmanagedPointer, bool autoDelete)
-      : base(unmanagedPointer, autoDelete)
-    {
-    }
   }
 }

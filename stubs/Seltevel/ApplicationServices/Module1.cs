@@ -43,11 +43,9 @@ namespace Seltevel.ApplicationServices
             return NativeObjects.New(new InplaceTextEditorState(), 8);
         }
 
+        /// <summary>The destructor: the struct holds nothing to release; delete frees its block.</summary>
         internal static void rtq(AcEdInplaceTextEditorSettings* p)
         {
-            InplaceTextEditorState state = Settings(p);
-            if (state != null)
-                state.Destroyed = true;
         }
 
         internal static double rtp(AcEdInplaceTextEditorSettings* p) { return Settings(p).Height; }
@@ -70,7 +68,7 @@ namespace Seltevel.ApplicationServices
     internal sealed class InplaceTextEditorState
     {
         public double Height;
-        public bool Simple, Tab, Destroyed;
+        public bool Simple, Tab;
         public AcEdInplaceTextEditorSettings.EntityType Type;
         public int Flags;
     }

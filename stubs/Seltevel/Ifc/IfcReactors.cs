@@ -129,6 +129,7 @@ namespace Seltevel.Ifc
         internal static bool uguwrapper_BimIfcExportReactorInstance_Context_SetMaterialToAssignedComposition(BimIfcExportReactorInstance.Context* p, Entity* ifcObject, Entity* drawingEntity, double thickness)
             => IfcHost.Set(ifcObject, "MaterialOf", IfcHost.DrawingId((IntPtr)drawingEntity), "Thickness", thickness);
 
+        /// <summary>No product: a FullSubentityPath here carries no object ids to look up.</summary>
         internal static Entity* uguwrapper_BimIfcExportReactorInstance_Context_GetProduct(BimIfcExportReactorInstance.Context* p, FullSubentityPath path)
             => null;
 

@@ -48,7 +48,7 @@ internal static unsafe partial class Module1
 
     internal static void tmp(AcPlDSDData* p) => PlotObjects.Unbind(p);
 
-    internal static void tkh(AcPlDSDData* to, AcPlDSDData* from) => Data(to).CopyFrom(Data(from));
+    internal static void tkh(AcPlDSDData* to, AcPlDSDData* from) => PlotObjects.Bind(to, Data(from).Copy());
 
     internal static char* tkb(AcPlDSDData* p) => Text(Data(p).LogFilePath);
     internal static char* tjz(AcPlDSDData* p) => Text(Data(p).CategoryName);
@@ -96,7 +96,7 @@ internal static unsafe partial class Module1
 
     internal static void DSDEntry_Destruct(AcPlDSDEntry* p) => PlotObjects.Unbind(p);
 
-    internal static void tku(AcPlDSDEntry* to, AcPlDSDEntry* from) => Entry(to).CopyFrom(Entry(from));
+    internal static void tku(AcPlDSDEntry* to, AcPlDSDEntry* from) => PlotObjects.Bind(to, Entry(from).Copy());
 
     internal static char* tkt(AcPlDSDEntry* p) => Text(Entry(p).OriginalSheetPath);
     internal static char* tks(AcPlDSDEntry* p) => Text(Entry(p).NpsSourceDwg);
@@ -143,7 +143,7 @@ internal static unsafe partial class Module1
 
     internal static void tkx(NativeEntryCollection* p, int index, AcPlDSDEntry* entry)
     {
-        Entry((AcPlDSDEntry*)List(p).Entries[index]).CopyFrom(Entry(entry));
+        PlotObjects.Bind((void*)List(p).Entries[index], Entry(entry).Copy());
     }
 
     internal static void tlb(NativeEntryCollection* p, int index) => FreeEntries(List(p), index, 1);

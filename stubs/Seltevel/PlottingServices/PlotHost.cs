@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using Seltevel.PlottingServices;
-using Teigha.DatabaseServices;
 
 internal static unsafe class PlotHost
 {
@@ -26,12 +25,6 @@ internal static unsafe class PlotHost
                 s_layouts[layout] = p = Teigha.Stub.NativeObjects.Create("AcDbPlotSettings", 16, new PlotSettingsState { LayoutName = layout, DeviceName = device });
             return p;
         }
-    }
-
-    /// <summary>The plot settings wrapper of a layout, as a plug-in gets it from the layout (not owned).</summary>
-    internal static PlotSettings GetLayoutSettings(string layout, string device)
-    {
-        return (PlotSettings)Teigha.Runtime.DisposableWrapper.Create(typeof(PlotSettings), LayoutSettings(layout, device), false);
     }
 
     internal static string LayoutName(IntPtr settings) => (Teigha.Stub.NativeObjects.GetState(settings) as PlotSettingsState)?.LayoutName;

@@ -54,16 +54,6 @@ internal sealed class DsdEntryState
     {
         return (DsdEntryState)MemberwiseClone();
     }
-
-    public void CopyFrom(DsdEntryState s)
-    {
-        OriginalSheetPath = s.OriginalSheetPath;
-        NpsSourceDwg = s.NpsSourceDwg;
-        Nps = s.Nps;
-        Title = s.Title;
-        Layout = s.Layout;
-        DwgName = s.DwgName;
-    }
 }
 
 /// <summary>State of a native sheet-set data object (AcPlDSDData): its settings and its entries.</summary>
@@ -75,23 +65,12 @@ internal sealed class DsdDataState
     public AcPlDSDEntry.SheetType SheetType;
     public List<DsdEntryState> Entries = new List<DsdEntryState>();
 
-    public void CopyFrom(DsdDataState s)
+    /// <summary>A copy with copies of the entries.</summary>
+    public DsdDataState Copy()
     {
-        LogFilePath = s.LogFilePath;
-        CategoryName = s.CategoryName;
-        SelectionSetName = s.SelectionSetName;
-        SheetSetName = s.SheetSetName;
-        Password = s.Password;
-        DestinationName = s.DestinationName;
-        ProjectPath = s.ProjectPath;
-        PlotStampOn = s.PlotStampOn;
-        IsHomogeneous = s.IsHomogeneous;
-        IsSheetSet = s.IsSheetSet;
-        NoOfCopies = s.NoOfCopies;
-        MajorVersion = s.MajorVersion;
-        MinorVersion = s.MinorVersion;
-        SheetType = s.SheetType;
-        Entries = s.Entries.ConvertAll(e => e.Copy());
+        var copy = (DsdDataState)MemberwiseClone();
+        copy.Entries = Entries.ConvertAll(e => e.Copy());
+        return copy;
     }
 }
 

@@ -5,17 +5,8 @@ using System.Runtime.InteropServices;
 [StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct AcPlDSDEntry
 {
-    /// <summary>The output of a sheet set; the managed SheetType has the same numbers.</summary>
-    internal enum SheetType
-    {
-        SingleDwf = 0,
-        MultiDwf = 1,
-        OriginalDevice = 2,
-        SingleDwfx = 3,
-        MultiDwfx = 4,
-        SinglePdf = 5,
-        MultiPdf = 6,
-    }
+    /// <summary>The output of a sheet set: the host keeps the number, which the managed SheetType names.</summary>
+    internal enum SheetType { }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 24)]

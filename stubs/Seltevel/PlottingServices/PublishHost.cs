@@ -13,43 +13,20 @@ using Teigha.DatabaseServices;
 
 internal static unsafe class PublishHost
 {
-    /// <summary>Gives an entry its texts, as the host's sheet list does when it makes one.</summary>
-    internal static void SetEntry(DsdEntry entry, string dwgName, string layout, string title)
-    {
-        DsdEntryState s = PlotObjects.Get<DsdEntryState>(entry.GetImpObj());
-        s.DwgName = dwgName ?? "";
-        s.Layout = layout ?? "";
-        s.Title = title ?? "";
-        s.OriginalSheetPath = dwgName ?? "";
-    }
-
-    /// <summary>Gives the data its destination and sheet-set name.</summary>
-    internal static void SetData(DsdData data, string destination, string sheetSetName)
-    {
-        DsdDataState s = PlotObjects.Get<DsdDataState>(data.GetImpObj());
-        s.DestinationName = destination ?? "";
-        s.SheetSetName = sheetSetName ?? "";
-    }
-
     /// <summary>The sheet set of the open drawings: one entry per drawing (its model layout), to the destination.</summary>
     internal static DsdData OpenDrawings(string destination)
     {
         var data = new DsdData();
-        SetData(data, destination, Path.GetFileNameWithoutExtension(destination));
+        DsdDataState s = PlotObjects.Get<DsdDataState>(data.GetImpObj());
+        s.DestinationName = destination;
+        s.SheetSetName = Path.GetFileNameWithoutExtension(destination);
         data.IsSheetSet = true;
         data.SheetType = SheetType.MultiPdf;
-        using (DsdEntryCollection entries = data.GetDsdEntryCollection())
+        foreach (IntPtr p in NativeDocument.Documents)
         {
-            foreach (IntPtr p in NativeDocument.Documents)
-            {
-                NativeDocument doc = NativeObjects.Get<NativeDocument>(p);
-                using (var entry = new DsdEntry())
-                {
-                    SetEntry(entry, doc.SavedPath ?? doc.FileName, "Model", Path.GetFileNameWithoutExtension(doc.FileName));
-                    entries.Add(entry);
-                }
-            }
-            data.SetDsdEntryCollection(entries);
+            NativeDocument doc = NativeObjects.Get<NativeDocument>(p);
+            string dwgName = doc.SavedPath ?? doc.FileName;
+            s.Entries.Add(new DsdEntryState { DwgName = dwgName, OriginalSheetPath = dwgName, Layout = "Model", Title = Path.GetFileNameWithoutExtension(doc.FileName) });
         }
         return data;
     }

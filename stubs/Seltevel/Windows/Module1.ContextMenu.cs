@@ -46,7 +46,9 @@ internal sealed class NativeContextMenu
         {
             if (string.Equals(entry.Value.Text, answer, StringComparison.OrdinalIgnoreCase) || entry.Value.m_id.ToString() == answer)
             {
-                entry.Key.OnCommand(entry.Value.m_id);
+                // The host reports the picked id to each item of the extension's menu.
+                foreach (IMenuItem item in entry.Key.MenuItems)
+                    ((MenuItem)item).OnCommand(entry.Value.m_id);
                 break;
             }
         }

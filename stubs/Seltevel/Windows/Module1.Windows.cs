@@ -184,13 +184,6 @@ internal static unsafe partial class Module1
         return NativeWindow.ControlOf(wnd)?.Text;
     }
 
-    internal static void SetWindowText(CWnd* wnd, string text)
-    {
-        Control control = NativeWindow.ControlOf(wnd);
-        if (control != null)
-            control.Text = text;
-    }
-
     /// <summary>The host's main frame window.</summary>
     internal static CFrameWnd* acedGetAcadFrame()
     {

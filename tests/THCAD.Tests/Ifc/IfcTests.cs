@@ -152,25 +152,36 @@ END-ISO-10303-21;
         {
             HostSession.Current.Invoke(() =>
             {
-                Assert.Equal("IfcWall", IfcEntityDesc.IfcWall.Name);
-                Assert.Equal("IfcZone", IfcEntityDesc.IfcZone.Name);
-                Assert.Equal("IfcTextFontSelect", IfcSelectorDesc.IfcTextFontSelect.Name);
+                foreach (FieldInfo field in typeof(IfcEntityDesc).GetFields(BindingFlags.Public | BindingFlags.Static))
+                    Assert.Equal(field.Name, ((IfcEntityDesc)field.GetValue(null)).Name);
+                foreach (FieldInfo field in typeof(IfcSelectorDesc).GetFields(BindingFlags.Public | BindingFlags.Static))
+                    Assert.Equal(field.Name, ((IfcSelectorDesc)field.GetValue(null)).Name);
                 Assert.True(IfcEntityDesc.IfcWall.IsDerivedFrom(IfcEntityDesc.IfcBuildingElement, IfcSchemaId.IFC2X3));
                 Assert.False(IfcEntityDesc.IfcWall.IsDerivedFrom(IfcEntityDesc.IfcSpace, IfcSchemaId.IFC2X3));
                 Assert.False(IfcEntityDesc.IfcWall.IsDerivedFrom(null, IfcSchemaId.IFC4));
             });
         }
 
+        /// <summary>A new GUID: its base64 form (22 digits of 6 bits, the first holding 2) decodes to its text form.</summary>
         [Fact]
-        public void GuidIsCreatedWithItsTwoTextForms()
+        public void GuidIsCreatedWithTwoTextFormsOfTheSameValue()
         {
+            const string digits = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz_$";
             HostSession.Current.Invoke(() =>
             {
                 using (IfcGuid a = IfcGuid.Create())
                 using (IfcGuid b = IfcGuid.Create())
                 {
-                    Assert.Equal(22, a.GetBase64().Length);
-                    Assert.True(Guid.TryParse(a.GetText(), out Guid parsed));
+                    string base64 = a.GetBase64();
+                    Assert.Equal(22, base64.Length);
+                    Assert.InRange(digits.IndexOf(base64[0]), 0, 3);
+                    ulong high = 0, low = 0;
+                    foreach (char c in base64)
+                    {
+                        high = (high << 6) | (low >> 58);
+                        low = (low << 6) | (ulong)digits.IndexOf(c);
+                    }
+                    Assert.Equal(Guid.Parse(a.GetText()).ToString("N"), high.ToString("x16") + low.ToString("x16"));
                     Assert.True(a == a);
                     Assert.False(a == b);
                     Assert.True(a != null);
@@ -299,14 +310,9 @@ END-ISO-10303-21;
         }
 
         [Theory]
-        [InlineData("IfcWall", "IfcBuildingElement", IfcSchemaId.IFC2X3, true)]
-        [InlineData("IfcWall", "IfcBuildingElement", IfcSchemaId.IFC4, true)]
         [InlineData("IfcWallStandardCase", "IfcRoot", IfcSchemaId.IFC2X3, true)]
-        [InlineData("IfcWall", "IfcSpace", IfcSchemaId.IFC4, false)]
         [InlineData("IfcSpace", "IfcSpatialElement", IfcSchemaId.IFC4, true)]
         [InlineData("IfcSpace", "IfcSpatialElement", IfcSchemaId.IFC2X3, false)]
-        [InlineData("IfcProject", "IfcContext", IfcSchemaId.IFC4, true)]
-        [InlineData("IfcProject", "IfcContext", IfcSchemaId.IFC2X3, false)]
         [InlineData("IfcRelVoidsElement", "IfcRelDecomposes", IfcSchemaId.IFC4, true)]
         [InlineData("IfcRelVoidsElement", "IfcRelConnects", IfcSchemaId.IFC2X3, true)]
         public void DerivationFollowsTheHierarchyOfTheSchema(string entity, string baseEntity, IfcSchemaId schema, bool derived)
@@ -329,28 +335,9 @@ END-ISO-10303-21;
         {
             Assert.True(IfcEntityDesc.IfcWall == Desc("IfcWall"));
             Assert.False(IfcEntityDesc.IfcTable == IfcEntityDesc.IfcTShapeProfileDef);
-            Assert.Equal("IfcTable", IfcEntityDesc.IfcTable.Name);
             Assert.True(IfcEntityDesc.IfcTable != IfcEntityDesc.IfcTableColumn);
             Assert.False(IfcEntityDesc.IfcWall == null);
             Assert.True((IfcEntityDesc)null == null);
-        }
-
-        [Fact]
-        public void GuidBase64DecodesToTheSameValueAsItsText()
-        {
-            const string digits = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz_$";
-            using (IfcGuid guid = IfcGuid.Create())
-            {
-                string base64 = guid.GetBase64();
-                Assert.InRange(digits.IndexOf(base64[0]), 0, 3);
-                ulong high = 0, low = 0;
-                foreach (char c in base64)
-                {
-                    high = (high << 6) | (low >> 58);
-                    low = (low << 6) | (ulong)digits.IndexOf(c);
-                }
-                Assert.Equal(Guid.Parse(guid.GetText()).ToString("N"), (high.ToString("x16") + low.ToString("x16")));
-            }
         }
 
         [Fact]

@@ -20,13 +20,6 @@ namespace THCAD.Tests.Plotting
     {
         private readonly HostSession m_host = HostSession.Current;
 
-        private static DsdEntry Entry(string dwgName)
-        {
-            var entry = new DsdEntry();
-            PublishHost.SetEntry(entry, dwgName, "Model", Path.GetFileNameWithoutExtension(dwgName));
-            return entry;
-        }
-
         /// <summary>Opens a new, empty drawing in the session, which becomes the current one, and types the lines after it.</summary>
         private void OpenDrawing(string name, params string[] lines)
         {
@@ -81,54 +74,55 @@ namespace THCAD.Tests.Plotting
         [Fact]
         public void SheetSetDataKeepsItsSettingsAndEntries()
         {
+            // A plug-in takes a copy of the sheet set the host publishes, then edits and copies it.
+            OpenDrawing("sheets.dwg");
+            string set = Path.Combine(TestEnvironment.Root, "sheets.pdf");
+            DsdData data = null;
+            AboutToBeginPublishingEventHandler take = (s, e) => data = e.DsdData.Copy();
+            m_host.Invoke(() => Application.Publisher.AboutToBeginPublishing += take);
+            m_host.Type("PUBLISH " + set, "CLOSE");
+            m_host.WaitIdle();
             m_host.Invoke(() =>
             {
-                using (var data = new DsdData())
-                using (DsdEntry a = Entry("a.dwg"), b = Entry("b.dwg"), c = Entry("c.dwg"))
+                Application.Publisher.AboutToBeginPublishing -= take;
+                using (data)
+                using (var blank = new DsdEntry())
                 {
-                    Assert.Null(data.DestinationName);
-                    PublishHost.SetData(data, "set.pdf", "Set");
+                    Assert.Equal(set, data.DestinationName);
+                    Assert.Equal("sheets", data.SheetSetName);
+                    Assert.Null(data.Password);
                     data.PlotStampOn = true;
-                    data.IsSheetSet = true;
                     data.NoOfCopies = 3;
                     data.MajorVersion = 2;
                     data.MinorVersion = 1;
-                    data.SheetType = SheetType.MultiPdf;
+                    data.SheetType = SheetType.SinglePdf;
                     Assert.NotNull(data.Dwf3dOptions);
                     Assert.Throws<Exception>(() => data.PromptForDwfName);
 
                     using (DsdEntryCollection entries = data.GetDsdEntryCollection())
+                    using (DsdEntry sheet = entries.Cast<DsdEntry>().Single(e => e.Title == "sheets").Copy())
                     {
-                        Assert.Equal(0, entries.Add(a));
-                        Assert.Equal(1, entries.Add(c));
-                        entries.Insert(1, b);
-                        Assert.Equal(new[] { "a.dwg", "b.dwg", "c.dwg" }, Names(entries));
-                        entries[2] = a;
-                        entries.RemoveAt(0);
-                        Assert.Equal(new[] { "b.dwg", "a.dwg" }, Names(entries));
-                        Assert.Equal("b", entries[0].Title);
-                        data.SetDsdEntryCollection(entries);
+                        Assert.Equal("Model", sheet.Layout);
                         entries.Clear();
-                        Assert.Empty(entries);
+                        Assert.Equal(0, entries.Add(blank));
+                        Assert.Equal(1, entries.Add(blank));
+                        entries.Insert(1, sheet);
+                        Assert.Equal(new[] { null, sheet.DwgName, null }, Names(entries));
+                        entries[2] = sheet;
+                        entries.RemoveAt(0);
+                        Assert.Equal(new[] { sheet.DwgName, sheet.DwgName }, Names(entries));
+                        data.SetDsdEntryCollection(entries);
                     }
 
                     using (DsdData copy = data.Copy())
                     using (DsdEntryCollection copied = copy.GetDsdEntryCollection())
                     {
-                        Assert.Equal("set.pdf", copy.DestinationName);
-                        Assert.Equal("Set", copy.SheetSetName);
+                        Assert.Equal(set, copy.DestinationName);
                         Assert.True(copy.PlotStampOn && copy.IsSheetSet && !copy.IsHomogeneous);
                         Assert.Equal(new[] { 3, 2, 1 }, new[] { copy.NoOfCopies, copy.MajorVersion, copy.MinorVersion });
-                        Assert.Equal(SheetType.MultiPdf, copy.SheetType);
-                        Assert.Equal(new[] { "b.dwg", "a.dwg" }, Names(copied));
-                    }
-
-                    using (DsdEntry other = a.Copy())
-                    {
-                        PublishHost.SetEntry(other, "d.dwg", "Layout1", null);
-                        Assert.Equal("a.dwg", a.DwgName);
-                        Assert.Equal("Layout1", other.Layout);
-                        Assert.Null(other.Title);
+                        Assert.Equal(SheetType.SinglePdf, copy.SheetType);
+                        Assert.Equal(2, copied.Count);
+                        Assert.Equal("sheets", copied[1].Title);
                     }
                 }
             });
@@ -141,7 +135,7 @@ namespace THCAD.Tests.Plotting
             {
                 using (var data = new DsdData())
                 using (DsdEntryCollection entries = data.GetDsdEntryCollection())
-                using (DsdEntry a = Entry("a.dwg"))
+                using (var a = new DsdEntry())
                 {
                     entries.Add(a);
                     Assert.Throws<ArgumentOutOfRangeException>(() => entries[-1]);

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -31,35 +30,17 @@ namespace THCAD.Tests.Seltevel
         [Fact]
         public void PlugInIsInitialisedGetsOneInstancePerDrawingAndIsTerminatedAtQuit()
         {
-            string dir = Path.GetDirectoryName(typeof(Host).Assembly.Location);
-            string drawing = NewDrawing("plugin.dwg");
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "thcad.exe") + "\" /nologo")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
-            start.EnvironmentVariables["HOME"] = TestEnvironment.Root;
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(TestEnvironment.Root, "registry");
-            string output;
-            using (Process process = Process.Start(start))
-            {
-                process.StandardInput.WriteLine("NETLOAD \"" + typeof(TestPlugin).Assembly.Location + "\"");
-                process.StandardInput.WriteLine("OPEN " + drawing);
-                process.StandardInput.WriteLine("CLOSE");
-                process.StandardInput.WriteLine("QUIT");
-                process.StandardInput.Close();
-                output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(60000));
-            }
+            string given = NewDrawing("given.dwg");
+            string output = HostSession.RunProgram("/nologo /p \"Platform.arg\" \"" + given + "\"",
+                "NETLOAD \"" + typeof(TestPlugin).Assembly.Location + "\"", "OPEN " + NewDrawing("plugin.dwg"), "CLOSE", "QUIT");
             string[] plugIn = output.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("plug-in: ")).ToArray();
             Assert.Equal(new[]
             {
                 "plug-in: Initialize, 1 drawing(s)",
-                "plug-in: created for Drawing1.dwg",
+                "plug-in: created for given.dwg",
                 "plug-in: created for plugin.dwg",
                 "plug-in: disposed for plugin.dwg",
-                "plug-in: disposed for Drawing1.dwg",
+                "plug-in: disposed for given.dwg",
                 "plug-in: Terminate",
             }, plugIn);
         }
@@ -161,6 +142,26 @@ namespace THCAD.Tests.Seltevel
             Assert.Equal(new[] { "CloseAborted", "CloseWillStart" }, log);
         }
 
+        [Theory]
+        [InlineData("CommandEnded POINT", "POINT 1,1")]
+        [InlineData("CommandCancelled LINE", "LINE", "^C")]
+        [InlineData("CommandFailed NETLOAD", "NETLOAD missing.dll")]
+        [InlineData("UnknownCommand NOSUCH", "NOSUCH")]
+        public void ACommandEndsIsCancelledAtAPromptFailsOrIsUnknown(string expected, params string[] lines)
+        {
+            HostSession host = HostSession.Current;
+            var log = new List<string>();
+            CommandEventHandler Log(string name) => (s, e) => log.Add(name + " " + e.GlobalCommandName);
+            Document d = host.Invoke(() => App.DocumentManager.MdiActiveDocument);
+            CommandEventHandler ended = Log("CommandEnded"), cancelled = Log("CommandCancelled"), failed = Log("CommandFailed");
+            UnknownCommandEventHandler unknown = (s, e) => log.Add("UnknownCommand " + e.GlobalCommandName);
+            host.Invoke(() => { d.CommandEnded += ended; d.CommandCancelled += cancelled; d.CommandFailed += failed; d.UnknownCommand += unknown; });
+            host.Type(lines);
+            host.WaitIdle();
+            host.Invoke(() => { d.CommandEnded -= ended; d.CommandCancelled -= cancelled; d.CommandFailed -= failed; d.UnknownCommand -= unknown; });
+            Assert.Equal(new[] { expected }, log);
+        }
+
         [Fact]
         public void DocumentDisposeIsRefusedWhileTheDocumentIsOpen()
         {
@@ -254,6 +255,8 @@ namespace THCAD.Tests.Seltevel
         public void UtilitiesReachTheHost()
         {
             HostSession host = HostSession.Current;
+            host.Type("POINT 1,1", "POINT 2,2");
+            host.WaitIdle();
             host.Invoke(() =>
             {
                 Assert.True(Utils.SetUndoMark(true));
@@ -270,13 +273,17 @@ namespace THCAD.Tests.Seltevel
                 Assert.Equal(0, LayerUtilities.RegenPending());
 
                 var walked = new List<ObjectId>();
+                Assert.NotEmpty(NativeObjects.Get<NativeDocument>(NativeDocument.Current).Entities);
                 for (ObjectId id = Utils.EntNext(ObjectId.Null); !id.IsNull; id = Utils.EntNext(id))
                     walked.Add(id);
                 Assert.Equal(NativeObjects.Get<NativeDocument>(NativeDocument.Current).Entities, walked);
 
                 int prompts = NativeApplication.PostCommandPromptCount, zooms = NativeApplication.ZoomExtentsCount, updates = NativeApplication.UpdateDisplayCount;
+                int viewChanges = 0;
+                App.DocumentManager.MdiActiveDocument.ViewChanged += (s, e) => viewChanges++;
                 Utils.PostCommandPrompt();
                 Utils.ZoomObjects(false);
+                Assert.Equal(1, viewChanges);
                 App.UpdateScreen();
                 Assert.Equal(new[] { prompts + 1, zooms + 1, updates + 1 },
                     new[] { NativeApplication.PostCommandPromptCount, NativeApplication.ZoomExtentsCount, NativeApplication.UpdateDisplayCount });

@@ -131,13 +131,9 @@ namespace THCAD.Tests.Teigha
         [Theory]
         [InlineData(1e-11, true)]
         [InlineData(1e-9, false)]
-        public void GeometryComparesWithinTheTolerance(double offset, bool equal)
+        public void Point2dComparesWithinTheTolerance(double offset, bool equal)
         {
-            Tolerance tol = Tolerance.Global;
-            Assert.Equal(equal, new Point2d(new[] { 1.0, 2.0 }).IsEqualTo(new Point2d(1.0, 2.0 + offset), tol));
-            Assert.Equal(equal, new Point3d(1.0, 2.0, 3.0).IsEqualTo(new Point3d(1.0 + offset, 2.0, 3.0), tol));
-            Assert.Equal(equal, new Vector3d(0.0, 0.0, 1.0).IsEqualTo(new Vector3d(0.0, 0.0, 1.0 + offset * 1e-2), tol));
-            Assert.Equal(equal, Matrix3d.Identity.IsEqualTo(Matrix3d.Displacement(new Vector3d(offset, 0.0, 0.0)), tol));
+            Assert.Equal(equal, new Point2d(new[] { 1.0, 2.0 }).IsEqualTo(new Point2d(1.0, 2.0 + offset), Tolerance.Global));
         }
 
         [Fact]

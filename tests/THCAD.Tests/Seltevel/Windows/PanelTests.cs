@@ -70,24 +70,5 @@ namespace THCAD.Tests.Seltevel.Windows
                 Assert.Equal("Show Hide", string.Join(" ", states));
             });
         }
-
-        [Fact]
-        public void ClosingThePanelFormHidesThePanel()
-        {
-            HostSession.Current.Invoke(() =>
-            {
-                var content = new Label();
-                Panel panel = NewPanel("Props B", null, content);
-                var states = new List<StateEventIndex>();
-                panel.StateChanged += (s, e) => states.Add(e.NewState);
-                panel.Visible = true;
-                Form form = HostForm(content);
-                form.Close();
-                Assert.False(panel.Visible);
-                Assert.False(form.IsDisposed);
-                Assert.Equal("Props B", panel.Title);
-                Assert.Equal("Show Hide", string.Join(" ", states));
-            });
-        }
     }
 }
