@@ -463,6 +463,7 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
     internal static int acedSSSetFirst(ObjectId[] ids)
     {
         EditorInputHost.Implied = new List<ObjectId>(ids ?? new ObjectId[0]);
+        Application.DocumentManager.MdiActiveDocument?.OnImpliedSelectionChangedEvent(EventArgs.Empty);
         return EditorInputHost.RTNORM;
     }
 

@@ -182,24 +182,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void TheEndOfInputCancelsTheWaitingPrompt()
         {
-            string dir = Path.GetDirectoryName(typeof(Host).Assembly.Location);
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(dir, "thcad.exe") + "\" /nologo")
-            {
-                UseShellExecute = false,
-                RedirectStandardInput = true,
-                RedirectStandardOutput = true,
-            };
-            start.EnvironmentVariables["HOME"] = TestEnvironment.Root;
-            start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(TestEnvironment.Root, "registry");
-            string output;
-            using (Process process = Process.Start(start))
-            {
-                process.StandardInput.WriteLine("LINE");
-                process.StandardInput.WriteLine("1,1");
-                process.StandardInput.Close();
-                output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(60000));
-            }
+            string output = HostSession.RunProgram("/nologo", "LINE", "1,1");
             Assert.Contains("Specify next point: ", output);
             Assert.Contains("*Cancel*", output);
             Assert.DoesNotContain("LINE (", output);

@@ -128,8 +128,10 @@ namespace THCAD.Tests.Seltevel.EditorInput
             ObjectId[] all = Ask(ed => ed.SelectAll().Value.GetObjectIds(), new string[0]);
             Ask(ed => { Utils.SelectObjects(all); return 0; }, new string[0]);
             Assert.Equal(all, Ask(ed => ed.SelectImplied().Value.GetObjectIds(), new string[0]));
-            Ask(ed => { ed.SetImpliedSelection(new ObjectId[0]); return 0; }, new string[0]);
+            int changed = 0;
+            Ask(ed => { ed.Document.ImpliedSelectionChanged += (s, e) => changed++; ed.SetImpliedSelection(new ObjectId[0]); return 0; }, new string[0]);
             Assert.Equal(PromptStatus.Error, Ask(ed => ed.SelectImplied().Status, new string[0]));
+            Assert.Equal(1, changed);
         }
     }
 }
