@@ -5,6 +5,17 @@ using System;
 
 internal static unsafe partial class Module1
 {
+    /// <summary>Operator new and delete of every area: blocks of the shared registry.</summary>
+    internal static void* @new(ulong size)
+    {
+        return NativeObjects.New(null, (int)size).ToPointer();
+    }
+
+    internal static void delete(void* p, ulong size)
+    {
+        NativeObjects.Free(p);
+    }
+
     internal static int acedGraphScr()
     {
         NativeApplication.TextScreen = false;

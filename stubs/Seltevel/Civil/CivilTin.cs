@@ -114,16 +114,6 @@ internal sealed class AlignmentViewState
 
 internal static unsafe partial class Module1
 {
-    internal static void* @new(ulong size)
-    {
-        return NativeObjects.New(null, (int)size).ToPointer();
-    }
-
-    internal static void delete(void* p, ulong size)
-    {
-        NativeObjects.Free(p);
-    }
-
     // ---- grading: slope <-> angle in degrees ----
 
     internal static double tev(ETinSlopeFormat format, double slope)

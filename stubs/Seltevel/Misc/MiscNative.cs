@@ -94,10 +94,4 @@ internal static unsafe partial class Module1
     internal static void delete(DesignTableImp* p, ulong size) => NativeObjects.Free(p);
     internal static void delete(DesignTableConfigurationImp* p, ulong size) => NativeObjects.Free(p);
     internal static void delete(DesignTableConfigurationEntryImp* p, ulong size) => NativeObjects.Free(p);
-
-    /// <summary>
-    /// Frees a native block (operator delete). The Civil area declares delete(void*, ulong) too; when both
-    /// are built, calls take that one (it needs no optional argument), so the two do not clash.
-    /// </summary>
-    internal static void delete(void* p, ulong size, int unused = 0) => NativeObjects.Free(p);
 }

@@ -8,21 +8,6 @@ internal static unsafe partial class Module1
 {
     // ---- memory ----
 
-    /// <summary>
-    /// Operator new and delete for the raw blocks the plotting wrappers build in: blocks of the shared
-    /// registry. Where another area of the stand-in declares them too, calls take that one (it needs
-    /// no params argument), so the declarations do not clash.
-    /// </summary>
-    internal static void* @new(ulong size, params int[] unused)
-    {
-        return NativeObjects.New(null, (int)size).ToPointer();
-    }
-
-    internal static void delete(void* p, ulong size, params int[] unused)
-    {
-        NativeObjects.Free(p);
-    }
-
     internal static void* tiq(ulong size) => @new(size);
 
     /// <summary>Frees a block from tiq, destroying the plot info or page info built in it.</summary>
