@@ -1,7 +1,7 @@
 // Stands in for the CAD program (thcad.exe), the host of the managed layer: it starts Seltevel the
 // way the CAD does (Application.Initialize on the UI thread, the document manager, a document per
-// drawing), loads plug-ins with NETLOAD, opens and closes drawings and quits with the managed
-// events in the CAD's order. Compiled only when Seltevel is part of the build (JoinSeltevel).
+// drawing), loads plug-ins with NETLOAD, opens and closes drawings, switches layouts, runs LISP lines
+// and quits with the managed events in the CAD's order. Compiled only when Seltevel is part of the build (JoinSeltevel).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,6 +48,7 @@ namespace Thcad
             Commands["OPEN"] = Open;
             Commands["CLOSE"] = arg => Close();
             Commands["SETVAR"] = SetVar;
+            Commands["LAYOUT"] = Layout;
             Commands["QUIT"] = arg => Quit();
         }
 
@@ -117,6 +118,15 @@ namespace Thcad
                 NativeApplication.SetSystemVariable(name, value);
         }
 
+        /// <summary>Switches the active drawing to the named layout.</summary>
+        private static void Layout(string name)
+        {
+            if (name.Length == 0)
+                name = NextLine() ?? "";
+            if (name.Length > 0 && NativeDocument.Current != IntPtr.Zero)
+                NativeDocument.SwitchLayout(NativeDocument.Current, name);
+        }
+
         /// <summary>
         /// Quits as the CAD does: BeginQuit, QuitWillStart, every drawing closed (a veto raises
         /// QuitAborted and the program goes on), the extension applications terminated, the
@@ -178,6 +188,12 @@ namespace Thcad
                     ended(e);
                 MgdAcEditorReactorDispatcher.RaiseQuiescentState(true);
             };
+        }
+
+        static partial void OnLisp(string line)
+        {
+            if (NativeDocument.Current != IntPtr.Zero)
+                NativeDocument.EvaluateLisp(NativeDocument.Current, line);
         }
 
         static partial void OnUnknownCommand(string name)

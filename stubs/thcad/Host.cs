@@ -79,6 +79,9 @@ namespace Thcad
         /// <summary>Tells the managed layer of a typed name that is no command.</summary>
         static partial void OnUnknownCommand(string name);
 
+        /// <summary>Lets the managed layer run a typed LISP expression (a line starting with "(").</summary>
+        static partial void OnLisp(string line);
+
         /// <summary>Each area of the stand-in adds its commands here, one call a line.</summary>
         private static void RegisterCommands()
         {
@@ -155,6 +158,11 @@ namespace Thcad
         {
             Console.WriteLine("Command: " + line);
             string trimmed = line.Trim();
+            if (trimmed.StartsWith("("))
+            {
+                OnLisp(trimmed);
+                return;
+            }
             int space = trimmed.IndexOf(' ');
             string name = (space < 0 ? trimmed : trimmed.Substring(0, space)).ToUpperInvariant();
             string argument = space < 0 ? "" : trimmed.Substring(space + 1).Trim();

@@ -66,6 +66,10 @@ namespace Seltevel.EditorInput
             Teigha.Runtime.Interop.CheckAds(MgdAcEditorReactorDispatcher.acedSSNameX(selectionSet, index, name, &method, pnt));
             ObjectId id = new ObjectId(new IntPtr(name[0]));
             PickPointDescriptor des = new PickPointDescriptor(new Point3d(pnt[0], pnt[1], pnt[2]));
+            int subentCount = 0;
+            Teigha.Runtime.Interop.CheckAds(MgdAcEditorReactorDispatcher.acedSSSubentLength(selectionSet, index, &subentCount));
+            if (subentCount > 0)
+                return new SelectedObject(id, ReadSubentities(selectionSet, index, subentCount, id, (SelectionMethod)method, des));
             switch ((SelectionMethod)method)
             {
                 case SelectionMethod.PickPoint:
@@ -75,6 +79,26 @@ namespace Seltevel.EditorInput
                 default:
                     return new SelectedObject(id, (SelectionMethod)method, IntPtr.Zero);
             }
+        }
+
+        /// <summary>
+        /// The sub-entities selected of one entry, each a path to the object with its sub-entity id;
+        /// picked ones carry the pick point.
+        /// </summary>
+        private static unsafe SelectedSubObject[] ReadSubentities(NativeSelectionSet* selectionSet, int index, int count, ObjectId id, SelectionMethod method, PickPointDescriptor des)
+        {
+            SelectedSubObject[] subs = new SelectedSubObject[count];
+            for (int i = 0; i < count; i++)
+            {
+                int type = 0;
+                long subent = 0;
+                Teigha.Runtime.Interop.CheckAds(MgdAcEditorReactorDispatcher.acedSSSubentName(selectionSet, index, i, &type, &subent));
+                FullSubentityPath path = new FullSubentityPath(new ObjectId[] { id }, new SubentityId((SubentityType)type, new IntPtr(subent)));
+                subs[i] = method == SelectionMethod.PickPoint
+                    ? new PickPointSelectedSubObject(path, method, IntPtr.Zero, des)
+                    : new SelectedSubObject(path, method, IntPtr.Zero);
+            }
+            return subs;
         }
     }
 }

@@ -107,8 +107,29 @@ namespace Teigha.DatabaseServices
     Nested = 1,
   }
 
+  /// <summary>
+  /// A sub-entity (face, edge, vertex) of the last object in a chain of object ids.
+  /// </summary>
   public sealed class FullSubentityPath
   {
+    readonly ObjectId[] m_ids;
+    readonly SubentityId m_subentId;
+
+    public FullSubentityPath(ObjectId[] objectIds, SubentityId subentId)
+    {
+      m_ids = objectIds;
+      m_subentId = subentId;
+    }
+
+    public ObjectId[] GetObjectIds()
+    {
+      return m_ids;
+    }
+
+    public SubentityId SubentId
+    {
+      get { return m_subentId; }
+    }
   }
 
   public struct TypedValue

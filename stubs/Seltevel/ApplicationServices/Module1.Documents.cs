@@ -35,14 +35,14 @@ namespace Seltevel.ApplicationServices
             return (AcApDocument*)NativeDocument.Current;
         }
 
-        /// <summary>Opens an existing drawing file; a missing file gives eInvalidInput.</summary>
+        /// <summary>Opens an existing drawing file; a missing file cancels the creation and gives eInvalidInput.</summary>
         internal static Acad.ErrorStatus acDocManagerOpen(string fileName, bool readOnly, string password, out AcApDocument* doc)
         {
             doc = null;
-            if (string.IsNullOrEmpty(fileName) || !System.IO.File.Exists(fileName))
+            if (string.IsNullOrEmpty(fileName))
                 return Acad.ErrorStatus.eInvalidInput;
             doc = (AcApDocument*)NativeDocument.Open(fileName, readOnly);
-            return Acad.ErrorStatus.eOk;
+            return doc == null ? Acad.ErrorStatus.eInvalidInput : Acad.ErrorStatus.eOk;
         }
 
         internal static AcApDocumentIterator* acDocIteratorNew()

@@ -22,6 +22,8 @@ internal sealed unsafe class NativeDocument
     /// <summary>Set by DowngradeDocOpen, cleared by UpgradeDocOpen.</summary>
     public bool Compatible;
     public int LockCount;
+    /// <summary>The name of the current layout.</summary>
+    public string Layout = "Model";
     /// <summary>The database of the drawing (a TD_Mgd native object).</summary>
     public IntPtr Database;
     /// <summary>Entity ids of the drawing, in the order they were added.</summary>
@@ -38,12 +40,18 @@ internal sealed unsafe class NativeDocument
 
     /// <summary>
     /// Opens a drawing (path null: a new DrawingN.dwg) as the host does: CreateStarted, the new
-    /// document, Created, then it becomes the current one. Returns its pointer.
+    /// document, Created, then it becomes the current one. Returns its pointer; a missing file
+    /// raises CreationCanceled instead and gives IntPtr.Zero.
     /// </summary>
     internal static IntPtr Open(string path, bool readOnly)
     {
         DocumentCollection dm = Application.DocumentManager;
         dm.OnDocumentCreateStartedEvent(new DocumentCollectionEventArgs(null));
+        if (path != null && !File.Exists(path))
+        {
+            dm.OnDocumentCreationCanceledEvent(new DocumentCollectionEventArgs(null));
+            return IntPtr.Zero;
+        }
         var state = new NativeDocument { ReadOnly = readOnly, Database = Teigha.Stub.NativeObjects.Create("AcDbDatabase") };
         if (path == null)
             state.FileName = "Drawing" + (++s_untitled) + ".dwg";
@@ -108,6 +116,39 @@ internal sealed unsafe class NativeDocument
         if (s_current == IntPtr.Zero && rest.Length > 0)
             Activate(rest[Math.Min(index, rest.Length - 1)]);
         return true;
+    }
+
+    /// <summary>Makes another layout of a document the current one: LayoutSwitching(old, new), LayoutSwitched(new).</summary>
+    internal static void SwitchLayout(IntPtr p, string name)
+    {
+        NativeDocument state = NativeObjects.Get<NativeDocument>(p);
+        Document d = Document.Create((AcApDocument*)p);
+        d.OnLayoutSwitchingEvent(new LayoutSwitchingEventArgs(state.Layout, name));
+        state.Layout = name;
+        d.OnLayoutSwitchedEvent(new LayoutSwitchedEventArgs(name));
+    }
+
+    /// <summary>
+    /// Runs a typed LISP expression in a document: LispWillStart(line), then LispEnded, or
+    /// LispCancelled when its parentheses (outside strings) do not close. Nothing is evaluated.
+    /// </summary>
+    internal static void EvaluateLisp(IntPtr p, string line)
+    {
+        Document d = Document.Create((AcApDocument*)p);
+        d.OnLispWillStartEvent(new LispWillStartEventArgs(line));
+        int depth = 0;
+        bool inString = false;
+        foreach (char c in line)
+        {
+            if (c == '"')
+                inString = !inString;
+            else if (!inString && depth >= 0)
+                depth += c == '(' ? 1 : c == ')' ? -1 : 0;
+        }
+        if (depth == 0 && !inString)
+            d.OnLispEndedEvent(EventArgs.Empty);
+        else
+            d.OnLispCancelledEvent(EventArgs.Empty);
     }
 
     /// <summary>Locks (write) or unlocks a document, raising LockModeWillChange and LockModeChanged.</summary>

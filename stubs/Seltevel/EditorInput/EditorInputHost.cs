@@ -63,6 +63,9 @@ internal struct StandInSelected
     public ObjectId Id;
     public int Method;
     public Point3d Pick;
+    /// <summary>The picked sub-entity (a SubentityType, 0 for none) and its index.</summary>
+    public int SubentType;
+    public long SubentIndex;
 }
 
 /// <summary>State of a native selection set.</summary>

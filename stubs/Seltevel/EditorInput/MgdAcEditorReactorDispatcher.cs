@@ -454,6 +454,50 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
         return EditorInputHost.RTNORM;
     }
 
+    /// <summary>How many sub-entities the entry at index holds: one when it was picked in sub-object mode.</summary>
+    internal static int acedSSSubentLength(NativeSelectionSet* ss, int index, int* length)
+    {
+        StandInSelection state = NativeObjects.Get<StandInSelection>(ss);
+        if (state == null || index < 0 || index >= state.Entries.Count)
+            return EditorInputHost.RTERROR;
+        *length = state.Entries[index].SubentType != 0 ? 1 : 0;
+        return EditorInputHost.RTNORM;
+    }
+
+    /// <summary>The kind and index of a sub-entity of the entry at index.</summary>
+    internal static int acedSSSubentName(NativeSelectionSet* ss, int index, int subentIndex, int* type, long* subent)
+    {
+        StandInSelection state = NativeObjects.Get<StandInSelection>(ss);
+        if (state == null || index < 0 || index >= state.Entries.Count || subentIndex != 0 || state.Entries[index].SubentType == 0)
+            return EditorInputHost.RTERROR;
+        *type = state.Entries[index].SubentType;
+        *subent = state.Entries[index].SubentIndex;
+        return EditorInputHost.RTNORM;
+    }
+
+    /// <summary>
+    /// The sub-entity under a pick: the vertex (1-based) within the aperture, else the edge of a
+    /// line or circle.
+    /// </summary>
+    private static StandInSelected WithSubentity(StandInSelected entry, StandInEntity e)
+    {
+        if (e.Kind != "CIRCLE")
+        {
+            for (int i = 0; i < e.Points.Length; i++)
+            {
+                if (EditorInputHost.Distance2d(entry.Pick, e.Points[i]) <= EditorInputHost.Aperture)
+                {
+                    entry.SubentType = (int)SubentityType.Vertex;
+                    entry.SubentIndex = i + 1;
+                    return entry;
+                }
+            }
+        }
+        entry.SubentType = (int)SubentityType.Edge;
+        entry.SubentIndex = 1;
+        return entry;
+    }
+
     internal static int acedSSFree(NativeSelectionSet* ss)
     {
         return NativeObjects.Free(ss) ? EditorInputHost.RTNORM : EditorInputHost.RTERROR;
@@ -524,10 +568,10 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
     }
 
     /// <summary>
-    /// One typed selection: a point (pick), ALL, P(revious), or W/C/WP/CP/F followed by points;
+    /// One typed selection: a point (pick; in sub-object mode with the sub-entity picked), ALL, P(revious), or W/C/WP/CP/F followed by points;
     /// false when the text is none of these.
     /// </summary>
-    private static bool TryParseSelection(string text, TypedValue[] filter, out List<StandInSelected> entries)
+    private static bool TryParseSelection(string text, TypedValue[] filter, bool subObjects, out List<StandInSelected> entries)
     {
         entries = null;
         string[] words = text.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
@@ -539,7 +583,7 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
             ObjectId id = EditorInputHost.Pick(pick);
             StandInEntity e = EditorInputHost.GetEntity(id);
             if (e != null && EditorInputHost.Matches(e, filter))
-                entries.Add(Entry(id, SelectionMethod.PickPoint, pick));
+                entries.Add(subObjects ? WithSubentity(Entry(id, SelectionMethod.PickPoint, pick), e) : Entry(id, SelectionMethod.PickPoint, pick));
             return true;
         }
         if (words.Length == 1 && (mode == "ALL" || mode == "P"))
@@ -563,7 +607,7 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
 
     /// <summary>
     /// Asks for objects until an empty reply ("R" switches to removing, "A" back to adding; with
-    /// ":S" in the mode one selection ends it). Keywords and unknown text go to textInput, whose
+    /// ":S" in the mode one selection ends it, with ":V" a pick takes the sub-entity). Keywords and unknown text go to textInput, whose
     /// handler may add objects or give an error message. Each added or removed batch raises
     /// SelectionAdded or SelectionRemoved on the current editor, the end PromptForSelectionEnding.
     /// </summary>
@@ -575,6 +619,7 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
         bool removing = false;
         bool single = mode.Contains(":S");
         bool duplicates = mode.Contains(":D");
+        bool subObjects = mode.Contains(":V");
         int rc = EditorInputHost.RTNORM;
         for (;;)
         {
@@ -594,7 +639,7 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
             }
             List<StandInSelected> found;
             string keyword = EditorInputHost.MatchKeyword(kwords, text);
-            if (keyword != null || !TryParseSelection(text, filter, out found))
+            if (keyword != null || !TryParseSelection(text, filter, subObjects, out found))
             {
                 SelectionTextInputEventArgs e = textInput(keyword ?? text, keyword != null);
                 if (e.ErrorMessage != null)

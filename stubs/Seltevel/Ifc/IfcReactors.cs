@@ -129,9 +129,12 @@ namespace Seltevel.Ifc
         internal static bool uguwrapper_BimIfcExportReactorInstance_Context_SetMaterialToAssignedComposition(BimIfcExportReactorInstance.Context* p, Entity* ifcObject, Entity* drawingEntity, double thickness)
             => IfcHost.Set(ifcObject, "MaterialOf", IfcHost.DrawingId((IntPtr)drawingEntity), "Thickness", thickness);
 
-        /// <summary>No product: a FullSubentityPath here carries no object ids to look up.</summary>
+        /// <summary>The product of the path's innermost object, the entity that the subentity lies on.</summary>
         internal static Entity* uguwrapper_BimIfcExportReactorInstance_Context_GetProduct(BimIfcExportReactorInstance.Context* p, FullSubentityPath path)
-            => null;
+        {
+            ObjectId[] ids = path.GetObjectIds();
+            return ids == null || ids.Length == 0 ? null : uguwrapper_BimIfcExportReactorInstance_Context_GetProduct(p, ids[ids.Length - 1]);
+        }
 
         internal static Entity* uguwrapper_BimIfcExportReactorInstance_Context_GetProduct(BimIfcExportReactorInstance.Context* p, ObjectId id)
             => Context(p).Products.TryGetValue(id, out IntPtr product) ? IfcBlocks.NewEntity(product) : null;

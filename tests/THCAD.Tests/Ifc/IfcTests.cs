@@ -135,7 +135,7 @@ END-ISO-10303-21;
 
             public override IfcEntity OnEntity(ExportContext context, Entity entity)
             {
-                IfcEntity product = context.GetProduct(entity.ObjectId);
+                IfcEntity product = context.GetProduct(new FullSubentityPath(new[] { entity.ObjectId }, default(SubentityId)));
                 Calls.Add("entity " + entity.GetType().Name + " " + product.IsA.Name + " "
                     + context.SetIfcRootData(product, "Part " + Calls.Count, null, null, null));
                 return product;

@@ -163,6 +163,39 @@ namespace THCAD.Tests.Seltevel
         }
 
         [Fact]
+        public void LispLinesLayoutSwitchesAndAFailedOpenRaiseTheirEventsInOrder()
+        {
+            HostSession host = HostSession.Current;
+            var log = new List<string>();
+            Document d = host.Invoke(() => App.DocumentManager.MdiActiveDocument);
+            LispWillStartEventHandler willStart = (s, e) => log.Add("LispWillStart " + e.FirstLine);
+            EventHandler ended = (s, e) => log.Add("LispEnded"), cancelled = (s, e) => log.Add("LispCancelled");
+            LayoutSwitchingEventHandler switching = (s, e) => log.Add("LayoutSwitching " + e.OldLayout + ">" + e.NewLayout);
+            LayoutSwitchedEventHandler switched = (s, e) => log.Add("LayoutSwitched " + e.NewLayout);
+            DocumentCollectionEventHandler started = (s, e) => log.Add("CreateStarted"), canceled = (s, e) => log.Add("CreationCanceled");
+            host.Invoke(() =>
+            {
+                d.LispWillStart += willStart; d.LispEnded += ended; d.LispCancelled += cancelled;
+                d.LayoutSwitching += switching; d.LayoutSwitched += switched;
+                App.DocumentManager.DocumentCreateStarted += started; App.DocumentManager.DocumentCreationCanceled += canceled;
+            });
+            host.Type("(setq s \")(\")", "(+ 1 (* 2 3)", "LAYOUT Layout1", "LAYOUT Model", "OPEN " + Path.Combine(TestEnvironment.Root, "missing.dwg"));
+            host.WaitIdle();
+            host.Invoke(() =>
+            {
+                d.LispWillStart -= willStart; d.LispEnded -= ended; d.LispCancelled -= cancelled;
+                d.LayoutSwitching -= switching; d.LayoutSwitched -= switched;
+                App.DocumentManager.DocumentCreateStarted -= started; App.DocumentManager.DocumentCreationCanceled -= canceled;
+            });
+            Assert.Equal(new[]
+            {
+                "LispWillStart (setq s \")(\")", "LispEnded", "LispWillStart (+ 1 (* 2 3)", "LispCancelled",
+                "LayoutSwitching Model>Layout1", "LayoutSwitched Layout1", "LayoutSwitching Layout1>Model", "LayoutSwitched Model",
+                "CreateStarted", "CreationCanceled",
+            }, log);
+        }
+
+        [Fact]
         public void DocumentDisposeIsRefusedWhileTheDocumentIsOpen()
         {
             HostSession host = HostSession.Current;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Seltevel.EditorInput;
@@ -51,6 +52,21 @@ namespace THCAD.Tests.Seltevel.EditorInput
             SelectedObject[] items = r.Value.Cast<SelectedObject>().ToArray();
             Assert.Equal(SelectionMethod.Window, items[0].SelectionMethod);
             Assert.Equal(new Point3d(30, 0.1, 0), Assert.IsType<PickPointSelectedObject>(items[1]).PickPoint.PointOnLine);
+        }
+
+        [Theory]
+        [InlineData("5,0.2", SubentityType.Edge, 1)]
+        [InlineData("10,0.2", SubentityType.Vertex, 2)]
+        public void ForcedSubSelectionGivesThePickedSubentity(string pick, SubentityType type, int index)
+        {
+            NewDrawing("subselect", "LINE 0,0 10,0", "CIRCLE 20,0 2");
+            PromptSelectionResult r = Ask(ed => ed.GetSelection(new PromptSelectionOptions { ForceSubSelections = true }), pick, "");
+            SelectedObject item = Assert.IsType<SelectedObject>(Assert.Single(r.Value.Cast<SelectedObject>()));
+            Assert.Equal(SelectionMethod.SubEntity, item.SelectionMethod);
+            PickPointSelectedSubObject sub = Assert.IsType<PickPointSelectedSubObject>(Assert.Single(item.GetSubentities()));
+            Assert.Equal(r.Value.GetObjectIds(), sub.FullSubentityPath.GetObjectIds());
+            Assert.Equal(type, sub.FullSubentityPath.SubentId.Type);
+            Assert.Equal(new IntPtr(index), sub.FullSubentityPath.SubentId.IndexPtr);
         }
 
         [Fact]
