@@ -83,15 +83,14 @@ namespace Seltevel.ApplicationServices
 		}
 
 		/// <summary>
-		/// An unknown pointer is ignored. The editor's resources, if it has one, are freed before the
-		/// map entry goes, while the wrapper is still reachable.
+		/// An unknown pointer is ignored. The editor's resources are freed before the map entry
+		/// goes, while the wrapper is still reachable.
 		/// </summary>
 		internal unsafe void RemoveDocument(AcApDocument* doc)
 		{
 			Document document  = null;
 			if(Application.DocumentMap.TryGetValue(new IntPtr(doc), out document)) {
-				if (document.m_editor != null)
-					document.m_editor.FreeResources();
+				document.m_editor?.FreeResources();
 				Application.DocumentMap.Remove(new IntPtr(doc));
 			}
 		}

@@ -21,6 +21,14 @@ namespace Seltevel.Civil {
 
     public partial class TinSurfaceVertex {
         /// <summary>
+        /// Releases the vertex copy and frees its block.
+        /// </summary>
+        protected override void Dispose(bool disposing) {
+            unsafe { if (m_imp != (TinSurfaceVertexImp *)0) { TinSurfaceVertexImp.Release(m_imp); Module1.delete(m_imp, 16uL); m_imp = (TinSurfaceVertexImp *)0; } }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// Gets the triangles that have this vertex as a corner.
         /// </summary>
         public IEnumerable<TinSurfaceTriangle> Triangles { get {

@@ -296,14 +296,6 @@ namespace Seltevel.Civil {
             }
         }
 
-        /// <summary>
-        /// Releases the vertex copy and frees its block.
-        /// </summary>
-        protected override void Dispose(bool disposing) {
-            unsafe { if (m_imp != (TinSurfaceVertexImp *)0) { TinSurfaceVertexImp.Release(m_imp); Module1.delete(m_imp, 16uL); m_imp = (TinSurfaceVertexImp *)0; } }
-            base.Dispose(disposing);
-        }
-
         public unsafe virtual int CompareTo(TinSurfaceVertex rhs) {
             int rv;
             if (((object)rhs ) == null)

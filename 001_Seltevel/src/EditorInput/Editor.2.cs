@@ -212,7 +212,12 @@ namespace Seltevel.EditorInput {
       {
         fixed (char* p = text)
         {
-          return isKeyword ? opts.FireSelectionTextKeyword(p) : opts.FireSelectionTextUnknownInput(p);
+          SelectionTextInputEventArgs e = new SelectionTextInputEventArgs(p);
+          if (isKeyword)
+            opts.OnSelectionTextKeywordInputEvent(e);
+          else
+            opts.OnSelectionTextUnknownInputEvent(e);
+          return e;
         }
       },
       name);

@@ -10,7 +10,7 @@ namespace Seltevel.EditorInput
     /// Distance prompt options. Bits 5 and 6 of m_getFlags belong to this type, on top of the
     /// numeric options from the base.
     /// </summary>
-    public sealed class PromptDistanceOptions : PromptNumericalOptions
+    public sealed partial class PromptDistanceOptions : PromptNumericalOptions
     {
         private bool m_useBasePnt = false;
         private Point3d m_basePnt;
@@ -25,21 +25,6 @@ namespace Seltevel.EditorInput
             : base(prompt)
         {
 
-        }
-
-        /// <summary>
-        /// Asks for a distance, typed or shown by a point from BasePoint while UseBasePoint is
-        /// true.
-        /// </summary>
-        protected internal override unsafe PromptResult DoIt()
-        {
-            double* bp = stackalloc double[3];
-            double val = 0;
-            InitGet();
-            int rc = MgdAcEditorReactorDispatcher.acedGetDist(ToNativePoint(m_basePnt, bp, m_useBasePnt), FormatPrompt(), &val);
-            string s = KeywordInput(rc);
-            val = (double)ApplyDefaults(&rc, ref s, val);
-            return new PromptDoubleResult(rc, s, val);
         }
 
         public Point3d BasePoint

@@ -2,23 +2,10 @@ using System.Runtime.CompilerServices;
 
 namespace Seltevel.EditorInput
 {
-  public sealed class PromptDoubleOptions : PromptNumericalOptions
+  public sealed partial class PromptDoubleOptions : PromptNumericalOptions
   {
     public PromptDoubleOptions(string msg) : base(msg)
     {
-    }
-
-    /// <summary>
-    /// Asks for a real number.
-    /// </summary>
-    protected internal override unsafe PromptResult DoIt()
-    {
-      double val = 0;
-      InitGet();
-      int rc = MgdAcEditorReactorDispatcher.acedGetReal(FormatPrompt(), &val);
-      string s = KeywordInput(rc);
-      val = (double)ApplyDefaults(&rc, ref s, val);
-      return new PromptDoubleResult(rc, s, val);
     }
 
     /// <summary>

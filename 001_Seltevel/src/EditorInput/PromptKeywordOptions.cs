@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace Seltevel.EditorInput
 {
-  public sealed class PromptKeywordOptions : PromptEditorOptions
+  public sealed partial class PromptKeywordOptions : PromptEditorOptions
   {
     public PromptKeywordOptions(string promptAndKwords, string glKwords) : base(promptAndKwords, glKwords)
     {
@@ -16,22 +16,6 @@ namespace Seltevel.EditorInput
 
     internal unsafe PromptKeywordOptions(char* pPrompts, int initGetFlags, char* pKwords) : base(pPrompts, initGetFlags, pKwords)
     {
-    }
-
-    /// <summary>
-    /// Asks for one of the keywords and gives its global name; an empty reply gives the default
-    /// keyword when there is one.
-    /// </summary>
-    protected internal override unsafe PromptResult DoIt()
-    {
-      string s;
-      InitGet();
-      int rc = MgdAcEditorReactorDispatcher.acedGetKword(FormatPrompt(), out s);
-      ApplyDefaults(&rc, ref s);
-      // The default keyword is the answer of a keyword prompt, not an interruption of it.
-      if (rc == -5005)
-        rc = 5100;
-      return new PromptResult((PromptStatus)rc, s);
     }
 
     /// <summary>

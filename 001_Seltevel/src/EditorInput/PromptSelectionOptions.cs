@@ -166,18 +166,16 @@ namespace Seltevel.EditorInput
         /// Copies the native text into a managed string before raising. With no handler nothing
         /// runs.
         /// </summary>
-        unsafe internal SelectionTextInputEventArgs FireSelectionTextKeyword(char* str)
+        unsafe internal void FireSelectionTextKeyword(char* str)
         {
             SelectionTextInputEventArgs stiea = new SelectionTextInputEventArgs(str);
             OnSelectionTextKeywordInputEvent(stiea);
-            return stiea;
         }
 
-        unsafe internal SelectionTextInputEventArgs FireSelectionTextUnknownInput(char* str)
+        unsafe internal void FireSelectionTextUnknownInput(char* str)
         {
             SelectionTextInputEventArgs stiea = new SelectionTextInputEventArgs(str);
             OnSelectionTextUnknownInputEvent(stiea);
-            return stiea;
         }
 
         internal void OnSelectionTextKeywordInputEvent(SelectionTextInputEventArgs e)

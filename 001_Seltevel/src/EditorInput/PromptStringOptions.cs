@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 
 namespace Seltevel.EditorInput
 {
-  public sealed class PromptStringOptions : PromptEditorOptions
+  public sealed partial class PromptStringOptions : PromptEditorOptions
   {
     private bool m_spaces = false;
 
@@ -14,19 +14,6 @@ namespace Seltevel.EditorInput
 
     internal unsafe PromptStringOptions(char* pPrompts, int initGetFlags) : base(pPrompts, initGetFlags, (char*)0)
     {
-    }
-
-    /// <summary>
-    /// Asks for a text; without AllowSpaces a space ends it. An empty reply gives the default
-    /// value when one is set, else an empty text.
-    /// </summary>
-    protected internal override unsafe PromptResult DoIt()
-    {
-      string s;
-      InitGet();
-      int rc = MgdAcEditorReactorDispatcher.acedGetString(m_spaces ? 1 : 0, FormatPrompt(), out s);
-      s = (string)ApplyDefaults(&rc, ref s, s);
-      return new PromptResult((PromptStatus)rc, s);
     }
 
     /// <summary>

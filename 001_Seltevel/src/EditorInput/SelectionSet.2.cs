@@ -16,21 +16,11 @@ using Rectangle = System.Drawing.Rectangle;
 
 namespace Seltevel.EditorInput
 {
-    public class SelectionDetails
+    public partial class SelectionDetails
     {
         private Teigha.DatabaseServices.ObjectId[] m_cntrs;
 
         private Matrix3d m_mtx;
-
-        public SelectionDetails()
-        {
-        }
-
-        internal SelectionDetails(Matrix3d mtx, Teigha.DatabaseServices.ObjectId[] cntrs)
-        {
-            m_mtx = mtx;
-            m_cntrs = cntrs;
-        }
 
         public Teigha.DatabaseServices.ObjectId[] GetContainers()
         {

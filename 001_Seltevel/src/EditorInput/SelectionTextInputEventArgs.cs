@@ -6,7 +6,7 @@ namespace Seltevel.EditorInput
   /// <summary>
   /// A handler answers either with objects or with an error message, never both.
   /// </summary>
-  public class SelectionTextInputEventArgs : EventArgs
+  public partial class SelectionTextInputEventArgs : EventArgs
   {
     private ObjectId[] m_ids;
     private string m_in;
@@ -44,22 +44,6 @@ namespace Seltevel.EditorInput
       get
       {
         return m_in;
-      }
-    }
-
-    internal ObjectId[] AddedObjects
-    {
-      get
-      {
-        return m_ids;
-      }
-    }
-
-    internal string ErrorMessage
-    {
-      get
-      {
-        return m_message;
       }
     }
   }

@@ -293,7 +293,7 @@ public sealed class EditorUserInteraction : Object, IDisposable {
   }
 }
 
-public class PromptDragOptions : PromptEditorOptions {
+public partial class PromptDragOptions : PromptEditorOptions {
   private DragCallback m_callback;
   private DragCursor m_cursor;
   private SelectionSet m_sel;
@@ -383,35 +383,6 @@ public class PromptDragOptions : PromptEditorOptions {
     m_cursor = default(DragCursor);
   }
   
-  /// <summary>
-  /// Drags the selection until a point is given: the native side calls the sampler with each
-  /// cursor point, and the sampler asks the callback for the transform that moves the objects
-  /// there.
-  /// </summary>
-  protected internal override unsafe PromptResult DoIt () {
-    DragSamplerType sampler = new DragSamplerType(Sample);
-    Double * pnt = stackalloc Double[3];
-    InitGet();
-    Int32 rc = MgdAcEditorReactorDispatcher.acedDragGen(FormatPrompt(), (m_sel != null) ? m_sel.GetObjectIds() : null, (Int32) m_cursor, sampler, pnt);
-    GC.KeepAlive(sampler);
-    String s = KeywordInput(rc);
-    ApplyDefaults(&rc, ref s);
-    return new PromptPointResult((PromptStatus) rc, s, (rc == 5100) ? new Point3d(pnt[0], pnt[1], pnt[2]) : new Point3d());
-  }
-  
-  private unsafe Int32 Sample (Double * current, c.BlockTransform * xform) {
-    Matrix3d transform = Matrix3d.Identity;
-    SamplerStatus status = SamplerStatus.NoChange;
-    if (m_callback != null) {
-      status = m_callback(new Point3d(current[0], current[1], current[2]), ref transform);
-    }
-    Double[] values = transform.ToArray();
-    for (Int32 i = 0; i < 16; i = i + 1) {
-      xform->m[i] = values[i];
-    }
-    return (Int32) status;
-  }
-  
   internal unsafe delegate Int32 DragSamplerType (Double * current, c.BlockTransform * xform);
 }
 
@@ -437,7 +408,7 @@ public class PromptFileNameResult : PromptResult {
   }
 }
 
-public abstract class PromptFileOptions : Object {
+public abstract partial class PromptFileOptions : Object {
   private String m_hCap;
   private String m_hDlgName;
   private String m_hFlt;
@@ -476,18 +447,6 @@ public abstract class PromptFileOptions : Object {
   
   private String GetExtensions () {
     return m_hFlt;
-  }
-  
-  /// <summary>
-  /// Shows the host's file dialog. The read-only box is never offered to these options, so the
-  /// result is never read-only.
-  /// </summary>
-  internal unsafe PromptFileNameResult DoIt () {
-    String name;
-    Int32 rc = MgdAcEditorReactorDispatcher.acedGetFileNavDialog(GetDialogCaption(), m_hInitDirectory, m_hInitFileName, GetExtensions(), GetDialogName(), m_flags, out name);
-    fixed (Char * p = name ?? String.Empty) {
-      return new PromptFileNameResult(rc, p, false);
-    }
   }
   
   public Boolean AllowUrls {

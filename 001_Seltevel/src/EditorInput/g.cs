@@ -266,7 +266,7 @@ namespace Seltevel.EditorInput {
     /// forbids an empty reply, bit 1 forbids zero, bit 2 forbids negatives, and bit 3 turns off
     /// limit checking. Bit 5 (dashed line) and bit 7 (arbitrary input) enable features when set.
     /// </summary>
-    public abstract unsafe class PromptEditorOptions : PromptOptions {
+    public abstract unsafe partial class PromptEditorOptions : PromptOptions {
         // Methods
         internal PromptEditorOptions(char* promptMsg, int initGetFlag, char* pKwords, object defVal)
             : base(promptMsg, pKwords, defVal) {
@@ -318,45 +318,6 @@ namespace Seltevel.EditorInput {
 
         private protected void ApplyDefaults(int* resNum, ref string stringRes) {
             ApplyDefaults(resNum, ref stringRes, null);
-        }
-
-        /// <summary>
-        /// Hands the init-get flags and the enabled keywords to the native side for the next
-        /// request. With a default value or a default keyword an empty reply is let through, since
-        /// ApplyDefaults turns it into the default.
-        /// </summary>
-        private protected void InitGet() {
-            int flags = m_getFlags;
-            if (UseDefaultVal || HasDefaultKword) {
-                flags &= -2;
-            }
-            MgdAcEditorReactorDispatcher.acedInitGet(flags, Keywords.GetNativeList());
-        }
-
-        /// <summary>
-        /// For a keyword reply (-5005) the keyword's global name, or the text typed as arbitrary
-        /// input; otherwise null.
-        /// </summary>
-        private protected static string KeywordInput(int resNum) {
-            string input = null;
-            if (resNum == -5005) {
-                MgdAcEditorReactorDispatcher.acedGetInput(out input);
-            }
-            return input;
-        }
-
-        /// <summary>
-        /// Writes the base point as a native point and returns it, or returns null when no base
-        /// point is used.
-        /// </summary>
-        private protected static double* ToNativePoint(Point3d pnt, double* buffer, bool use) {
-            if (!use) {
-                return null;
-            }
-            buffer[0] = pnt.X;
-            buffer[1] = pnt.Y;
-            buffer[2] = pnt.Z;
-            return buffer;
         }
 
         private void CommonInit() {
@@ -537,7 +498,7 @@ namespace Seltevel.EditorInput {
     /// Whole-number prompt with inclusive bounds. Without explicit bounds it uses the 16-bit signed
     /// range, -32768 to 32767.
     /// </summary>
-    public sealed unsafe class PromptIntegerOptions : PromptNumericalOptions {
+    public sealed unsafe partial class PromptIntegerOptions : PromptNumericalOptions {
         // Methods
         public PromptIntegerOptions(string promptAndKwords, string glKwords, int lowerBound, int upperBound)
             : base(promptAndKwords, glKwords) {
@@ -555,24 +516,6 @@ namespace Seltevel.EditorInput {
             : base(msg) {
             m_lowerBound = -32768;
             m_upperBound = 32767;
-        }
-
-        /// <summary>
-        /// Asks for a whole number. A value outside the limits is refused and asked for again.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            for (;;) {
-                int val = 0;
-                InitGet();
-                int rc = MgdAcEditorReactorDispatcher.acedGetInt(FormatPrompt(), &val);
-                string s = KeywordInput(rc);
-                val = (int)ApplyDefaults(&rc, ref s, val);
-                if (rc == 5100 && (val < m_lowerBound || val > m_upperBound)) {
-                    MgdAcEditorReactorDispatcher.acutPrintf(string.Format("Value must be between {0} and {1}.", m_lowerBound, m_upperBound));
-                    continue;
-                }
-                return new PromptIntegerResult(rc, s, val);
-            }
         }
 
         // Properties
@@ -619,24 +562,12 @@ namespace Seltevel.EditorInput {
     /// <summary>
     /// Carries the picked object and the point where it was picked.
     /// </summary>
-    public unsafe class PromptEntityResult : PromptResult {
+    public unsafe partial class PromptEntityResult : PromptResult {
         // Methods
         internal PromptEntityResult(PromptStatus st, string stringRes, ObjectId objId, Point3d pickPnt)
             : base(st, stringRes) {
             m_pickPnt = pickPnt;
             m_id = objId;
-        }
-
-        /// <summary>
-        /// From a native entity name (the id in its first word) and pick point, read only for code
-        /// 5100.
-        /// </summary>
-        internal PromptEntityResult(int retNum, string strRes, long* name, double* pnt)
-            : base((PromptStatus)retNum, strRes) {
-            if (retNum == 5100) {
-                m_id = new ObjectId(new IntPtr(name[0]));
-                m_pickPnt = new Point3d(pnt[0], pnt[1], pnt[2]);
-            }
         }
 
         public string ToString(IFormatProvider frPr) {
@@ -669,7 +600,7 @@ namespace Seltevel.EditorInput {
     /// Object-pick prompt. It can be limited to certain classes, which requires a reject message
     /// first.
     /// </summary>
-    public sealed unsafe class PromptEntityOptions : PromptEditorOptions {
+    public sealed unsafe partial class PromptEntityOptions : PromptEditorOptions {
         // Methods
         internal PromptEntityOptions(char* pPrompts, int initGetFlags, char* pKwords, bool allowObjOnLockedLayer)
             : base(pPrompts, initGetFlags, pKwords) {
@@ -727,52 +658,6 @@ namespace Seltevel.EditorInput {
                         break;
                     }
                 }
-            }
-        }
-
-        /// <summary>
-        /// Asks for one object. An object of a class not allowed is refused with the reject
-        /// message and asked for again.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            long* name = stackalloc long[2];
-            double* pnt = stackalloc double[3];
-            for (;;) {
-                InitGet();
-                int rc = MgdAcEditorReactorDispatcher.acedEntSel(FormatPrompt(), name, pnt);
-                string s = KeywordInput(rc);
-                ApplyDefaults(&rc, ref s);
-                if (rc == 5100 && this.m_permittedClasses != null && !IsAllowed(new ObjectId(new IntPtr(name[0])))) {
-                    MgdAcEditorReactorDispatcher.acutPrintf(this.m_rejectMsg);
-                    continue;
-                }
-                return new PromptEntityResult(rc, s, name, pnt);
-            }
-        }
-
-        /// <summary>
-        /// True when the object's class is one of the allowed ones, or derives from one that was
-        /// added without exact match.
-        /// </summary>
-        private bool IsAllowed(ObjectId id) {
-            string[] classes = MgdAcEditorReactorDispatcher.acdbGetObjectClasses(id);
-            foreach (AllowedClass allowed in this.m_permittedClasses) {
-                for (int i = 0; i < classes.Length; i++) {
-                    if (classes[i] == allowed.m_allowedTeighaClass.Name && (i == 0 || !allowed.m_exactMatch)) {
-                        return true;
-                    }
-                }
-            }
-            return false;
-        }
-
-        private sealed class AllowedClass {
-            internal RXClass m_allowedTeighaClass;
-            internal bool m_exactMatch;
-
-            internal AllowedClass(RXClass teighaClass, bool exactMatch) {
-                m_allowedTeighaClass = teighaClass;
-                m_exactMatch = exactMatch;
             }
         }
 
@@ -864,7 +749,7 @@ namespace Seltevel.EditorInput {
         private Matrix3d m_mtx;
     }
 
-    public sealed unsafe class PromptNestedEntityOptions : PromptEditorOptions {
+    public sealed unsafe partial class PromptNestedEntityOptions : PromptEditorOptions {
         // Methods
         internal PromptNestedEntityOptions(char* pPrompts, int pickFlag, int initGetFlags, char* pKeywords)
             : base(pPrompts, initGetFlags, pKeywords) {
@@ -885,25 +770,6 @@ namespace Seltevel.EditorInput {
         public PromptNestedEntityOptions(string msg)
             : base(msg) {
             m_useGivenPickPnt = false;
-        }
-
-        /// <summary>
-        /// Asks for an object, nested ones included; the given pick point is used in place of the
-        /// user's pick while UseNonInteractivePickPoint is true.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            long* name = stackalloc long[2];
-            double* pnt = stackalloc double[3];
-            blm mtx;
-            resbuf* cnts = null;
-            ToNativePoint(m_givenPickPnt, pnt, true);
-            InitGet();
-            int rc = MgdAcEditorReactorDispatcher.acedNEntSelP(FormatPrompt(), name, pnt, m_useGivenPickPnt ? 1 : 0, &mtx, &cnts);
-            string s = KeywordInput(rc);
-            ApplyDefaults(&rc, ref s);
-            PromptNestedEntityResult result = new PromptNestedEntityResult(rc, s, name, pnt, &mtx, cnts);
-            Seltevel.ApplicationServices.Module1.acutRelRb(cnts);
-            return result;
         }
 
         // Properties
@@ -955,7 +821,7 @@ namespace Seltevel.EditorInput {
     /// Corner prompt measured from BasePoint. It adds the limit-check, dashed-line and
     /// arbitrary-input flags.
     /// </summary>
-    public unsafe class PromptCornerOptions : PromptEditorOptions {
+    public unsafe partial class PromptCornerOptions : PromptEditorOptions {
         // Methods
         public PromptCornerOptions(string promptAndKwords, string glKwords, Point3d basePnt)
             : base(promptAndKwords, glKwords) {
@@ -965,33 +831,6 @@ namespace Seltevel.EditorInput {
         public PromptCornerOptions(string msg, Point3d basePnt)
             : base(msg) {
             m_bPnt = basePnt;
-        }
-
-        /// <summary>
-        /// Read-only form from native prompt data; the base point is read when one is given.
-        /// </summary>
-        internal PromptCornerOptions(AcGePoint3d* pntIn, char* pPrompts, int initGetFlags, char* pKwords)
-            : base(pPrompts, initGetFlags, pKwords) {
-            if (pntIn != null) {
-                m_bPnt = new Point3d(pntIn->x, pntIn->y, pntIn->z);
-            }
-        }
-
-        /// <summary>
-        /// Asks for the other corner of a rectangle from BasePoint.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            double* bp = stackalloc double[3];
-            double* pnt = stackalloc double[3];
-            InitGet();
-            int rc = MgdAcEditorReactorDispatcher.acedGetCorner(ToNativePoint(m_bPnt, bp, true), FormatPrompt(), pnt);
-            return PointResult(rc, pnt);
-        }
-
-        private protected PromptPointResult PointResult(int rc, double* pnt) {
-            string s = KeywordInput(rc);
-            ApplyDefaults(&rc, ref s);
-            return new PromptPointResult((PromptStatus)rc, s, rc == 5100 ? new Point3d(pnt[0], pnt[1], pnt[2]) : new Point3d());
         }
 
         // Properties
@@ -1101,7 +940,7 @@ namespace Seltevel.EditorInput {
         private Point3d m_Val;
     }
 
-    public unsafe class PromptPointOptions : PromptCornerOptions {
+    public unsafe partial class PromptPointOptions : PromptCornerOptions {
         // Methods
         internal PromptPointOptions(AcGePoint3d* pntIn, char* pPrompts, int initGetFlags, char* pKwords)
             : base(pntIn, pPrompts, initGetFlags, pKwords) {
@@ -1112,27 +951,6 @@ namespace Seltevel.EditorInput {
             else {
                 m_useBasePnt = false;
             }
-        }
-
-        public PromptPointOptions(string promptAndKwords, string globalKwords)
-            : base(promptAndKwords, globalKwords, new Point3d()) {
-            m_useBasePnt = false;
-        }
-
-        public PromptPointOptions(string message)
-            : base(message, new Point3d()) {
-            m_useBasePnt = false;
-        }
-
-        /// <summary>
-        /// Asks for a point, with a rubber band from BasePoint while UseBasePoint is true.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            double* bp = stackalloc double[3];
-            double* pnt = stackalloc double[3];
-            InitGet();
-            int rc = MgdAcEditorReactorDispatcher.acedGetPoint(ToNativePoint(BasePoint, bp, m_useBasePnt), FormatPrompt(), pnt);
-            return PointResult(rc, pnt);
         }
 
         // Properties
@@ -1154,7 +972,7 @@ namespace Seltevel.EditorInput {
     /// Angle prompt. Options built from strings start with the angle base on and the base point
     /// off.
     /// </summary>
-    public unsafe sealed class PromptAngleOptions : PromptEditorOptions {
+    public unsafe sealed partial class PromptAngleOptions : PromptEditorOptions {
         // Methods
         public PromptAngleOptions(string promptAndKwords, string globalKwords)
             : base(promptAndKwords, globalKwords) {
@@ -1166,20 +984,6 @@ namespace Seltevel.EditorInput {
             : base(prompt) {
             m_useBasePoint = false;
             m_useAngleBase = true;
-        }
-
-        /// <summary>
-        /// Asks for an angle, typed in degrees or shown by a point from BasePoint; the result is in
-        /// radians.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            double* bp = stackalloc double[3];
-            double val = 0.0;
-            InitGet();
-            int rc = MgdAcEditorReactorDispatcher.acedGetAngle(ToNativePoint(m_bPnt, bp, m_useBasePoint), FormatPrompt(), &val);
-            string s = KeywordInput(rc);
-            val = (double)ApplyDefaults(&rc, ref s, val);
-            return new PromptDoubleResult(rc, s, val);
         }
 
         /// <summary>

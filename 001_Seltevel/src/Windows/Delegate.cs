@@ -16,12 +16,4 @@ namespace Seltevel.Windows
 	unsafe internal delegate void RibbonControlVisibilityChanged(AcRibbonControl* control, [MarshalAs(UnmanagedType.U1)] bool visible);
 	unsafe internal delegate void RibbonComboIntPropertyChanged(AcRibbonCombo* combo, AcRibbonUtils.IntPropertyChange* change);
 	unsafe internal delegate void RibbonComboBoolPropertyChanged(AcRibbonCombo* combo, AcRibbonUtils.BoolPropertyChange* change);
-
-	public delegate void PanelStateEventHandler(object sender, PanelStateEventArgs e);
-	public delegate void PalettePersistEventHandler(object sender, PalettePersistEventArgs e);
-	public delegate void PaletteActivatedEventHandler(object sender, PaletteActivatedEventArgs e);
-	public delegate void PaletteSetStateEventHandler(object sender, PaletteSetStateEventArgs e);
-	public delegate void PaletteSetSizeEventHandler(object sender, PaletteSetSizeEventArgs e);
-	public delegate void StatusBarMouseDownEventHandler(object sender, StatusBarMouseDownEventArgs e);
-	public delegate void DependencyPropertyChangedEventHandler(object sender, DependencyPropertyChangedEventArgs e);
 }

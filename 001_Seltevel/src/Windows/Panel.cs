@@ -66,10 +66,7 @@ namespace Seltevel.Windows {
         /// <summary>
         /// Null until an image cache has been set.
         /// </summary>
-        public ImageSource Icon {
-            get { return (m_imageSource == null) ? null : m_imageSource.Image; }
-            set { m_imageSource = (value == null) ? null : new ThemedImageCache(value, 16); }
-        }
+        public ImageSource Icon { get { return (m_imageSource == null) ? null : m_imageSource.Image; } set { m_imageSource = (value == null) ? null : new ThemedImageCache(value, 16); } }
 
         public Panel(string name, DockingTemplate dockTemplate, System.Windows.Forms.Control ctrl) {
             CommonConstruct(name, dockTemplate, ctrl);

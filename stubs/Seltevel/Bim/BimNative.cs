@@ -36,8 +36,8 @@ internal sealed class BimElement
     public long Material;
     public EMaterialFunction Function;
     public double Thickness;
-    /// <summary>The material's assets by kind (0 BIM, 1 informational, 2 physical), made on request.</summary>
-    public readonly Dictionary<int, Dictionary<string, object>> Assets = new Dictionary<int, Dictionary<string, object>>();
+    /// <summary>The kinds of assets the material has (0 BIM, 1 informational, 2 physical), made on request.</summary>
+    public readonly HashSet<int> Assets = new HashSet<int>();
 }
 
 /// <summary>A profile: its design (the curve loops), and the profiles saved per database.</summary>
@@ -181,13 +181,13 @@ internal static unsafe partial class Module1
         BimElement e = BimElementOf(material);
         if (e == null)
             return IntPtr.Zero;
-        if (!e.Assets.TryGetValue(kind, out Dictionary<string, object> bag))
+        if (!e.Assets.Contains(kind))
         {
             if (!createIfMissing)
                 return IntPtr.Zero;
-            e.Assets[kind] = bag = new Dictionary<string, object>();
+            e.Assets.Add(kind);
         }
-        IntPtr p = NativeObjects.New(bag, 24);
+        IntPtr p = NativeObjects.New(e, 24);
         *(long*)p = *(long*)material;
         return p;
     }

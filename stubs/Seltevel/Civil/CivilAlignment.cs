@@ -80,6 +80,14 @@ internal sealed class HElementState
             EndDirection = StartDirection + Turn;
     }
 
+    /// <summary>Makes a change of shape and reshapes; true.</summary>
+    public bool Set(Action change)
+    {
+        change();
+        Reshape();
+        return true;
+    }
+
     public double StartRadius { get { return Kind == HElementKind.Spiral ? RadiusIn : Kind == HElementKind.Line ? 0.0 : Radius; } }
 
     public double EndRadius { get { return Kind == HElementKind.Spiral ? RadiusOut : Kind == HElementKind.Line ? 0.0 : Radius; } }
@@ -468,11 +476,7 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
         return s.Insert(s.SlotBefore(nextId), s.Line(length), true);
     }
 
-    internal static ulong sue(AcDbCivilDbHAlignment* p, ulong previousId, double length)
-    {
-        HAlignmentState s = S(p);
-        return s.Insert(s.SlotAfter(previousId), s.Line(length));
-    }
+    internal static ulong sue(AcDbCivilDbHAlignment* p, ulong previousId, double length) { return sug(p, previousId, length); }
 
     /// <summary>A line between two elements: it keeps their common direction, so it has no length unless they are parallel apart.</summary>
     internal static ulong sud(AcDbCivilDbHAlignment* p, ulong previousId, ulong nextId)
@@ -527,7 +531,7 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
 
     /// <summary>
     /// The arc between two elements. Its angle is the turn between their directions, or the rest of
-    /// the full turn when greaterThan180; the value gives the radius, the length, or the angle.
+    /// the full turn when greaterThan180; the value gives the radius, the length, or the angle (with the fillet radius of sub).
     /// </summary>
     internal static ulong stx(AcDbCivilDbHAlignment* p, ulong previousId, ulong nextId, double paramValue, AcDbCivilDbHAlignment.EArcParameterType paramType, bool greaterThan180, AcDbCivilDbHAlignment.EArcType type)
     {
@@ -547,8 +551,8 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
                 break;
             case AcDbCivilDbHAlignment.EArcParameterType.kDeltaAngle:
                 delta = paramValue;
-                radius = 0.0;
-                length = 0.0;
+                radius = s.FilletRadius(slot, delta);
+                length = radius * delta;
                 break;
             default:
                 radius = paramValue;
@@ -669,9 +673,7 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
             return 0;
         double radius = s.RadiusBefore(slot);
         bool clockwise = slot > 0 && s.Elements[slot - 1].Clockwise;
-        ulong id = s.Insert(slot, s.Spiral(radius, 0.0, CivilNative.SpiralLength(param, paramType, radius), clockwise, definitionType));
-        s.Insert(slot + 1, s.Line(tangentLength));
-        return id;
+        return Pair(s, slot, s.Spiral(radius, 0.0, CivilNative.SpiralLength(param, paramType, radius), clockwise, definitionType), s.Line(tangentLength), false);
     }
 
     /// <summary>Tangent-spiral before an element: a line, then a spiral into its radius; gives the spiral's id.</summary>
@@ -683,9 +685,7 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
             return 0;
         double radius = s.RadiusAfter(slot);
         bool clockwise = slot < s.Elements.Count && s.Elements[slot].Clockwise;
-        ulong id = s.Insert(slot, s.Spiral(0.0, radius, CivilNative.SpiralLength(param, paramType, radius), clockwise, definitionType), true);
-        s.Insert(slot, s.Line(tangentLength), true);
-        return id;
+        return Pair(s, slot, s.Spiral(0.0, radius, CivilNative.SpiralLength(param, paramType, radius), clockwise, definitionType), s.Line(tangentLength), true);
     }
 
     /// <summary>Spiral-curve after an element: a spiral into the radius, then the arc; gives the spiral's id.</summary>
@@ -693,11 +693,7 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
     {
         HAlignmentState s = S(p);
         int slot = s.SlotAfter(previousId);
-        if (slot < 0)
-            return 0;
-        ulong id = s.Insert(slot, s.Spiral(0.0, radius, CivilNative.SpiralLength(param, paramType, radius), clockwise, definitionType));
-        s.Insert(slot + 1, s.Arc(radius, arcLength, clockwise));
-        return id;
+        return slot < 0 ? 0 : Pair(s, slot, s.Spiral(0.0, radius, CivilNative.SpiralLength(param, paramType, radius), clockwise, definitionType), s.Arc(radius, arcLength, clockwise), false);
     }
 
     /// <summary>Curve-spiral before an element: the arc, then a spiral out of the radius; gives the spiral's id.</summary>
@@ -705,14 +701,18 @@ internal unsafe partial struct CivilAlignmentHorizontalImp
     {
         HAlignmentState s = S(p);
         int slot = s.SlotBefore(nextId);
-        if (slot < 0)
-            return 0;
-        ulong id = s.Insert(slot, s.Spiral(radius, 0.0, CivilNative.SpiralLength(param, paramType, radius), clockwise, definitionType), true);
-        s.Insert(slot, s.Arc(radius, arcLength, clockwise), true);
+        return slot < 0 ? 0 : Pair(s, slot, s.Spiral(radius, 0.0, CivilNative.SpiralLength(param, paramType, radius), clockwise, definitionType), s.Arc(radius, arcLength, clockwise), true);
+    }
+
+    /// <summary>Puts a spiral in the slot and the other element after it (before: ahead of it, both from the next); gives the spiral's id.</summary>
+    static ulong Pair(HAlignmentState s, int slot, HElementState spiral, HElementState other, bool before)
+    {
+        ulong id = s.Insert(slot, spiral, before);
+        s.Insert(before ? slot : slot + 1, other, before);
         return id;
     }
 
-    /// <summary>Brings the element directions in step along the list (and the vertical alignments' lengths, with alsoDependencies).</summary>
+    /// <summary>Brings the element directions in step along the list; the vertical alignments take their lengths from their own PVIs.</summary>
     internal static bool sth(AcDbCivilDbHAlignment* p, bool alsoDependencies)
     {
         HAlignmentState s = S(p);
@@ -763,25 +763,11 @@ internal unsafe partial struct CivilAlignmentHorizontalArcImp
 
     internal double radius() { return S().Radius; }
 
-    internal bool setRadius(double value)
-    {
-        if (value <= 0)
-            return false;
-        HElementState s = S();
-        s.Radius = value;
-        s.Reshape();
-        return true;
-    }
+    internal bool setRadius(double value) { HElementState s = S(); return value > 0 && s.Set(() => s.Radius = value); }
 
     internal bool isClockwiseDirection() { return S().Clockwise; }
 
-    internal bool setDirection(bool clockwise)
-    {
-        HElementState s = S();
-        s.Clockwise = clockwise;
-        s.Reshape();
-        return true;
-    }
+    internal bool setDirection(bool clockwise) { HElementState s = S(); return s.Set(() => s.Clockwise = clockwise); }
 
     internal bool isLargeArc() { return S().LargeArc; }
 
@@ -804,10 +790,8 @@ internal unsafe partial struct CivilAlignmentHorizontalArcImp
     internal bool setDistAlongCurve(double value)
     {
         HElementState s = S();
-        s.Length = value;
         s.LargeArc = value * CivilNative.Curvature(s.Radius) > Math.PI;
-        s.Reshape();
-        return true;
+        return s.Set(() => s.Length = value);
     }
 }
 
@@ -815,25 +799,18 @@ internal unsafe partial struct CivilAlignmentHorizontalSpiralImp
 {
     HElementState S() { fixed (CivilAlignmentHorizontalSpiralImp* p = &this) return CivilNative.State<HElementState>(p); }
 
-    static bool Set(HElementState s, Action change)
-    {
-        change();
-        s.Reshape();
-        return true;
-    }
-
     internal double radiusIn() { return S().RadiusIn; }
-    internal bool setRadiusIn(double value) { HElementState s = S(); return value >= 0 && Set(s, () => s.RadiusIn = value); }
+    internal bool setRadiusIn(double value) { HElementState s = S(); return value >= 0 && s.Set(() => s.RadiusIn = value); }
     internal double radiusOut() { return S().RadiusOut; }
-    internal bool setRadiusOut(double value) { HElementState s = S(); return value >= 0 && Set(s, () => s.RadiusOut = value); }
+    internal bool setRadiusOut(double value) { HElementState s = S(); return value >= 0 && s.Set(() => s.RadiusOut = value); }
     internal bool isCompound() { return S().Compound; }
-    internal bool setIsCompound(bool value) { HElementState s = S(); return Set(s, () => s.Compound = value); }
+    internal bool setIsCompound(bool value) { HElementState s = S(); return s.Set(() => s.Compound = value); }
     internal AcDbCivilHAlignmentSpiral.ESpiralCurveType spiralCurveType() { return S().CurveType; }
-    internal bool setSpiralCurveType(AcDbCivilHAlignmentSpiral.ESpiralCurveType value) { HElementState s = S(); return Set(s, () => s.CurveType = value); }
+    internal bool setSpiralCurveType(AcDbCivilHAlignmentSpiral.ESpiralCurveType value) { HElementState s = S(); return s.Set(() => s.CurveType = value); }
     internal bool isClockwise() { return S().Clockwise; }
-    internal bool setIsClockwise(bool value) { HElementState s = S(); return Set(s, () => s.Clockwise = value); }
+    internal bool setIsClockwise(bool value) { HElementState s = S(); return s.Set(() => s.Clockwise = value); }
     internal AcDbCivilHAlignmentSpiral.ESpiralDefinitionType spiralDefinitionType() { return S().DefinitionType; }
-    internal bool setSpiralDefinitionType(AcDbCivilHAlignmentSpiral.ESpiralDefinitionType value) { HElementState s = S(); return Set(s, () => s.DefinitionType = value); }
+    internal bool setSpiralDefinitionType(AcDbCivilHAlignmentSpiral.ESpiralDefinitionType value) { HElementState s = S(); return s.Set(() => s.DefinitionType = value); }
 
     /// <summary>A = sqrt(L / |1/R1 - 1/R2|); 0 while both radii are infinite.</summary>
     internal double parameterA()
@@ -847,13 +824,13 @@ internal unsafe partial struct CivilAlignmentHorizontalSpiralImp
     {
         HElementState s = S();
         double k = Math.Abs(CivilNative.Curvature(s.RadiusIn) - CivilNative.Curvature(s.RadiusOut));
-        return k > 0 && value >= 0 && Set(s, () => s.Length = value * value * k);
+        return k > 0 && value >= 0 && s.Set(() => s.Length = value * value * k);
     }
 
     internal double length() { return S().Length; }
-    internal bool setSpiralLength(double value) { HElementState s = S(); return value >= 0 && Set(s, () => s.Length = value); }
+    internal bool setSpiralLength(double value) { HElementState s = S(); return value >= 0 && s.Set(() => s.Length = value); }
     internal double startDirection() { return S().StartDirection; }
-    internal bool setStartDirection(double value) { HElementState s = S(); return Set(s, () => s.StartDirection = value); }
+    internal bool setStartDirection(double value) { HElementState s = S(); return s.Set(() => s.StartDirection = value); }
     internal double endDirection() { return S().EndDirection; }
 
     internal bool setEndDirection(double value)

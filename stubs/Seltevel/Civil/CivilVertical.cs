@@ -95,21 +95,18 @@ internal sealed class VAlignmentState
                 yield return e;
     }
 
-    public VElementState PviBefore(VElementState element)
+    /// <summary>The nearest element of the kind from index on, going by step; null for none.</summary>
+    VElementState Nearest(int from, int step, AcDbCivilVAlignmentElement.EElementType kind)
     {
-        for (int i = Elements.IndexOf(element) - 1; i >= 0; i--)
-            if (Elements[i].Kind == AcDbCivilVAlignmentElement.EElementType.kPVIElement)
+        for (int i = from; i >= 0 && i < Elements.Count; i += step)
+            if (Elements[i].Kind == kind)
                 return Elements[i];
         return null;
     }
 
-    public VElementState PviAfter(VElementState element)
-    {
-        for (int i = Elements.IndexOf(element) + 1; i < Elements.Count; i++)
-            if (Elements[i].Kind == AcDbCivilVAlignmentElement.EElementType.kPVIElement)
-                return Elements[i];
-        return null;
-    }
+    public VElementState PviBefore(VElementState element) => Nearest(Elements.IndexOf(element) - 1, -1, AcDbCivilVAlignmentElement.EElementType.kPVIElement);
+
+    public VElementState PviAfter(VElementState element) => Nearest(Elements.IndexOf(element) + 1, 1, AcDbCivilVAlignmentElement.EElementType.kPVIElement);
 
     public VElementState TangentEndingAt(VElementState pvi)
     {
@@ -147,26 +144,17 @@ internal sealed class VAlignmentState
         return c == null ? 0.0 : c.Length;
     }
 
-    public double MinimumElevation
-    {
-        get
-        {
-            double min = double.MaxValue;
-            foreach (VElementState p in Pvis())
-                min = Math.Min(min, p.Elevation);
-            return min == double.MaxValue ? 0.0 : min;
-        }
-    }
+    public double MinimumElevation => Elevation(Math.Min);
 
-    public double MaximumElevation
+    public double MaximumElevation => Elevation(Math.Max);
+
+    /// <summary>The PVI elevation that pick keeps over all the others; 0 without PVIs.</summary>
+    double Elevation(Func<double, double, double> pick)
     {
-        get
-        {
-            double max = double.MinValue;
-            foreach (VElementState p in Pvis())
-                max = Math.Max(max, p.Elevation);
-            return max == double.MinValue ? 0.0 : max;
-        }
+        double? kept = null;
+        foreach (VElementState p in Pvis())
+            kept = kept == null ? p.Elevation : pick(kept.Value, p.Elevation);
+        return kept ?? 0.0;
     }
 
     public double Length
@@ -225,10 +213,7 @@ internal sealed class VAlignmentState
 
     public ulong Tangent(int from, int step)
     {
-        for (int i = from; i >= 0 && i < Elements.Count; i += step)
-            if (Elements[i].Kind == AcDbCivilVAlignmentElement.EElementType.kTangentElement)
-                return Elements[i].Id;
-        return 0;
+        return Nearest(from, step, AcDbCivilVAlignmentElement.EElementType.kTangentElement)?.Id ?? 0;
     }
 }
 
@@ -381,26 +366,19 @@ internal unsafe partial struct CivilAlignmentVerticalElementImp
     }
 
     /// <summary>Links the element with the given id right after this one (moving it in the list).</summary>
-    internal bool setNextElementId(ulong id)
-    {
-        VElementState s = S();
-        VElementState other = s.Owner.Find(id);
-        if (other == null || other == s)
-            return false;
-        s.Owner.Elements.Remove(other);
-        s.Owner.Elements.Insert(s.Owner.Elements.IndexOf(s) + 1, other);
-        return true;
-    }
+    internal bool setNextElementId(ulong id) { return Link(id, 1); }
 
     /// <summary>Links the element with the given id right before this one (moving it in the list).</summary>
-    internal bool setPrevElementId(ulong id)
+    internal bool setPrevElementId(ulong id) { return Link(id, 0); }
+
+    bool Link(ulong id, int offset)
     {
         VElementState s = S();
         VElementState other = s.Owner.Find(id);
         if (other == null || other == s)
             return false;
         s.Owner.Elements.Remove(other);
-        s.Owner.Elements.Insert(s.Owner.Elements.IndexOf(s), other);
+        s.Owner.Elements.Insert(s.Owner.Elements.IndexOf(s) + offset, other);
         return true;
     }
 

@@ -66,10 +66,7 @@ internal static unsafe class IfcHost
     /// <summary>A new drawing solid (not in the drawing) standing for an IFC entity; zero for none.</summary>
     internal static IntPtr NewSolid(IfcEntityRecord entity)
     {
-        if (entity == null)
-            return IntPtr.Zero;
-        entity.Attributes.TryGetValue("Name", out object name);
-        return Teigha.Stub.NativeObjects.Create("AcDb3dSolid", 16, new IfcSolidRecord { TypeName = entity.TypeName, Name = name as string });
+        return entity == null ? IntPtr.Zero : Teigha.Stub.NativeObjects.Create("AcDb3dSolid");
     }
 
     internal static IntPtr Geometry(IfcContextRecord context, string type, string attribute, params double[] values)

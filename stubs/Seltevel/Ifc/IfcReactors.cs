@@ -30,13 +30,6 @@ internal sealed class IfcImportInfoRecord
     public bool BimData = true, IfcSpace = true, ParametricComponents, ProjectStructureAsXrefs, BrepGeometryAsMeshes;
 }
 
-/// <summary>The state of a drawing entity that the IFC jobs make: the product it stands for.</summary>
-internal sealed class IfcSolidRecord
-{
-    public string TypeName;
-    public string Name;
-}
-
 namespace Seltevel.Ifc
 {
     public abstract unsafe partial class IFCImportReactor
