@@ -15,7 +15,7 @@ internal static partial class NativeApplication
     /// <summary>Counts of the screen requests the host received.</summary>
     internal static int UpdateDisplayCount, PostCommandPromptCount, ZoomExtentsCount;
 
-    /// <summary>Non-zero while a regeneration of layers waits (RegenLayers with updatePending 0).</summary>
+    /// <summary>Non-zero while a regeneration of layers waits (RegenLayers with updatePending 0); a regeneration clears it.</summary>
     internal static int RegenPending;
 
     /// <summary>Open undo marks: a begin pushes, an end pops.</summary>
@@ -24,7 +24,7 @@ internal static partial class NativeApplication
     /// <summary>The window that has the keyboard focus, as set by CWnd_SetFocus.</summary>
     internal static IntPtr Focus;
 
-    /// <summary>Set when the user asked to break the running operation (acedUsrBrk reports it).</summary>
+    /// <summary>Set when the user asked to break the running operation (Ctrl+C in thcad); acedUsrBrk reports and clears it.</summary>
     internal static bool UserBreak;
 
     private static readonly Dictionary<string, object> s_systemVariables = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase)

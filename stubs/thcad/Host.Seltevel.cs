@@ -1,7 +1,8 @@
 // Stands in for the CAD program (thcad.exe), the host of the managed layer: it starts Seltevel the
 // way the CAD does (Application.Initialize on the UI thread, the document manager, a document per
-// drawing), loads plug-ins with NETLOAD, opens and closes drawings, switches layouts, runs LISP lines
-// and quits with the managed events in the CAD's order. Compiled only when Seltevel is part of the build (JoinSeltevel).
+// drawing, the /p profile file's name as the current profile, Ctrl+C as the user break), loads
+// plug-ins with NETLOAD, opens and closes drawings, switches layouts, runs LISP lines and quits with
+// the managed events in the CAD's order. Compiled only when Seltevel is part of the build (JoinSeltevel).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -30,6 +31,9 @@ namespace Thcad
             NativeDocument.MainWindow = MainWindow;
             App.m_appIcon = MainWindow.Icon;
             App.Initialize();
+            if (Profile != null)
+                NativeApplication.SetSystemVariable("CPROFILE", Path.GetFileNameWithoutExtension(Profile));
+            Console.CancelKeyPress += (s, e) => { e.Cancel = true; NativeApplication.UserBreak = true; };
             DocumentCollection dm = App.DocumentManager;
             Extensions = new ExtensionApplications();
             foreach (string drawing in Drawings)

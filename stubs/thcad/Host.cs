@@ -14,7 +14,7 @@ namespace Thcad
         /// <summary>The profile file given with /p, or null.</summary>
         public static string Profile { get; private set; }
 
-        /// <summary>True when /nologo was given.</summary>
+        /// <summary>True when /nologo was given: no start banner.</summary>
         public static bool NoLogo { get; private set; }
 
         /// <summary>The drawing paths given on the command line.</summary>
@@ -50,6 +50,8 @@ namespace Thcad
         public static void Run(string[] args, BlockingCollection<string> lines, TextReader input = null)
         {
             ParseArguments(args);
+            if (!NoLogo)
+                Console.WriteLine("THCAD");
             s_lines = lines;
             MainWindow = new Form { Text = "THCAD", Width = 800, Height = 600 };
             var timer = new System.Windows.Forms.Timer { Interval = 10 };

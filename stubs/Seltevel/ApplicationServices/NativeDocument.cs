@@ -18,9 +18,8 @@ internal sealed unsafe class NativeDocument
     public string FileName;
     /// <summary>The path the drawing was saved to or opened from; null for a new, unnamed drawing.</summary>
     public string SavedPath;
+    /// <summary>Opened read-only; DowngradeDocOpen sets it, UpgradeDocOpen clears it.</summary>
     public bool ReadOnly;
-    /// <summary>Set by DowngradeDocOpen, cleared by UpgradeDocOpen.</summary>
-    public bool Compatible;
     public int LockCount;
     /// <summary>The name of the current layout.</summary>
     public string Layout = "Model";

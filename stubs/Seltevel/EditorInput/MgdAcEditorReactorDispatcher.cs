@@ -25,9 +25,6 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
     private static string s_input;
     private static bool s_dragging;
 
-    /// <summary>Counts the regenerations asked for.</summary>
-    internal static int RegenCount;
-
     /// <summary>The live reactor blocks.</summary>
     private static readonly List<IntPtr> s_reactors = new List<IntPtr>();
 
@@ -79,9 +76,10 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
             editor.OnLeavingQuiescentState(EventArgs.Empty);
     }
 
+    /// <summary>Regenerates now: no regeneration is pending any more.</summary>
     internal static void ads_regen()
     {
-        RegenCount++;
+        NativeApplication.RegenPending = 0;
     }
 
     internal static int acedIsDragging()

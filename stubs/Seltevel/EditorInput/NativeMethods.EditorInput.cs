@@ -4,11 +4,9 @@
 using System;
 using System.Windows.Forms;
 
-/// <summary>State of a user interaction: the document it serves and the window it hid.</summary>
+/// <summary>State of a user interaction: the window it hid.</summary>
 internal sealed class UserInteractionState
 {
-    public IntPtr Document;
-    public bool Prompting;
     public Form Hidden;
 }
 
@@ -56,13 +54,11 @@ internal static unsafe partial class NativeMethods
         NativeObjects.Free(p);
     }
 
-    /// <summary>Starts the interaction: the active window is hidden until it ends.</summary>
+    /// <summary>Starts the interaction: while prompting, the active window is hidden until it ends.</summary>
     internal static MgUserInteraction* ConstructUserInteraction(MgUserInteraction* mem, AcApDocument* doc, bool prompting)
     {
         UserInteractionState state = NativeObjects.Get<UserInteractionState>(mem);
-        state.Document = (IntPtr)doc;
-        state.Prompting = prompting;
-        state.Hidden = Form.ActiveForm;
+        state.Hidden = prompting ? Form.ActiveForm : null;
         if (state.Hidden != null)
             state.Hidden.Hide();
         return mem;

@@ -14,7 +14,7 @@ namespace Teigha.IntPtrs
             NativeDocument d = NativeDocument.Get(doc);
             if (d == null)
                 return Acad.ErrorStatus.eNoDocument;
-            d.Compatible = true;
+            d.ReadOnly = true;
             return Acad.ErrorStatus.eOk;
         }
 
@@ -23,7 +23,7 @@ namespace Teigha.IntPtrs
             NativeDocument d = NativeDocument.Get(doc);
             if (d == null)
                 return Acad.ErrorStatus.eNoDocument;
-            d.Compatible = false;
+            d.ReadOnly = false;
             return Acad.ErrorStatus.eOk;
         }
 

@@ -86,13 +86,13 @@ internal static unsafe partial class Module1
         return color != null ? NativeDialogs.RTNORM : NativeDialogs.RTCAN;
     }
 
-    /// <summary>The linetype dialog: the name of one of the current drawing's linetypes.</summary>
+    /// <summary>The linetype dialog: the name of one of the current drawing's linetypes; the current one is shown.</summary>
     internal static int acedLinetypeDialog(ObjectId current, bool includeByBlockByLayer, out ObjectId linetype)
     {
         linetype = ObjectId.Null;
         Dictionary<string, ObjectId> table = NativeDialogs.Linetypes();
         string[] offered = table.Keys.Where(n => includeByBlockByLayer || !(n.Equals("ByBlock", StringComparison.OrdinalIgnoreCase) || n.Equals("ByLayer", StringComparison.OrdinalIgnoreCase))).ToArray();
-        string answer = NativeDialogs.Ask("Linetype (" + string.Join(", ", offered) + "):");
+        string answer = NativeDialogs.Ask("Linetype [" + table.FirstOrDefault(t => t.Value == current).Key + "] (" + string.Join(", ", offered) + "):");
         if (answer == null || !offered.Contains(answer, StringComparer.OrdinalIgnoreCase))
             return NativeDialogs.RTCAN;
         linetype = table[answer];

@@ -20,9 +20,8 @@ internal sealed class NativeRibbonItem
     public bool ShowImage = true;
     public IntPtr Current;
     public AcRibbonUtils.RibbonSplitButtonBehavior Behavior;
-    // Panels: the source shown and the tab holding them.
+    // Panels: the source shown.
     public IntPtr Source;
-    public IntPtr Tab;
 
     internal static unsafe NativeRibbonItem Get(void* p) => NativeObjects.Get<NativeRibbonItem>(p);
 }
@@ -70,7 +69,8 @@ internal static unsafe partial class NativeMethods
         return true;
     }
 
-    internal static IntPtr GetRibbonPanelTab(AcRibbonPanel* panel) => NativeRibbonItem.Get(panel)?.Tab ?? IntPtr.Zero;
+    /// <summary>The host's ribbon here has no tabs (nothing clicks or fills the WPF ribbon): no panel sits in one.</summary>
+    internal static IntPtr GetRibbonPanelTab(AcRibbonPanel* panel) => IntPtr.Zero;
     internal static bool IsRibbonPanelEnabled(AcRibbonPanel* panel) => NativeRibbonItem.Get(panel)?.Enabled ?? false;
     internal static void SetRibbonPanelEnabled(AcRibbonPanel* panel, bool value) { NativeRibbonItem s = NativeRibbonItem.Get(panel); if (s != null) s.Enabled = value; }
     internal static bool IsRibbonPanelVisible(AcRibbonPanel* panel) => NativeRibbonItem.Get(panel)?.Visible ?? false;
