@@ -1,6 +1,5 @@
 // Stands in for the CAD program (thcad.exe): drawing commands that put entities into the current
-// drawing, for the prompts and selections of the editor to find. Compiled only when Seltevel is part
-// of the build (JoinSeltevel).
+// drawing, for the prompts and selections of the editor to find.
 //   LINE x1,y1[,z1] x2,y2[,z2] [layer]   (LINE alone asks for the two points through the Editor)
 //   CIRCLE cx,cy[,cz] radius [layer]
 //   POINT x,y[,z] [layer]
@@ -13,7 +12,7 @@ namespace Thcad
 {
     public static partial class Host
     {
-        static partial void RegisterEditorInput()
+        private static void RegisterEditorInput()
         {
             Commands["LINE"] = arg => AddEntity("LINE", arg.Length > 0 ? arg : AskLine(), 2, false);
             Commands["CIRCLE"] = arg => AddEntity("CIRCLE", arg, 1, true);

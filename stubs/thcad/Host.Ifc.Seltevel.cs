@@ -1,5 +1,5 @@
 // Stands in for the CAD program (thcad.exe): the IFC export and import of the current drawing, which
-// call the IFC reactors that plug-ins attached. Compiled only with JoinSeltevel and JoinIfc.
+// call the IFC reactors that plug-ins attached.
 //   IFCEXPORT [path] [IFC2X3|IFC4]   (no path: the model is built and the reactors called, no file)
 //   IFCIMPORT path
 using System;
@@ -8,7 +8,7 @@ namespace Thcad
 {
     public static partial class Host
     {
-        static partial void RegisterIfc()
+        private static void RegisterIfc()
         {
             Commands["IFCEXPORT"] = arg =>
             {

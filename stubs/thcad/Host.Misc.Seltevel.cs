@@ -1,6 +1,5 @@
 // Stands in for the CAD program (thcad.exe): the quad menu, opened on the implied (pickfirst)
-// selection; the quad reactors that plug-ins added register and append its items. Compiled only with
-// JoinSeltevel and JoinMisc.
+// selection; the quad reactors that plug-ins added register and append its items.
 //   QUADMENU
 using System;
 
@@ -8,7 +7,7 @@ namespace Thcad
 {
     public static partial class Host
     {
-        static partial void RegisterMisc()
+        private static void RegisterMisc()
         {
             Commands["QUADMENU"] = arg =>
             {

@@ -1,6 +1,5 @@
 // Stands in for the CAD program (thcad.exe): plotting and publishing the current drawing, which tell
-// the plot reactors and the Publisher's reactors that plug-ins registered. Compiled only with
-// JoinSeltevel and JoinPlotting.
+// the plot reactors and the Publisher's reactors that plug-ins registered.
 //   PLOT layout[,layout...] device [file|-] [cancel-page]   (cancel-page: the page the user cancels at)
 //   PUBLISH destination [BACKGROUND]                        (a sheet per open drawing)
 using System;
@@ -10,7 +9,7 @@ namespace Thcad
 {
     public static partial class Host
     {
-        static partial void RegisterPlotting()
+        private static void RegisterPlotting()
         {
             Commands["PLOT"] = arg =>
             {

@@ -2,7 +2,7 @@
 // way the CAD does (Application.Initialize on the UI thread, the document manager, a document per
 // drawing, the /p profile file's name as the current profile, Ctrl+C as the user break), loads
 // plug-ins with NETLOAD, opens and closes drawings, switches layouts, runs LISP lines and quits with
-// the managed events in the CAD's order. Compiled only when Seltevel is part of the build (JoinSeltevel).
+// the managed events in the CAD's order.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,7 +25,7 @@ namespace Thcad
 
         private static readonly List<Assembly> s_loaded = new List<Assembly>();
 
-        static partial void StartManagedLayer()
+        private static void StartManagedLayer()
         {
             NativeApplication.ReadLine = NextLine;
             NativeDocument.MainWindow = MainWindow;
@@ -156,12 +156,12 @@ namespace Thcad
             MainWindow.Close();
         }
 
-        static partial void OnIdle()
+        private static void OnIdle()
         {
             App.OnIdleCallback();
         }
 
-        static partial void OnCommand(string name, ref Action run)
+        private static void OnCommand(string name, ref Action run)
         {
             Action command = run;
             run = () =>
@@ -194,13 +194,13 @@ namespace Thcad
             };
         }
 
-        static partial void OnLisp(string line)
+        private static void OnLisp(string line)
         {
             if (NativeDocument.Current != IntPtr.Zero)
                 NativeDocument.EvaluateLisp(NativeDocument.Current, line);
         }
 
-        static partial void OnUnknownCommand(string name)
+        private static void OnUnknownCommand(string name)
         {
             App.DocumentManager.MdiActiveDocument?.OnUnknownCommandEvent(new UnknownCommandEventArgs(name));
         }

@@ -1,5 +1,5 @@
 // Stands in for the CAD program (thcad.exe): the user's clicks on its windows, raised by typed
-// commands. Compiled only when Seltevel is part of the build (JoinSeltevel).
+// commands.
 //   RIGHTCLICK [class]                          right-click on nothing (or on an object of the class):
 //                                               shows the context menu, the next line picks an item
 //   STATUSCLICK name [left|right|middle] [double]  clicks a status bar pane or tray item
@@ -10,7 +10,7 @@ namespace Thcad
 {
     public static partial class Host
     {
-        static partial void RegisterWindowsSeltevel()
+        private static void RegisterWindowsSeltevel()
         {
             Commands["RIGHTCLICK"] = RightClick;
             Commands["STATUSCLICK"] = StatusClick;

@@ -2,7 +2,7 @@
 // PROPERTIESCLOSE load the property palette module (CPITUiContainerCLR) the way the CAD does, by its
 // entry points PitPalette_EnsurePanel, PitPalette_ShowPanel, PitPalette_GetHostHwnd,
 // PitPalette_SetChildDialogHandle (with the host's own property dialog) and PitPalette_HidePanel.
-// The right-click and status bar commands are in Host.Windows.Seltevel.cs (built with Seltevel).
+// The right-click and status bar commands are in Host.Windows.Seltevel.cs.
 using System;
 using System.Reflection;
 using System.Windows.Forms;
@@ -21,9 +21,6 @@ namespace Thcad
             Commands["PROPERTIESCLOSE"] = arg => CallPalette("PitPalette_HidePanel");
             RegisterWindowsSeltevel();
         }
-
-        /// <summary>RIGHTCLICK and STATUSCLICK, which raise a right-click and a status bar click.</summary>
-        static partial void RegisterWindowsSeltevel();
 
         /// <summary>Shows the property palette with the host's property dialog inside.</summary>
         private static void Properties()

@@ -69,21 +69,6 @@ namespace Thcad
             Application.Run(MainWindow);
         }
 
-        /// <summary>Starts the managed layer on the UI thread, when it is part of the build (Host.Seltevel.cs).</summary>
-        static partial void StartManagedLayer();
-
-        /// <summary>Tells the managed layer that the program is idle.</summary>
-        static partial void OnIdle();
-
-        /// <summary>Lets the managed layer wrap a command in its command events.</summary>
-        static partial void OnCommand(string name, ref Action run);
-
-        /// <summary>Tells the managed layer of a typed name that is no command.</summary>
-        static partial void OnUnknownCommand(string name);
-
-        /// <summary>Lets the managed layer run a typed LISP expression (a line starting with "(").</summary>
-        static partial void OnLisp(string line);
-
         /// <summary>Each area of the stand-in adds its commands here, one call a line.</summary>
         private static void RegisterCommands()
         {

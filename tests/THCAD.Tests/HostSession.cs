@@ -78,6 +78,7 @@ namespace THCAD.Tests
                 UseShellExecute = false,
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true,
+                WorkingDirectory = TestEnvironment.Root,
             };
             start.EnvironmentVariables["HOME"] = TestEnvironment.Root;
             start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(TestEnvironment.Root, "registry");
@@ -90,6 +91,22 @@ namespace THCAD.Tests
                 Assert.True(process.WaitForExit(60000));
                 return output;
             }
+        }
+
+        /// <summary>Writes a new, empty drawing file in the test folder and returns its path.</summary>
+        public static string NewDrawing(string name)
+        {
+            string path = Path.Combine(TestEnvironment.Root, name);
+            File.WriteAllText(path, "");
+            return path;
+        }
+
+        /// <summary>Opens a new, empty drawing, which becomes the current one, and types the lines after it.</summary>
+        public void OpenNewDrawing(string name, params string[] lines)
+        {
+            Type("OPEN " + NewDrawing(name));
+            Type(lines);
+            WaitIdle();
         }
 
         /// <summary>Waits until every typed line has been taken and carried out.</summary>

@@ -1,5 +1,5 @@
-// The namespaces that c4.cs, c5.cs and c8.cs import. Some of them hold nothing, and others belong to
-// areas that a Join flag may leave out; declaring them here keeps those using directives valid.
+// The namespaces that c4.cs, c5.cs and c8.cs import and that hold nothing; declaring them here keeps
+// those using directives valid.
 namespace Seltevel.GraphicsInterface { }
 namespace Seltevel.Colors { }
 namespace Seltevel.Plugins { }
@@ -7,4 +7,3 @@ namespace Seltevel.PublishInterface { }
 namespace Seltevel.BR { }
 namespace Seltevel.LayerManager { }
 namespace Seltevel.Threading { }
-namespace Seltevel.Parametric { }

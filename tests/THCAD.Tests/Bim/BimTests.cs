@@ -155,10 +155,7 @@ namespace THCAD.Tests.Bim
         [Fact]
         public void ProfileWithDesignIsValidAndSaved()
         {
-            string path = Path.Combine(TestEnvironment.Root, "profile.dwg");
-            File.WriteAllText(path, "");
-            Host.Type("OPEN " + path);
-            Host.WaitIdle();
+            Host.OpenNewDrawing("profile.dwg");
             Host.Invoke(() =>
             {
                 var database = Application.DocumentManager.MdiActiveDocument.Database;

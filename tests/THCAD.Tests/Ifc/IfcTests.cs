@@ -59,13 +59,6 @@ END-ISO-10303-21;
             return path;
         }
 
-        /// <summary>Opens a new, empty drawing in the session, which becomes the current one.</summary>
-        private static void OpenDrawing(HostSession host, string name)
-        {
-            host.Type("OPEN " + WriteFile(name, ""));
-            host.WaitIdle();
-        }
-
         private static IfcEntityDesc Desc(string name)
         {
             return (IfcEntityDesc)typeof(IfcEntityDesc).GetField(name, BindingFlags.Public | BindingFlags.Static).GetValue(null);
@@ -206,7 +199,7 @@ END-ISO-10303-21;
             try
             {
                 Assert.True(reader.AttachReactor());
-                OpenDrawing(host, "ifc-model.dwg");
+                host.OpenNewDrawing("ifc-model.dwg");
                 host.Type("IFCIMPORT " + WriteFile("model.ifc", Building));
                 host.WaitIdle();
             }
@@ -245,7 +238,7 @@ END-ISO-10303-21;
         public void ExportCallsTheReactorForProjectDataAndEachDrawingEntity()
         {
             HostSession host = HostSession.Current;
-            OpenDrawing(host, "ifc-export.dwg");
+            host.OpenNewDrawing("ifc-export.dwg");
             host.Type("IFCIMPORT " + WriteFile("export-source.ifc", Building));
             string output = Path.Combine(TestEnvironment.Root, "export.ifc");
             var reactor = new ExportRecorder();
@@ -280,7 +273,7 @@ END-ISO-10303-21;
         public void ImportCallsTheReactorWithContextInfoAndEachProduct()
         {
             HostSession host = HostSession.Current;
-            OpenDrawing(host, "ifc-import.dwg");
+            host.OpenNewDrawing("ifc-import.dwg");
             var reactor = new ImportRecorder();
             try
             {
@@ -344,7 +337,7 @@ END-ISO-10303-21;
         public void DetachedReactorGetsNoCallback()
         {
             HostSession host = HostSession.Current;
-            OpenDrawing(host, "ifc-detach.dwg");
+            host.OpenNewDrawing("ifc-detach.dwg");
             var kept = new ExportRecorder();
             var detached = new ExportRecorder();
             try

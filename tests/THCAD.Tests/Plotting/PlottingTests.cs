@@ -20,16 +20,6 @@ namespace THCAD.Tests.Plotting
     {
         private readonly HostSession m_host = HostSession.Current;
 
-        /// <summary>Opens a new, empty drawing in the session, which becomes the current one, and types the lines after it.</summary>
-        private void OpenDrawing(string name, params string[] lines)
-        {
-            string path = Path.Combine(TestEnvironment.Root, name);
-            File.WriteAllText(path, "");
-            m_host.Type("OPEN " + path);
-            m_host.Type(lines);
-            m_host.WaitIdle();
-        }
-
         private static string[] Names(DsdEntryCollection entries)
         {
             return entries.Cast<DsdEntry>().Select(e => e.DwgName).ToArray();
@@ -75,7 +65,7 @@ namespace THCAD.Tests.Plotting
         public void SheetSetDataKeepsItsSettingsAndEntries()
         {
             // A plug-in takes a copy of the sheet set the host publishes, then edits and copies it.
-            OpenDrawing("sheets.dwg");
+            m_host.OpenNewDrawing("sheets.dwg");
             string set = Path.Combine(TestEnvironment.Root, "sheets.pdf");
             DsdData data = null;
             AboutToBeginPublishingEventHandler take = (s, e) => data = e.DsdData.Copy();
@@ -211,7 +201,7 @@ namespace THCAD.Tests.Plotting
         [Fact]
         public void PlotJobRaisesThePlotEvents()
         {
-            OpenDrawing("plot.dwg", "LINE 0,0 10,0", "CIRCLE 5,5 2");
+            m_host.OpenNewDrawing("plot.dwg", "LINE 0,0 10,0", "CIRCLE 5,5 2");
             int before = m_host.Invoke(() => NativeReactors());
             PlotRecorder recorder = m_host.Invoke(() => new PlotRecorder());
             Assert.Equal(before + 1, m_host.Invoke(() => NativeReactors()));
@@ -317,7 +307,7 @@ namespace THCAD.Tests.Plotting
         [Fact]
         public void PublishJobRaisesThePublisherEventsInOrder()
         {
-            OpenDrawing("publish.dwg", "POINT 1,1");
+            m_host.OpenNewDrawing("publish.dwg", "POINT 1,1");
             PublishRecorder recorder = m_host.Invoke(() => new PublishRecorder());
             string set = Path.Combine(TestEnvironment.Root, "set.pdf");
             List<string> sheets = SheetsOfOpenDrawings();

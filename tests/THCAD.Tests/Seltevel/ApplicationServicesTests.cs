@@ -20,19 +20,12 @@ namespace THCAD.Tests.Seltevel
     [Collection("thcad")]
     public class ApplicationServicesTests
     {
-        private static string NewDrawing(string name)
-        {
-            string path = Path.Combine(TestEnvironment.Root, name);
-            File.WriteAllText(path, "");
-            return path;
-        }
-
         [Fact]
         public void PlugInIsInitialisedGetsOneInstancePerDrawingAndIsTerminatedAtQuit()
         {
-            string given = NewDrawing("given.dwg");
+            string given = HostSession.NewDrawing("given.dwg");
             string output = HostSession.RunProgram("/nologo /p \"Platform.arg\" \"" + given + "\"",
-                "NETLOAD \"" + typeof(TestPlugin).Assembly.Location + "\"", "OPEN " + NewDrawing("plugin.dwg"), "CLOSE", "QUIT");
+                "NETLOAD \"" + typeof(TestPlugin).Assembly.Location + "\"", "OPEN " + HostSession.NewDrawing("plugin.dwg"), "CLOSE", "QUIT");
             string[] plugIn = output.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("plug-in: ")).ToArray();
             Assert.Equal(new[]
             {
@@ -49,7 +42,7 @@ namespace THCAD.Tests.Seltevel
         public void DocumentManagerListsOpensLocksAndFindsTheActiveDrawing()
         {
             HostSession host = HostSession.Current;
-            string drawing = NewDrawing("manager.dwg");
+            string drawing = HostSession.NewDrawing("manager.dwg");
             int before = host.Invoke(() => App.DocumentManager.Count);
             host.Type("OPEN " + drawing);
             host.WaitIdle();
@@ -82,7 +75,7 @@ namespace THCAD.Tests.Seltevel
         public void OpenAndCloseRaiseTheCollectionAndDocumentEventsInOrder()
         {
             HostSession host = HostSession.Current;
-            string drawing = NewDrawing("events.dwg");
+            string drawing = HostSession.NewDrawing("events.dwg");
             var log = new List<string>();
             DocumentCollectionEventHandler Log(string name) => (s, e) => log.Add(name + " " + (e.Document == null ? "-" : Path.GetFileName(e.Document.Name)));
             host.Invoke(() =>
@@ -119,7 +112,7 @@ namespace THCAD.Tests.Seltevel
         public void VetoedCloseRaisesCloseAbortedAndKeepsTheDrawingOpen()
         {
             HostSession host = HostSession.Current;
-            host.Type("OPEN " + NewDrawing("veto.dwg"));
+            host.Type("OPEN " + HostSession.NewDrawing("veto.dwg"));
             host.WaitIdle();
             var log = new List<string>();
             DocumentBeginCloseEventHandler veto = (s, e) => e.Veto();
@@ -199,7 +192,7 @@ namespace THCAD.Tests.Seltevel
         public void DocumentDisposeIsRefusedWhileTheDocumentIsOpen()
         {
             HostSession host = HostSession.Current;
-            host.Type("OPEN " + NewDrawing("dispose.dwg"));
+            host.Type("OPEN " + HostSession.NewDrawing("dispose.dwg"));
             host.WaitIdle();
             var error = Assert.Throws<AggregateException>(() => host.Invoke(() => App.DocumentManager.MdiActiveDocument.Dispose()));
             Assert.IsType<SystemException>(error.InnerException);

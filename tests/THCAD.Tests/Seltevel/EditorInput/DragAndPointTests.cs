@@ -16,7 +16,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void DragCallsTheCallbackWithTheTypedPointWhileDragging()
         {
-            NewDrawing("drag", "LINE 0,0 10,0");
+            HostSession.Current.OpenNewDrawing("drag.dwg", "LINE 0,0 10,0");
             var events = new List<string>();
             PromptPointResult r = Ask(ed =>
             {

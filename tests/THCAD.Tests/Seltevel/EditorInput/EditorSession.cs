@@ -40,17 +40,6 @@ namespace THCAD.Tests.Seltevel.EditorInput
             return task.Result;
         }
 
-        /// <summary>Opens a new empty drawing and draws into it with the typed commands.</summary>
-        public static void NewDrawing(string name, params string[] commands)
-        {
-            HostSession host = HostSession.Current;
-            string path = Path.Combine(TestEnvironment.Root, name + ".dwg");
-            File.WriteAllText(path, "");
-            host.Type("OPEN " + path);
-            host.Type(commands);
-            host.WaitIdle();
-        }
-
         /// <summary>The prompts and messages written since the given count.</summary>
         public static string[] TranscriptSince(int count)
         {

@@ -191,7 +191,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void GetEntityPicksTheEntityUnderThePointAndRefusesOtherClasses()
         {
-            NewDrawing("entity", "POINT 20,0", "LINE 0,0 10,0");
+            HostSession.Current.OpenNewDrawing("entity.dwg", "POINT 20,0", "LINE 0,0 10,0");
             int before = TranscriptCount;
             PromptEntityResult r = Ask(ed =>
             {
@@ -209,7 +209,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void GetNestedEntityPicksAnEntityWithNoContainers()
         {
-            NewDrawing("nested", "CIRCLE 0,0 2");
+            HostSession.Current.OpenNewDrawing("nested.dwg", "CIRCLE 0,0 2");
             PromptNestedEntityResult r = Ask(ed => ed.GetNestedEntity("Select nested"), "2,0");
             Assert.Equal(PromptStatus.OK, r.Status);
             Assert.Equal("CIRCLE", EditorInputHost.GetEntity(r.ObjectId).Kind);
@@ -220,8 +220,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void FileNamePromptsNeedAnExistingFileToOpenAndTakeANewOneToSave()
         {
-            string existing = Path.Combine(TestEnvironment.Root, "open-me.dwg");
-            File.WriteAllText(existing, "");
+            string existing = HostSession.NewDrawing("open-me.dwg");
             int before = TranscriptCount;
             PromptFileNameResult open = Ask(ed => ed.GetFileNameForOpen(new PromptOpenFileOptions("Open drawing") { InitialDirectory = TestEnvironment.Root }),
                 "missing.dwg", "open-me.dwg");

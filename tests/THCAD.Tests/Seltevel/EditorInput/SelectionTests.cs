@@ -25,7 +25,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void GetSelectionAddsAndRemovesUntilAnEmptyLineRaisingTheSelectionEvents()
         {
-            NewDrawing("select", "LINE 0,0 10,0", "CIRCLE 20,0 2", "POINT 30,0");
+            HostSession.Current.OpenNewDrawing("select.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2", "POINT 30,0");
             var events = new List<string>();
             PromptSelectionResult r = Ask(ed =>
             {
@@ -59,7 +59,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [InlineData("10,0.2", SubentityType.Vertex, 2)]
         public void ForcedSubSelectionGivesThePickedSubentity(string pick, SubentityType type, int index)
         {
-            NewDrawing("subselect", "LINE 0,0 10,0", "CIRCLE 20,0 2");
+            HostSession.Current.OpenNewDrawing("subselect.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2");
             PromptSelectionResult r = Ask(ed => ed.GetSelection(new PromptSelectionOptions { ForceSubSelections = true }), pick, "");
             SelectedObject item = Assert.IsType<SelectedObject>(Assert.Single(r.Value.Cast<SelectedObject>()));
             Assert.Equal(SelectionMethod.SubEntity, item.SelectionMethod);
@@ -72,7 +72,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void NothingSelectedIsAnError()
         {
-            NewDrawing("empty-select", "LINE 0,0 10,0");
+            HostSession.Current.OpenNewDrawing("empty-select.dwg", "LINE 0,0 10,0");
             Assert.Equal(PromptStatus.Error, Ask(ed => ed.GetSelection(), "50,50", "").Status);
             Assert.Equal(PromptStatus.Error, Ask(ed => ed.SelectWindow(new Point3d(40, 40, 0), new Point3d(60, 60, 0)), new string[0]).Status);
         }
@@ -80,7 +80,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void KeywordsDuringSelectionGoToTheKeywordHandler()
         {
-            NewDrawing("keyword-select", "LINE 0,0 10,0", "CIRCLE 20,0 2");
+            HostSession.Current.OpenNewDrawing("keyword-select.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2");
             PromptSelectionResult r = Ask(ed =>
             {
                 var opts = new PromptSelectionOptions();
@@ -97,7 +97,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [InlineData(new[] { "CIRCLE", "LINE" }, 0, "LINE,CIRC*")]
         public void SelectAllKeepsWhatTheFilterNames(string[] expected, int code, string value)
         {
-            NewDrawing("filter-" + code + value.Length, "LINE 0,0 10,0", "CIRCLE 20,0 2 walls", "POINT 30,0 walls");
+            HostSession.Current.OpenNewDrawing("filter-" + code + value.Length + ".dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2 walls", "POINT 30,0 walls");
             PromptSelectionResult r = Ask(ed => ed.SelectAll(new SelectionFilter(new[] { new TypedValue(code, value) })), new string[0]);
             Assert.Equal(expected, Kinds(r.Value));
         }
@@ -105,7 +105,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void FilterGroupsCombineConditions()
         {
-            NewDrawing("filter-groups", "LINE 0,0 10,0", "CIRCLE 20,0 2 walls", "POINT 30,0 walls");
+            HostSession.Current.OpenNewDrawing("filter-groups.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2 walls", "POINT 30,0 walls");
             var filter = new SelectionFilter(new[]
             {
                 new TypedValue(-4, "<or"),
@@ -119,7 +119,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void AWindowTakesWhatLiesInsideACrossingWindowAlsoWhatItTouches()
         {
-            NewDrawing("windows", "LINE 0,0 10,0", "CIRCLE 20,0 2");
+            HostSession.Current.OpenNewDrawing("windows.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2");
             Point3d a = new Point3d(-1, -1, 0), b = new Point3d(19, 1, 0);
             Assert.Equal(new[] { "LINE" }, Kinds(Ask(ed => ed.SelectWindow(a, b), new string[0]).Value));
             Assert.Equal(new[] { "CIRCLE", "LINE" }, Kinds(Ask(ed => ed.SelectCrossingWindow(a, b), new string[0]).Value));
@@ -128,7 +128,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void AFenceTakesWhatItCrossesWithTheCrossingPoint()
         {
-            NewDrawing("fence", "LINE 0,0 10,0", "CIRCLE 20,0 2");
+            HostSession.Current.OpenNewDrawing("fence.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2");
             PromptSelectionResult r = Ask(ed => ed.SelectFence(new Point3dCollection(new[] { new Point3d(5, -5, 0), new Point3d(5, 5, 0) })), new string[0]);
             FenceSelectedObject item = Assert.IsType<FenceSelectedObject>(r.Value[0]);
             Assert.Single(r.Value.GetObjectIds());
@@ -138,7 +138,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
         [Fact]
         public void ThePreviousAndTheImpliedSelectionAreKept()
         {
-            NewDrawing("previous", "LINE 0,0 10,0", "CIRCLE 20,0 2");
+            HostSession.Current.OpenNewDrawing("previous.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2");
             ObjectId[] circles = Ask(ed => ed.SelectAll(new SelectionFilter(new[] { new TypedValue(0, "CIRCLE") })).Value.GetObjectIds(), new string[0]);
             Assert.Equal(circles, Ask(ed => ed.SelectPrevious().Value.GetObjectIds(), new string[0]));
             ObjectId[] all = Ask(ed => ed.SelectAll().Value.GetObjectIds(), new string[0]);
