@@ -229,7 +229,7 @@ internal partial class Module1 {
         // The colour method is set first, and the packed write below keeps the top byte, so the
         // method survives. The mask -16776961 (0xFF0000FF) and then & -256 keep only the top byte,
         // and the channels go into bits 16–23, 8–15 and 0–7. Example: red 0x12, green 0x34, blue
-        // 0x56 with top byte MM gives 0xMM123456.
+        // 0x56 with top byte M gives M1 23 45 6 as 0xM123456.
         jjv(pRGBM, OdCmEntityColor.ColorMethod.kByColor);
         *(int*)pRGBM = ((red << 8 | green) << 8 | *(int*)pRGBM & -16776961) & -256 | blue;
     }

@@ -16,15 +16,14 @@ internal static unsafe partial class Module1
         NativeObjects.Free(p);
     }
 
+    /// <summary>thcad has one window for text and graphics: switching screens always succeeds.</summary>
     internal static int acedGraphScr()
     {
-        NativeApplication.TextScreen = false;
         return 5100;
     }
 
     internal static int acedTextScr()
     {
-        NativeApplication.TextScreen = true;
         return 5100;
     }
 
@@ -33,9 +32,9 @@ internal static unsafe partial class Module1
         return NativeApplication.RegenPending;
     }
 
+    /// <summary>thcad's command line prompts for each typed line itself.</summary>
     internal static void acedPostCommandPrompt()
     {
-        NativeApplication.PostCommandPromptCount++;
     }
 
     internal static CWnd* acedGetAcadTextCmdLine()
@@ -48,9 +47,9 @@ internal static unsafe partial class Module1
         return (CWnd*)NativeApplication.Window(ref NativeApplication.DrawingView, "drawing view");
     }
 
+    /// <summary>The command line and drawing view are blocks, not windows: there is no focus to move.</summary>
     internal static void CWnd_SetFocus(CWnd* wnd)
     {
-        NativeApplication.Focus = (IntPtr)wnd;
     }
 
     internal static Acad.ErrorStatus acedSetUndoMark(bool begin)
@@ -67,7 +66,6 @@ internal static unsafe partial class Module1
     /// <summary>Zooms the current drawing's view to its extents: the view changed.</summary>
     internal static void acedZoomExtents()
     {
-        NativeApplication.ZoomExtentsCount++;
         Seltevel.ApplicationServices.Document.Create((AcApDocument*)NativeDocument.Current)?.OnViewChangedEvent(EventArgs.Empty);
     }
 

@@ -1,5 +1,5 @@
-// Stands in for the native CAD host: the application-wide state of the host (screen, undo marks,
-// system variables, focus, user break) and the hooks that thcad.exe sets at start. Other areas of
+// Stands in for the native CAD host: the application-wide state of the host (regeneration, undo
+// marks, system variables, user break) and the hooks that thcad.exe sets at start. Other areas of
 // the stand-in may add their own partial half.
 using System;
 using System.Collections.Generic;
@@ -9,20 +9,11 @@ internal static partial class NativeApplication
     /// <summary>Reads the next typed line for a prompt (thcad sets it to Host.NextLine); null = cancel.</summary>
     internal static Func<string> ReadLine;
 
-    /// <summary>True while the text screen is shown (TEXTSCR), false for the graphics screen.</summary>
-    internal static bool TextScreen;
-
-    /// <summary>Counts of the screen requests the host received.</summary>
-    internal static int UpdateDisplayCount, PostCommandPromptCount, ZoomExtentsCount;
-
     /// <summary>Non-zero while a regeneration of layers waits (RegenLayers with updatePending 0); a regeneration clears it.</summary>
     internal static int RegenPending;
 
     /// <summary>Open undo marks: a begin pushes, an end pops.</summary>
     internal static readonly Stack<int> UndoMarks = new Stack<int>();
-
-    /// <summary>The window that has the keyboard focus, as set by CWnd_SetFocus.</summary>
-    internal static IntPtr Focus;
 
     /// <summary>Set when the user asked to break the running operation (Ctrl+C in thcad); acedUsrBrk reports and clears it.</summary>
     internal static bool UserBreak;

@@ -18,7 +18,7 @@ namespace Seltevel.Bim {
     protected sealed override unsafe void DeleteUnmanagedObject() {
       BimAssetsImp* _pThis = this.GetImpObj();
       if (_pThis != null) {
-        Module1.BIMAssets_Destructor(_pThis);
+        Module1.BIMAssets_Destructor((BimMaterialImp*)_pThis);
         // The 24 given to delete must match the size of the native assets object.
         Module1.delete(_pThis, 24uL);
       }
@@ -30,7 +30,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public virtual unsafe void SetNull() {
       // The pointer is passed without a null check, so this must not be called after disposal.
-      Module1.BIMAssets_SetNull((BimAssetsImp*)this.GetImpObj());
+      Module1.BimMaterialCyvivik_SetNull((BimMaterialImp*)this.GetImpObj());
       GC.KeepAlive(this);
     }
   }

@@ -20,7 +20,7 @@ namespace Seltevel.Bim {
       if (_pThis != null) {
         // Uses the same destructor and 24-byte size as BIMAssets, so the native layouts have to
         // agree.
-        Module1.BIMAssets_Destructor((BimAssetsImp*)_pThis);
+        Module1.BIMAssets_Destructor((BimMaterialImp*)_pThis);
         Module1.delete(_pThis, 24uL);
       }
       GC.KeepAlive(this);
@@ -31,7 +31,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public virtual unsafe void SetNull() {
       // The pointer is not null-checked, so this must not be called after disposal.
-      Module1.BIMAssets_SetNull((BimAssetsImp*)this.GetImpObj());
+      Module1.BimMaterialCyvivik_SetNull((BimMaterialImp*)this.GetImpObj());
       GC.KeepAlive(this);
     }
   }

@@ -1,6 +1,7 @@
 namespace Seltevel.Bim {
   using Seltevel.Internal;
   using System;
+  using System.Runtime.InteropServices;
 
   public abstract partial class BIMObject {
     /// <summary>
@@ -87,26 +88,80 @@ namespace Seltevel.Bim {
     private protected BIMSpatialLocation(IntPtr unmanagedPointer) : base(unmanagedPointer) {
     }
 
-    public static bool operator ==(BIMSpatialLocation a, BIMSpatialLocation b) => AreEqual(a, b);
-    public override bool IsNull() => this.IsNullImp();
-    public override string GetTypeName => this.GetTypeNameImp();
-    public override string Name { get => this.NameImp; set => this.NameImp = value; }
-    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator ==(BIMSpatialLocation a, BIMSpatialLocation b) {
+      return AreEqual(a, b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public override bool IsNull() {
+      return this.IsNullImp();
+    }
+
+    public override string GetTypeName {
+      get {
+        return this.GetTypeNameImp();
+      }
+    }
+
+    public override string Name {
+      get {
+        return this.NameImp;
+      }
+      set {
+        this.NameImp = value;
+      }
+    }
+
+    public override string Description {
+      get {
+        return this.DescriptionImp;
+      }
+      set {
+        this.DescriptionImp = value;
+      }
+    }
   }
 
   public partial class BIMBuilding {
-    public static bool operator ==(BIMBuilding a, BIMBuilding b) => AreEqual(a, b);
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator ==(BIMBuilding a, BIMBuilding b) {
+      return AreEqual(a, b);
+    }
   }
 
   public partial class BIMStory {
-    public static bool operator ==(BIMStory a, BIMStory b) => AreEqual(a, b);
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator ==(BIMStory a, BIMStory b) {
+      return AreEqual(a, b);
+    }
   }
 
   public partial class BIMRoom {
-    public static bool operator ==(BIMRoom a, BIMRoom b) => AreEqual(a, b);
-    public override bool IsNull() => this.IsNullImp();
-    public override string GetTypeName => this.GetTypeNameImp();
-    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator ==(BIMRoom a, BIMRoom b) {
+      return AreEqual(a, b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public override bool IsNull() {
+      return this.IsNullImp();
+    }
+
+    public override string GetTypeName {
+      get {
+        return this.GetTypeNameImp();
+      }
+    }
+
+    public override string Description {
+      get {
+        return this.DescriptionImp;
+      }
+      set {
+        this.DescriptionImp = value;
+      }
+    }
 
     /// <summary>
     ///Property: Name of the room.
@@ -125,25 +180,105 @@ namespace Seltevel.Bim {
   }
 
   public partial class BIMMaterial {
-    public static bool operator ==(BIMMaterial a, BIMMaterial b) => AreEqual(a, b);
-    public override bool IsNull() => this.IsNullImp();
-    public override string GetTypeName => this.GetTypeNameImp();
-    public override string Name { get => this.NameImp; set => this.NameImp = value; }
-    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator ==(BIMMaterial a, BIMMaterial b) {
+      return AreEqual(a, b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public override bool IsNull() {
+      return this.IsNullImp();
+    }
+
+    public override string GetTypeName {
+      get {
+        return this.GetTypeNameImp();
+      }
+    }
+
+    public override string Name {
+      get {
+        return this.NameImp;
+      }
+      set {
+        this.NameImp = value;
+      }
+    }
+
+    public override string Description {
+      get {
+        return this.DescriptionImp;
+      }
+      set {
+        this.DescriptionImp = value;
+      }
+    }
   }
 
   public partial class BIMComposition {
-    public static bool operator ==(BIMComposition a, BIMComposition b) => AreEqual(a, b);
-    public override bool IsNull() => this.IsNullImp();
-    public override string GetTypeName => this.GetTypeNameImp();
-    public override string Name { get => this.NameImp; set => this.NameImp = value; }
-    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool operator ==(BIMComposition a, BIMComposition b) {
+      return AreEqual(a, b);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    public override bool IsNull() {
+      return this.IsNullImp();
+    }
+
+    public override string GetTypeName {
+      get {
+        return this.GetTypeNameImp();
+      }
+    }
+
+    public override string Name {
+      get {
+        return this.NameImp;
+      }
+      set {
+        this.NameImp = value;
+      }
+    }
+
+    public override string Description {
+      get {
+        return this.DescriptionImp;
+      }
+      set {
+        this.DescriptionImp = value;
+      }
+    }
   }
 
   public partial class BIMPly {
-    public override bool IsNull() => this.IsNullImp();
-    public override string GetTypeName => this.GetTypeNameImp();
-    public override string Name { get => this.NameImp; set => this.NameImp = value; }
-    public override string Description { get => this.DescriptionImp; set => this.DescriptionImp = value; }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public override bool IsNull() {
+      return this.IsNullImp();
+    }
+
+    public override string GetTypeName {
+      get {
+        return this.GetTypeNameImp();
+      }
+    }
+
+    public override string Name {
+      get {
+        return this.NameImp;
+      }
+      set {
+        this.NameImp = value;
+      }
+    }
+
+    public override string Description {
+      get {
+        return this.DescriptionImp;
+      }
+      set {
+        this.DescriptionImp = value;
+      }
+    }
   }
 }

@@ -19,7 +19,7 @@ namespace Seltevel.Bim {
       BimPhysicalAssetsImp* _pThis = this.GetImpObj();
       if (_pThis != null) {
         // Uses the same destructor and 24-byte size as the other asset wrappers.
-        Module1.BIMAssets_Destructor((BimAssetsImp*)_pThis);
+        Module1.BIMAssets_Destructor((BimMaterialImp*)_pThis);
         Module1.delete(_pThis, 24uL);
       }
       GC.KeepAlive(this);
@@ -30,7 +30,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public virtual unsafe void SetNull() {
       // The pointer is not null-checked, so this must not be called after disposal.
-      Module1.BIMAssets_SetNull((BimAssetsImp*)this.GetImpObj());
+      Module1.BimMaterialCyvivik_SetNull((BimMaterialImp*)this.GetImpObj());
       GC.KeepAlive(this);
     }
   }

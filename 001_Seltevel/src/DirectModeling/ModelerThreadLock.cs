@@ -8,7 +8,7 @@ using Teigha.Runtime;
 
 namespace Seltevel.DirectModeling {
 	[Teigha.Runtime.Wrapper("AcDbModelerThreadLock")]
-	public partial class ModelerThreadLock : Teigha.Runtime.DisposableWrapper {
+	public class ModelerThreadLock : Teigha.Runtime.DisposableWrapper {
 		internal unsafe ModelerThreadLockImpl * GetImpObj() {
 			return (ModelerThreadLockImpl *)((System.IntPtr)this.UnmanagedObject).ToPointer();
 		}

@@ -7,12 +7,12 @@ using Teigha.DatabaseServices;
 namespace Seltevel.EditorInput {
 #pragma warning disable 1591
 
-	/// <summary>
-	/// The rest of Editor: the prompt hub, the selection methods with filters, the point filter
-	/// and the public events over the delegate fields.
-	/// </summary>
-	public sealed partial class Editor
-	{
+  /// <summary>
+  /// The rest of Editor: the prompt hub, the selection methods with filters, the point filter
+  /// and the public events over the delegate fields.
+  /// </summary>
+  public sealed partial class Editor
+  {
   private PointFilterEventHandler m_pPointFilterEvent = null;
 
   /// <summary>
@@ -730,7 +730,7 @@ namespace Seltevel.EditorInput {
   }
 
   #endregion
-	}
+  }
 
 #pragma warning restore 1591
 

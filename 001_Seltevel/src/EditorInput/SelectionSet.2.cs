@@ -35,9 +35,8 @@ namespace Seltevel.EditorInput
             b.Append("(");
             b.Append(m_mtx.ToString(fmPr));
             // Ids are appended one after another with no separator between them.
-            if (m_cntrs != null)
-                foreach (Teigha.DatabaseServices.ObjectId id in m_cntrs)
-                    b.Append(id.ToString());
+            foreach (Teigha.DatabaseServices.ObjectId id in m_cntrs)
+                b.Append(id.ToString());
             b.Append(")");
             return (b.ToString());
 

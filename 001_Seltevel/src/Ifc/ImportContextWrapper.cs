@@ -115,15 +115,14 @@ namespace Seltevel.Ifc
     /// <summary>
     /// Returns null when the native side creates nothing. A returned entity is wrapped with
     /// ownership (RXiface(true) and autoDelete true), so the caller must dispose it or add it to
-    /// the database. A null parent (a top-level product) is passed on as null; a null product
-    /// throws when its native pointer is read.
+    /// the database. A null parent or product throws when its native pointer is read.
     /// </summary>
     public Entity CreateDefaultRepresentation(IfcEntity product, bool isParent, IfcEntity parent)
     {
       Entity ret_val = null;
       unsafe
       {
-        Ice.IfcApi.Entity* __parent_tmp_param = parent == null ? null : parent.GetImpObj();
+        Ice.IfcApi.Entity* __parent_tmp_param = parent.GetImpObj();
         AcDbEntity* __ret_val = Seltevel.Ifc.ImportContext.uguwrapper_BimIfcImportReactorInstance_Context_CreateDefaultRepresentation((BimIfcImportReactorInstance.Context*)(GetImpObj()), product.GetImpObj(), isParent, __parent_tmp_param);
         if (__ret_val != null)
         {

@@ -300,11 +300,6 @@ namespace Seltevel.Windows
         GC.KeepAlive(this);
         return DockSides.Left | DockSides.Right | DockSides.Top | DockSides.Bottom;
       }
-      set
-      {
-        // Kept for the first show, which docks the set.
-        this.m_hDock = value;
-      }
     }
 
     public global::Seltevel.Windows.DockSides DockEnabled => this.m_dockS;
@@ -456,8 +451,9 @@ namespace Seltevel.Windows
           }
           this.m_visibleFirstTime = false;
         }
-        // The window takes the new visibility; the frame call then shows or hides the bar.
-        base.Visible = value;
+        // The managed flag is always set true; visibility is then driven by the frame call with
+        // value.
+        base.Visible = true;
         Module1.tps((CFrameWnd*) Module1.acedGetAcadFrame(), (CControlBar*) pAcMgPaletteSetPtr, value ? 1 : 0, 0);
         GC.KeepAlive(this);
       }

@@ -67,7 +67,6 @@ namespace CPITUiContainerCLR
             m_stackId = stackId;
             m_stackOrder = stackOrder;
             m_minimumSize = minimumSize;
-            m_host.MinimumSize = m_minimumSize;
 
             InitializeUiContainer();
         }

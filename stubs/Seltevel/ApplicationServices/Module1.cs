@@ -38,11 +38,6 @@ namespace Seltevel.ApplicationServices
         }
 
         // The in-place text editor settings: a native struct {height, simple, tab, type, flags}.
-        internal static IntPtr NewInplaceTextEditorSettings()
-        {
-            return NativeObjects.New(new InplaceTextEditorState(), 8);
-        }
-
         /// <summary>The destructor: the struct holds nothing to release; delete frees its block.</summary>
         internal static void rtq(AcEdInplaceTextEditorSettings* p)
         {

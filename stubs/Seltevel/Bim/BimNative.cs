@@ -197,11 +197,9 @@ internal static unsafe partial class Module1
     internal static IntPtr BimMaterialCyvivik_GetPhysicalAssets(BimMaterialImp* material, bool createIfMissing) => BimMaterialAssets(material, 2, createIfMissing);
 
     /// <summary>The assets stay with the material; delete frees the block.</summary>
-    internal static void BIMAssets_Destructor(BimAssetsImp* p)
+    internal static void BIMAssets_Destructor(BimMaterialImp* p)
     {
     }
-
-    internal static void BIMAssets_SetNull(BimAssetsImp* p) => *(long*)p = 0;
 
     internal static void delete(BimAssetsImp* p, ulong size) => NativeObjects.Free(p);
     internal static void delete(BimInformationalAssetsImp* p, ulong size) => NativeObjects.Free(p);

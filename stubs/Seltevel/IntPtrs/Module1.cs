@@ -77,9 +77,9 @@ namespace Teigha.IntPtrs
             return global::Module1.acedGraphScr();
         }
 
+        /// <summary>thcad's windows repaint themselves.</summary>
         internal static void acedUpdateDisplay()
         {
-            NativeApplication.UpdateDisplayCount++;
         }
     }
 }

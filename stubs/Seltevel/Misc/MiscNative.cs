@@ -55,11 +55,6 @@ internal static unsafe partial class NativeMethods
     internal static AcConstraintsGroup* GetConstraintsGroup(ConstraintsGroupHandle* handle) => (AcConstraintsGroup*)*(IntPtr*)handle;
 }
 
-internal sealed class ModelerLockState
-{
-    public bool Held;
-}
-
 internal static unsafe partial class Module1
 {
     /// <summary>The host holds no licence, so it refuses every feature.</summary>
@@ -68,18 +63,9 @@ internal static unsafe partial class Module1
         return false;
     }
 
-    /// <summary>A new lock block (8 bytes) that holds the modeler lock until thx.</summary>
-    internal static ModelerThreadLockImpl* NewModelerThreadLock()
-    {
-        return (ModelerThreadLockImpl*)NativeObjects.New(new ModelerLockState { Held = true }, 8);
-    }
-
-    /// <summary>Lets go of the modeler lock the block holds.</summary>
+    /// <summary>The stand-in has no modeler thread, so a lock block holds nothing to let go of.</summary>
     internal static void thx(AcDbModelerThreadLock* threadLock)
     {
-        ModelerLockState state = NativeObjects.Get<ModelerLockState>(threadLock);
-        if (state != null)
-            state.Held = false;
     }
 
     internal static void Management_Paramerizer_Parameter_Destructor(ParameterImp* p) { }

@@ -52,8 +52,6 @@ internal static unsafe class PlotHost
         s.IsValidated = true;
     }
 
-    internal static void Validate(PlotInfo info, string layout, string device) => Validate(info.GetImpObj(), layout, device);
-
     /// <summary>The managed plot reactor managers that have a reactor in the native manager.</summary>
     private static List<PlotReactorManager> Managers()
     {

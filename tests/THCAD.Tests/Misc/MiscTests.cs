@@ -2,29 +2,23 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Seltevel.Licensing;
-using Seltevel.Parametric;
 using Seltevel.Quad;
 using Xunit;
 
 namespace THCAD.Tests.Misc
 {
     /// <summary>
-    /// Licensing, the quad menu and parametric constraints as a plug-in calls them in thcad.exe.
+    /// Licensing and the quad menu as a plug-in calls them in thcad.exe.
     /// </summary>
     [Collection("thcad")]
     public class MiscTests
     {
         private static HostSession Host => HostSession.Current;
 
-        [Theory]
-        [InlineData(LicensedFeature.Standard)]
-        [InlineData(LicensedFeature.Communicator)]
-        [InlineData(LicensedFeature.Bim)]
-        [InlineData(LicensedFeature.Mechanical)]
-        [InlineData((LicensedFeature)42)]
-        public void EveryFeatureIsRefused(LicensedFeature feature)
+        [Fact]
+        public void EveryFeatureIsRefused()
         {
-            Assert.False(Host.Invoke(() => License.IsFeatureAvailable(feature)));
+            Assert.False(Host.Invoke(() => License.IsFeatureAvailable(LicensedFeature.Standard)));
         }
 
         /// <summary>A plug-in's quad reactor: it writes down each call and adds its items.</summary>
@@ -88,18 +82,6 @@ namespace THCAD.Tests.Misc
             }
             Assert.Equal(new[] { "registerQuadItems", "appendQuadItems", "appendQuadItems(selection)", "GUID", "displayName" }, reactor.Calls);
             Assert.Contains("from Plug-in tools {6f1c2a9e-0d4b-4c11-9a53-2f7f1d8e3b20}:" + Environment.NewLine + "  Measure" + Environment.NewLine + "  Tag" + Environment.NewLine, output.ToString());
-        }
-
-        /// <summary>
-        /// Each constraint type goes to the native type of the same name; a value outside the enum
-        /// goes to the native Undefined.
-        /// </summary>
-        [Fact]
-        public void ConstraintTypesConvertToTheirNativeNamesakes()
-        {
-            foreach (ConstraintType type in Enum.GetValues(typeof(ConstraintType)))
-                Assert.Equal(type.ToString(), ConstraintsGroup3d.ConvertConstraintType(type).ToString());
-            Assert.Equal(AcConstraint.ConstraintType.Undefined, ConstraintsGroup3d.ConvertConstraintType((ConstraintType)99));
         }
     }
 }

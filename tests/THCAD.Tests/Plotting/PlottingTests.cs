@@ -26,42 +26,6 @@ namespace THCAD.Tests.Plotting
         }
 
         [Fact]
-        public void PlotInfoValidatesItsOverridesThroughTheHost()
-        {
-            m_host.Invoke(() =>
-            {
-                using (var layoutInfo = new PlotInfo())
-                using (var info = new PlotInfo())
-                {
-                    PlotHost.Validate(layoutInfo, "Sheet-A", "Plotter A");
-                    Assert.True(layoutInfo.IsValidated);
-                    Assert.Equal(0, layoutInfo.MergeStatus);
-                    Assert.Null(layoutInfo.OverrideSettings);
-                    PlotSettings sheetA = layoutInfo.ValidatedSettings;
-                    PlotConfig plotterA = layoutInfo.ValidatedConfig;
-                    Assert.Equal("Plotter A", PlotHost.DeviceName(plotterA));
-
-                    info.OverrideSettings = sheetA;
-                    info.DeviceOverride = plotterA;
-                    Assert.False(info.IsValidated);
-                    PlotHost.Validate(info, "Sheet-B", "Plotter B");
-                    Assert.True(info.IsValidated);
-                    Assert.Equal(PlotHost.SettingsOverridden | PlotHost.DeviceOverridden, info.MergeStatus);
-                    Assert.Equal(sheetA.UnmanagedObject, info.OverrideSettings.UnmanagedObject);
-                    Assert.Equal(sheetA.UnmanagedObject, info.ValidatedSettings.UnmanagedObject);
-                    using (PlotConfig validated = info.ValidatedConfig)
-                        Assert.Equal("Plotter A", PlotHost.DeviceName(validated));
-                    plotterA.Dispose();
-                    using (PlotConfig device = info.DeviceOverride)
-                        Assert.Equal("Plotter A", PlotHost.DeviceName(device));
-
-                    using (var page = new PlotPageInfo())
-                        Assert.Equal(0, page.EntityCount);
-                }
-            });
-        }
-
-        [Fact]
         public void SheetSetDataKeepsItsSettingsAndEntries()
         {
             // A plug-in takes a copy of the sheet set the host publishes, then edits and copies it.

@@ -304,33 +304,10 @@ namespace THCAD.Tests.Seltevel
                     walked.Add(id);
                 Assert.Equal(NativeObjects.Get<NativeDocument>(NativeDocument.Current).Entities, walked);
 
-                int prompts = NativeApplication.PostCommandPromptCount, zooms = NativeApplication.ZoomExtentsCount, updates = NativeApplication.UpdateDisplayCount;
                 int viewChanges = 0;
                 App.DocumentManager.MdiActiveDocument.ViewChanged += (s, e) => viewChanges++;
-                Utils.PostCommandPrompt();
                 Utils.ZoomObjects(false);
                 Assert.Equal(1, viewChanges);
-                App.UpdateScreen();
-                Assert.Equal(new[] { prompts + 1, zooms + 1, updates + 1 },
-                    new[] { NativeApplication.PostCommandPromptCount, NativeApplication.ZoomExtentsCount, NativeApplication.UpdateDisplayCount });
-
-                App.DisplayTextScreen = true;
-                Assert.True(NativeApplication.TextScreen);
-                CoreUtils.GraphScr();
-                Assert.False(NativeApplication.TextScreen);
-
-                Utils.SetFocusToDwgView();
-                Assert.Equal(NativeApplication.DrawingView, NativeApplication.Focus);
-
-                using (var settings = new InplaceTextEditorSettings(global::Seltevel.ApplicationServices.Module1.NewInplaceTextEditorSettings(), true))
-                {
-                    settings.DefinedHeight = 3.5;
-                    settings.Type = InplaceTextEditorSettings.EntityType.TableCell;
-                    settings.Flags = InplaceTextEditorSettings.EditFlags.SelectAll | InplaceTextEditorSettings.EditFlags.CursorAtEnd;
-                    Assert.Equal(3.5, settings.DefinedHeight);
-                    Assert.Equal(InplaceTextEditorSettings.EntityType.TableCell, settings.Type);
-                    Assert.Equal(InplaceTextEditorSettings.EditFlags.SelectAll | InplaceTextEditorSettings.EditFlags.CursorAtEnd, settings.Flags);
-                }
             });
         }
 

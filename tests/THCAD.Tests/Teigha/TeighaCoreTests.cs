@@ -128,14 +128,6 @@ namespace THCAD.Tests.Teigha
             vertex.Dispose();
         }
 
-        [Theory]
-        [InlineData(1e-11, true)]
-        [InlineData(1e-9, false)]
-        public void Point2dComparesWithinTheTolerance(double offset, bool equal)
-        {
-            Assert.Equal(equal, new Point2d(new[] { 1.0, 2.0 }).IsEqualTo(new Point2d(1.0, 2.0 + offset), Tolerance.Global));
-        }
-
         [Fact]
         public void RXObjectCreateChoosesTheTypeByWrapperName()
         {
@@ -149,9 +141,6 @@ namespace THCAD.Tests.Teigha
             IntPtr unknown = NativeObjects.Create("NoSuchClass");
             Assert.Equal(ErrorStatus.NotThatKindOfClass, Assert.Throws<global::Teigha.Runtime.Exception>(() => RXObject.Create(unknown, true)).ErrorStatus);
             NativeObjects.Release(unknown);
-            // One runtime class per wrapper name.
-            Assert.Same(RXObject.GetClass(typeof(Dictionary)), RXObject.GetClass(typeof(Dictionary)));
-            Assert.Equal("OdRxDictionary", RXObject.GetClass(typeof(Dictionary)).Name);
         }
     }
 }

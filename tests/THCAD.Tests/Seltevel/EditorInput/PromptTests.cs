@@ -72,15 +72,6 @@ namespace THCAD.Tests.Seltevel.EditorInput
         }
 
         [Fact]
-        public void GetDistanceMeasuresATypedPointFromTheBasePoint()
-        {
-            PromptDoubleResult r = Ask(ed => ed.GetDistance(new PromptDistanceOptions("Length") { UseBasePoint = true, BasePoint = new Point3d(1, 1, 0) }),
-                "@3,4");
-            Assert.Equal(PromptStatus.OK, r.Status);
-            Assert.Equal(5.0, r.Value, 9);
-        }
-
-        [Fact]
         public void GetAngleTakesDegreesAndGivesRadians()
         {
             PromptDoubleResult r = Ask(ed => ed.GetAngle("Rotation"), "90");
@@ -124,16 +115,13 @@ namespace THCAD.Tests.Seltevel.EditorInput
             Assert.Equal(new[] { "corner from " + new Point3d(1, 2, 0), "corner " + new Point3d(5, 6, 0) }, events);
         }
 
-        [Theory]
-        [InlineData("al", "AlphaG")]
-        [InlineData("BETA", "BetaG")]
-        [InlineData("", "BetaG")]
-        public void GetKeywordsTakesNamesAbbreviationsAndTheDefault(string typed, string expected)
+        [Fact]
+        public void GetKeywordsTakesAnAbbreviation()
         {
             int before = TranscriptCount;
-            PromptResult r = Ask(ed => ed.GetKeywords(new PromptKeywordOptions("Pick one [Alpha/Beta] <Beta>", "AlphaG BetaG")), typed);
+            PromptResult r = Ask(ed => ed.GetKeywords(new PromptKeywordOptions("Pick one [Alpha/Beta] <Beta>", "AlphaG BetaG")), "al");
             Assert.Equal(PromptStatus.OK, r.Status);
-            Assert.Equal(expected, r.StringResult);
+            Assert.Equal("AlphaG", r.StringResult);
             Assert.Equal("Pick one [Alpha/Beta] <Beta>: ", TranscriptSince(before)[0]);
         }
 

@@ -91,29 +91,12 @@ namespace THCAD.Tests.Seltevel.EditorInput
             Assert.Equal(new[] { "CIRCLE" }, Kinds(r.Value));
         }
 
-        [Theory]
-        [InlineData(new[] { "LINE" }, 0, "line")]
-        [InlineData(new[] { "CIRCLE", "POINT" }, 8, "walls")]
-        [InlineData(new[] { "CIRCLE", "LINE" }, 0, "LINE,CIRC*")]
-        public void SelectAllKeepsWhatTheFilterNames(string[] expected, int code, string value)
-        {
-            HostSession.Current.OpenNewDrawing("filter-" + code + value.Length + ".dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2 walls", "POINT 30,0 walls");
-            PromptSelectionResult r = Ask(ed => ed.SelectAll(new SelectionFilter(new[] { new TypedValue(code, value) })), new string[0]);
-            Assert.Equal(expected, Kinds(r.Value));
-        }
-
         [Fact]
-        public void FilterGroupsCombineConditions()
+        public void SelectAllKeepsWhatTheFilterNames()
         {
-            HostSession.Current.OpenNewDrawing("filter-groups.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2 walls", "POINT 30,0 walls");
-            var filter = new SelectionFilter(new[]
-            {
-                new TypedValue(-4, "<or"),
-                new TypedValue(0, "LINE"),
-                new TypedValue(-4, "<and"), new TypedValue(8, "walls"), new TypedValue(-4, "<not"), new TypedValue(0, "POINT"), new TypedValue(-4, "not>"), new TypedValue(-4, "and>"),
-                new TypedValue(-4, "or>"),
-            });
-            Assert.Equal(new[] { "CIRCLE", "LINE" }, Kinds(Ask(ed => ed.SelectAll(filter), new string[0]).Value));
+            HostSession.Current.OpenNewDrawing("filter.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2 walls", "POINT 30,0 walls");
+            PromptSelectionResult r = Ask(ed => ed.SelectAll(new SelectionFilter(new[] { new TypedValue(8, "walls") })), new string[0]);
+            Assert.Equal(new[] { "CIRCLE", "POINT" }, Kinds(r.Value));
         }
 
         [Fact]

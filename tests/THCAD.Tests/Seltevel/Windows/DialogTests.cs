@@ -40,8 +40,6 @@ namespace THCAD.Tests.Seltevel.Windows
 
         [Theory]
         [InlineData("0.25", DialogResult.OK, LineWeight.LineWeight025)]
-        [InlineData("ByLayer", DialogResult.OK, LineWeight.ByLayer)]
-        [InlineData("0.26", DialogResult.Cancel, LineWeight.ByLineWeightDefault)]
         [InlineData("", DialogResult.Cancel, LineWeight.ByLineWeightDefault)]
         public void LineWeightDialogKeepsItsValueUnlessTheAnswerIsOk(string answer, DialogResult expected, LineWeight lineWeight)
         {

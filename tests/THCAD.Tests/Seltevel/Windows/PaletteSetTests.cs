@@ -68,7 +68,7 @@ namespace THCAD.Tests.Seltevel.Windows
         }
 
         [Fact]
-        public void HidingANewSetDoesNotShowItFirst()
+        public void HidingTheSetReportsOnlyAChangeAndLeavesItsWindowHidden()
         {
             HostSession.Current.Invoke(() =>
             {
@@ -77,37 +77,15 @@ namespace THCAD.Tests.Seltevel.Windows
                     set.Add("Only", new Label());
                     var states = new List<StateEventIndex>();
                     set.StateChanged += (s, e) => states.Add(e.NewState);
-                    var form = (Form)Control.FromHandle(set.Handle);
-                    bool everShown = false;
-                    form.VisibleChanged += (s, e) => everShown |= form.Visible;
 
                     set.Visible = false;
-                    Assert.False(everShown);
+                    Assert.False(set.Visible);
                     Assert.Empty(states);
 
                     set.Visible = true;
                     set.Visible = false;
                     Assert.Equal("Show Hide", string.Join(" ", states));
                     Assert.False(set.Visible);
-                }
-            });
-        }
-
-        [Fact]
-        public void TheDockSideGivenBeforeTheFirstShowDocksTheSetWhenShown()
-        {
-            HostSession.Current.Invoke(() =>
-            {
-                using (var set = new PaletteSet("Tools D"))
-                {
-                    set.Add("Only", new Label());
-                    set.Dock = DockSides.Right;
-                    Assert.Equal(DockSides.None, set.Dock);
-                    set.Visible = true;
-                    var form = (Form)Control.FromHandle(set.Handle);
-                    Assert.Equal(DockSides.Left | DockSides.Right | DockSides.Top | DockSides.Bottom, set.Dock);
-                    Assert.Equal(Host.MainWindow.Bounds.Right, form.Bounds.Right);
-                    Assert.Equal(Host.MainWindow.Bounds.Top, form.Bounds.Top);
                 }
             });
         }

@@ -18,20 +18,23 @@ namespace THCAD.Tests.Seltevel.Windows
         /// new Panel(name, template, control). Mono binds a call to one of Panel's constructors from
         /// another assembly by reading every overload's signature, and the WPF overloads name
         /// PresentationCore, absent under Mono; so the Windows Forms constructor is found by its
-        /// metadata token (near the class's own methods) and invoked.
+        /// metadata token (a walk of the module's whole method table) and invoked.
         /// </summary>
         private static Panel NewPanel(string name, DockingTemplate template, Control content)
         {
             Type panel = typeof(Panel);
             Type[] parameters = { typeof(string), typeof(DockingTemplate), typeof(Control) };
-            int near = panel.GetMethod("OnPanelStateEvent", BindingFlags.NonPublic | BindingFlags.Instance).MetadataToken;
-            for (int token = near - 64; token < near + 64; token++)
+            for (int token = 0x06000001; ; token++)
             {
                 try
                 {
                     MethodBase method = panel.Module.ResolveMethod(token);
                     if (method.DeclaringType == panel && method.IsConstructor && method.GetParameters().Select(p => p.ParameterType).SequenceEqual(parameters))
                         return (Panel)((ConstructorInfo)method).Invoke(new object[] { name, template, content });
+                }
+                catch (ArgumentOutOfRangeException)
+                {
+                    break;
                 }
                 catch (System.IO.FileNotFoundException)
                 {
