@@ -21,6 +21,7 @@ internal sealed unsafe partial class ConfigurationSectionOnApi : Seltevel.Applic
         if (name == null) {
             throw new ArgumentNullException("name");
         }
+        Seltevel.ApplicationServices.Module1.acConfigCreateSection(this.path + name);
         return new  ConfigurationSectionOnApi(this.path + name);
     }
 

@@ -169,7 +169,14 @@ namespace Thcad
                 Document d = App.DocumentManager.MdiActiveDocument;
                 if (d == null)
                 {
-                    command();
+                    try
+                    {
+                        command();
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex.Message);
+                    }
                     return;
                 }
                 var e = new CommandEventArgs(name);
@@ -205,13 +212,29 @@ namespace Thcad
             App.DocumentManager.MdiActiveDocument?.OnUnknownCommandEvent(new UnknownCommandEventArgs(name));
         }
 
-        /// <summary>Raises PreTranslateMessage for each message; a handler that sets Handled keeps it from being dispatched.</summary>
+        /// <summary>
+        /// Raises PreTranslateMessage for each message; a handler that sets Handled keeps it from being
+        /// dispatched. A handler's exception is reported and the message goes on, as in the CAD.
+        /// </summary>
         private sealed class MessageFilter : IMessageFilter
         {
+            /// <summary>The failure last reported: a handler failing on every message is reported once.</summary>
+            private string m_lastError;
+
             public bool PreFilterMessage(ref Message m)
             {
                 var e = new PreTranslateMessageEventArgs(null);
-                App.raise_PreTranslateMessage(null, e);
+                try
+                {
+                    App.raise_PreTranslateMessage(null, e);
+                    m_lastError = null;
+                }
+                catch (Exception ex)
+                {
+                    string error = "PreTranslateMessage: " + ex.GetType().Name + ": " + ex.Message;
+                    if (error != m_lastError)
+                        Console.WriteLine(m_lastError = error);
+                }
                 return e.Handled;
             }
         }

@@ -83,6 +83,11 @@ namespace Seltevel.ApplicationServices
             return NativeConfiguration.Contains(path);
         }
 
+        internal static void acConfigCreateSection(string path)
+        {
+            NativeConfiguration.Create(path);
+        }
+
         internal static object acConfigReadProperty(string path, string name, object defaultValue)
         {
             return NativeConfiguration.Read(path, name, defaultValue);

@@ -106,6 +106,7 @@ internal static class EditorInputHost
         lock (Transcript)
             Transcript.Add(prompt);
         Console.Write(prompt);
+        NativeApplication.SetSystemVariable("LASTPROMPT", prompt);
         Func<string> read = NativeApplication.ReadLine;
         string line = read != null ? read() : null;
         if (line == null)

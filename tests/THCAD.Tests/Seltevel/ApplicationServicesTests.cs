@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using Seltevel.ApplicationServices;
 using Seltevel.Internal;
 using Teigha.DatabaseServices;
@@ -15,7 +13,7 @@ namespace THCAD.Tests.Seltevel
 {
     /// <summary>
     /// The application services as thcad.exe starts them: plug-ins, documents, events, system
-    /// variables, dialogs and configuration, status checks and utilities.
+    /// variables, configuration, status checks and utilities.
     /// </summary>
     [Collection("thcad")]
     public class ApplicationServicesTests
@@ -36,6 +34,17 @@ namespace THCAD.Tests.Seltevel
                 "plug-in: disposed for given.dwg",
                 "plug-in: Terminate",
             }, plugIn);
+        }
+
+        [Fact]
+        public void ABadNetLoadWithNoDrawingOpenIsRefusedAndThcadGoesOn()
+        {
+            string text = Path.Combine(TestEnvironment.Root, "notes.txt");
+            File.WriteAllText(text, "not an assembly");
+            string output = HostSession.RunProgram("/nologo", "CLOSE", "NETLOAD missing.dll", "NETLOAD \"" + text + "\"",
+                "NETLOAD \"" + typeof(TestPlugin).Assembly.Location + "\"", "QUIT");
+            string[] plugIn = output.Split('\n').Select(l => l.Trim()).Where(l => l.StartsWith("plug-in: ")).ToArray();
+            Assert.Equal(new[] { "plug-in: Initialize, 0 drawing(s)", "plug-in: Terminate" }, plugIn);
         }
 
         [Fact]
@@ -209,37 +218,17 @@ namespace THCAD.Tests.Seltevel
             var log = new List<string>();
             global::Seltevel.ApplicationServices.SystemVariableChangingEventHandler changing = (s, e) => log.Add("Changing " + e.Name + " " + App.GetSystemVariable(e.Name));
             global::Seltevel.ApplicationServices.SystemVariableChangedEventHandler changed = (s, e) => log.Add("Changed " + e.Name + " " + App.GetSystemVariable(e.Name));
+            string before = host.Invoke(() => Utils.GetCommandPromptString());
             host.Invoke(() => { App.SystemVariableChanging += changing; App.SystemVariableChanged += changed; });
             host.Type("SETVAR LASTPROMPT Select objects:");
             host.WaitIdle();
             host.Invoke(() => { App.SystemVariableChanging -= changing; App.SystemVariableChanged -= changed; });
-            Assert.Equal(new[] { "Changing LASTPROMPT Command:", "Changed LASTPROMPT Select objects:" }, log);
+            Assert.Equal(new[] { "Changing LASTPROMPT " + before, "Changed LASTPROMPT Select objects:" }, log);
             Assert.Equal("Select objects:", host.Invoke(() => Utils.GetCommandPromptString()));
             host.Type("SETVAR LASTPROMPT Command:");
             host.WaitIdle();
             var error = Assert.Throws<AggregateException>(() => host.Invoke(() => App.GetSystemVariable("NOSUCHVAR")));
             Assert.Equal("CYVIVIK Error: 3 eInvalidInput", error.InnerException.Message);
-        }
-
-        [Fact]
-        public void DialogBoundsAreSavedAtCloseAndRestoredAtTheNextShow()
-        {
-            HostSession host = HostSession.Current;
-            var saved = new Rectangle(40, 50, 320, 240);
-            Rectangle restored = host.Invoke(() =>
-            {
-                var modeless = new BoundsDialog();
-                App.ShowModelessDialog(null, modeless, true);
-                modeless.Bounds = saved;
-                modeless.Close();
-
-                var modal = new BoundsDialog();
-                Rectangle shown = Rectangle.Empty;
-                modal.Shown += (s, e) => { shown = modal.Bounds; modal.Close(); };
-                App.ShowModalDialog(modal);
-                return shown;
-            });
-            Assert.Equal(saved, restored);
         }
 
         [Fact]
@@ -256,6 +245,19 @@ namespace THCAD.Tests.Seltevel
                 Assert.Equal(300, read.ReadProperty("Width", 0));
                 Assert.Equal("none", read.ReadProperty("Height", "none"));
                 Assert.Null(config.OpenCurrentProfile().OpenSubsection("Missing"));
+            });
+        }
+
+        [Fact]
+        public void ACreatedSubsectionOpensBeforeAnythingIsWrittenToIt()
+        {
+            HostSession.Current.Invoke(() =>
+            {
+                UserConfigurationManager config = App.UserConfigurationManager;
+                IConfigurationSection profile = config.OpenCurrentProfile();
+                profile.CreateSubsection("Created").Close();
+                Assert.NotNull(profile.OpenSubsection("Created"));
+                Assert.NotNull(config.OpenCurrentProfile().OpenSubsection("Created"));
             });
         }
 
@@ -332,17 +334,6 @@ namespace THCAD.Tests.Seltevel
                     Assert.Equal(InplaceTextEditorSettings.EditFlags.SelectAll | InplaceTextEditorSettings.EditFlags.CursorAtEnd, settings.Flags);
                 }
             });
-        }
-
-        /// <summary>A sizable dialog placed at the default location, so its bounds are kept.</summary>
-        private sealed class BoundsDialog : Form
-        {
-            public BoundsDialog()
-            {
-                StartPosition = FormStartPosition.WindowsDefaultLocation;
-                FormBorderStyle = FormBorderStyle.Sizable;
-                ShowInTaskbar = false;
-            }
         }
     }
 }

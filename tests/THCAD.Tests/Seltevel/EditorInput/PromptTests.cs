@@ -60,6 +60,7 @@ namespace THCAD.Tests.Seltevel.EditorInput
                 "Enter count: ", "Value must be between 1 and 100.",
                 "Enter count: ",
             }, TranscriptSince(before));
+            Assert.Equal("Enter count: ", HostSession.Current.Invoke(() => global::Seltevel.Internal.Utils.GetCommandPromptString()));
         }
 
         [Fact]

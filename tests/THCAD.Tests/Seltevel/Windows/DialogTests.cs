@@ -1,13 +1,18 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Teigha.Colors;
 using Teigha.DatabaseServices;
 using Xunit;
 using static THCAD.Tests.Seltevel.Windows.WindowsSession;
+using App = Seltevel.ApplicationServices.Application;
 
 namespace THCAD.Tests.Seltevel.Windows
 {
-    /// <summary>The host's dialogs, answered by a typed line (an empty line cancels).</summary>
+    /// <summary>
+    /// The host's dialogs, answered by a typed line (an empty line cancels), and a plug-in's own
+    /// forms shown through the application.
+    /// </summary>
     [Collection("thcad")]
     public class DialogTests
     {
@@ -48,6 +53,48 @@ namespace THCAD.Tests.Seltevel.Windows
             var dialog = new global::Seltevel.Windows.LineWeightDialog();
             Assert.Equal(expected, Answer(() => dialog.ShowDialog(), answer));
             Assert.Equal(lineWeight, dialog.LineWeight);
+        }
+
+        [Fact]
+        public void DialogsLeftOpenWhileMessagesFlowComeBackAtTheirSavedBounds()
+        {
+            HostSession host = HostSession.Current;
+            Rectangle first = new Rectangle(40, 50, 320, 240), second = new Rectangle(60, 70, 330, 250);
+            var closed = new System.Threading.ManualResetEventSlim();
+            host.Invoke(() =>
+            {
+                var modeless = new BoundsDialog(first);
+                modeless.FormClosed += (s, e) => closed.Set();
+                App.ShowModelessDialog(null, modeless, true);
+            });
+            Assert.True(closed.Wait(TimeSpan.FromSeconds(30)), "the modeless dialog did not close");
+            Rectangle[] shown = host.Invoke(() =>
+            {
+                BoundsDialog modal = new BoundsDialog(second), again = new BoundsDialog(first);
+                App.ShowModalDialog(modal);
+                App.ShowModalDialog(again);
+                return new[] { modal.ShownAt, again.ShownAt };
+            });
+            Assert.Equal(new[] { first, second }, shown);
+        }
+
+        /// <summary>
+        /// A sizable dialog at the default location, so its bounds are kept; once shown it notes
+        /// where, moves to the given bounds and a timer closes it a moment later.
+        /// </summary>
+        private sealed class BoundsDialog : Form
+        {
+            public Rectangle ShownAt;
+
+            public BoundsDialog(Rectangle moveTo)
+            {
+                StartPosition = FormStartPosition.WindowsDefaultLocation;
+                FormBorderStyle = FormBorderStyle.Sizable;
+                ShowInTaskbar = false;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) => { timer.Dispose(); Close(); };
+                Shown += (s, e) => { ShownAt = Bounds; Bounds = moveTo; timer.Start(); };
+            }
         }
     }
 }
