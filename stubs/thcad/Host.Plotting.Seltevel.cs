@@ -1,7 +1,7 @@
 // Stands in for the CAD program (thcad.exe): plotting and publishing the current drawing, which tell
 // the plot reactors and the Publisher's reactors that plug-ins registered.
 //   PLOT layout[,layout...] device [file|-] [cancel-page]   (cancel-page: the page the user cancels at)
-//   PUBLISH destination [BACKGROUND]                        (a sheet per open drawing)
+//   PUBLISH file [BACKGROUND]                               (a sheet per open drawing, its current layout)
 using System;
 using Seltevel.PlottingServices;
 
@@ -30,7 +30,7 @@ namespace Thcad
                 string[] words = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 if (words.Length < 1)
                 {
-                    Console.WriteLine("Usage: PUBLISH destination [BACKGROUND]");
+                    Console.WriteLine("Usage: PUBLISH file [BACKGROUND]");
                     return;
                 }
                 bool background = words.Length > 1 && words[1].Equals("BACKGROUND", StringComparison.OrdinalIgnoreCase);

@@ -73,6 +73,7 @@ namespace Thcad
         private static void RegisterCommands()
         {
             RegisterEditorInput();
+            RegisterCivil();
             RegisterIfc();
             RegisterPlotting();
             RegisterWindows();

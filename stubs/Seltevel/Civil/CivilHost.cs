@@ -1,7 +1,10 @@
 // Stands in for the native CAD host: the civil objects of a drawing as the host makes them (an
-// alignment drawn by the user, its profile from PVIs, a TIN surface from its points) and the native
-// pointers it hands to plug-ins for them, for the program stand-in and the tests.
+// alignment drawn by the user through its points of intersection, its profile from PVIs, a TIN
+// surface from its points and triangles), the entities they become in the current drawing (thcad's
+// ALIGNMENT, PROFILE and TINSURFACE), and the native pointers it hands to plug-ins for them.
 using System;
+using System.Runtime.InteropServices;
+using Teigha.DatabaseServices;
 using TdObjects = Teigha.Stub.NativeObjects;
 
 internal static class CivilHost
@@ -10,6 +13,48 @@ internal static class CivilHost
     internal static IntPtr NewHorizontalAlignment(string name, string description = "")
     {
         return TdObjects.Create("BsysCvDbAlignment", 16, new HAlignmentState { Name = name ?? "", Description = description ?? "" });
+    }
+
+    /// <summary>
+    /// A horizontal alignment through its points of intersection (x, y each): a line from each
+    /// point to the next, heading from the one to the other.
+    /// </summary>
+    internal static IntPtr NewHorizontalAlignment(string name, double[] xy)
+    {
+        IntPtr p = NewHorizontalAlignment(name);
+        var s = (HAlignmentState)TdObjects.GetState(p);
+        for (int i = 2; i + 1 < xy.Length; i += 2)
+        {
+            double dx = xy[i] - xy[i - 2], dy = xy[i + 1] - xy[i - 1];
+            HElementState line = s.Line(Math.Sqrt(dx * dx + dy * dy));
+            s.Insert(s.Elements.Count, line);
+            line.StartDirection = line.EndDirection = Math.Atan2(dy, dx);
+        }
+        return p;
+    }
+
+    /// <summary>Puts a civil entity into the current drawing; its id, or the null id without a drawing.</summary>
+    internal static ObjectId AddToDrawing(IntPtr entity)
+    {
+        NativeDocument doc = NativeObjects.Get<NativeDocument>(NativeDocument.Current);
+        if (doc == null)
+            return ObjectId.Null;
+        var id = new ObjectId(TdObjects.AssignId(entity));
+        doc.Entities.Add(id);
+        return id;
+    }
+
+    /// <summary>The horizontal alignment of that name in the current drawing, or zero.</summary>
+    internal static IntPtr FindHorizontalAlignment(string name)
+    {
+        NativeDocument doc = NativeObjects.Get<NativeDocument>(NativeDocument.Current);
+        foreach (ObjectId id in doc == null ? new ObjectId[0] : doc.Entities.ToArray())
+        {
+            IntPtr entity = Marshal.ReadIntPtr(id.OldIdPtr);
+            if (TdObjects.GetState(entity) is HAlignmentState s && s.Name == name)
+                return entity;
+        }
+        return IntPtr.Zero;
     }
 
     /// <summary>The native element with this id in a horizontal alignment, or zero.</summary>

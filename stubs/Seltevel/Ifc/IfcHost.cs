@@ -1,8 +1,8 @@
 // Stands in for the native CAD host: its IFC export and import jobs. Export builds a model of the
-// current drawing (project structure, one product per drawing entity) and calls the attached export
-// reactors; import reads a model from an IFC file, calls the attached import reactors and adds a
-// solid to the drawing for each product that no reactor handled. thcad's IFCEXPORT and IFCIMPORT
-// commands run them.
+// current drawing (project structure and project data, one product per drawing entity) and calls the
+// attached export reactors; what they set (placements, project data) goes into the written file.
+// Import reads a model from an IFC file, calls the attached import reactors and adds a solid to the
+// drawing for each product that no reactor handled. thcad's IFCEXPORT and IFCIMPORT commands run them.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -76,7 +76,7 @@ internal static unsafe class IfcHost
         return p;
     }
 
-    internal static Entity* Axis2Placement(IfcContextRecord context, string type, double[] location, double[] axis, double[] refDirection)
+    internal static IntPtr Axis2Placement(IfcContextRecord context, string type, double[] location, double[] axis, double[] refDirection)
     {
         IntPtr p = context.ModelRecord.Add(type);
         Dictionary<string, object> attributes = context.ModelRecord[p].Attributes;
@@ -84,8 +84,12 @@ internal static unsafe class IfcHost
         if (axis != null)
             attributes["Axis"] = Geometry(context, "IfcDirection", "DirectionRatios", axis);
         attributes["RefDirection"] = Geometry(context, "IfcDirection", "DirectionRatios", refDirection);
-        return IfcBlocks.NewEntity(p);
+        return p;
     }
+
+    /// <summary>The IfcAxis2Placement3D of a matrix: its origin, Z axis and X axis.</summary>
+    internal static IntPtr Axis2Placement3D(IfcContextRecord context, Matrix3d m)
+        => Axis2Placement(context, "IfcAxis2Placement3D", new[] { m[0, 3], m[1, 3], m[2, 3] }, new[] { m[0, 2], m[1, 2], m[2, 2] }, new[] { m[0, 0], m[1, 0], m[2, 0] });
 
     /// <summary>Places a product: a new local placement relative to another product's (zero: the world).</summary>
     internal static bool Place(IfcContextRecord context, Entity* ifcObject, IntPtr relativeTo, Matrix3d m)
@@ -94,17 +98,12 @@ internal static unsafe class IfcHost
         if (entity == null || !Is(entity, "IfcProduct"))
             return false;
         IntPtr placement = context.ModelRecord.Add("IfcLocalPlacement");
-        Entity* relative = GetAxis2Placement3D(context, m);
-        context.ModelRecord[placement].Attributes["RelativePlacement"] = relative->Impl;
-        Module1.delete(relative, 8);
+        context.ModelRecord[placement].Attributes["RelativePlacement"] = Axis2Placement3D(context, m);
         IfcEntityRecord relTo = context.ModelRecord[relativeTo];
         context.ModelRecord[placement].Attributes["PlacementRelTo"] = relTo != null && relTo.Attributes.TryGetValue("ObjectPlacement", out object p) ? p : IntPtr.Zero;
         entity.Attributes["ObjectPlacement"] = placement;
         return true;
     }
-
-    private static Entity* GetAxis2Placement3D(IfcContextRecord context, Matrix3d m)
-        => Axis2Placement(context, "IfcAxis2Placement3D", new[] { m[0, 3], m[1, 3], m[2, 3] }, new[] { m[0, 2], m[1, 2], m[2, 2] }, new[] { m[0, 0], m[1, 0], m[2, 0] });
 
     /// <summary>The building of that name (null: the first), or its storey of that name; made when missing.</summary>
     internal static IntPtr Spatial(IfcContextRecord context, string building, string story)
@@ -165,6 +164,64 @@ internal static unsafe class IfcHost
     }
 
     /// <summary>
+    /// Puts the project data where IFC keeps it: the project's name, description, phase and true north
+    /// (in degrees from the Y axis, counter-clockwise; in its representation context); the author and
+    /// the application in the owner history of the model's roots; the site's name, description,
+    /// latitude and longitude (degrees), elevation, land title number and postal address; its areas
+    /// and height limit in Pset_SiteCommon. A value left empty or 0 stays unset ($).
+    /// </summary>
+    private static void SetProjectData(IfcContextRecord context, IntPtr project, IntPtr site, IfcProjectData data)
+    {
+        IfcModelRecord model = context.ModelRecord;
+        string Value(string key) => IfcStep.Value(data.GetProperty(key));
+        string Text(string key) => Value(key) == "$" ? null : (string)data.GetProperty(key);
+        string Ref(IntPtr p) => p == IntPtr.Zero ? "$" : "#" + model[p].Id;
+        IntPtr New(string type, params string[] args)
+        {
+            IntPtr p = model.Add(type);
+            model[p].Attributes["Args"] = new List<string>(args);
+            return p;
+        }
+        double north = (double)data.GetProperty(IfcProjectData.ProjectNorthAngle) * Math.PI / 180;
+        IntPtr trueNorth = north == 0 ? IntPtr.Zero : Geometry(context, "IfcDirection", "DirectionRatios", -Math.Sin(north), Math.Cos(north));
+        IntPtr representation = New("IfcGeometricRepresentationContext", "$", "'Model'", "3", IfcStep.Value(context.Precision),
+            Ref(Axis2Placement3D(context, Matrix3d.Identity)), Ref(trueNorth));
+        IntPtr author = New("IfcPersonAndOrganization", Ref(New("IfcPerson", "$", Value(IfcProjectData.AuthorFamilyName), Value(IfcProjectData.AuthorGivenName), "$", "$", "$", "$", "$")),
+            Ref(New("IfcOrganization", "$", Value(IfcProjectData.AuthorOrganization), "$", "$", "$")), "$");
+        IntPtr application = New("IfcApplication", Ref(New("IfcOrganization", "$", Value(IfcProjectData.ApplicationDeveloper), "$", "$", "$")),
+            Value(IfcProjectData.ApplicationVersion), Value(IfcProjectData.ApplicationFullName), Value(IfcProjectData.ApplicationIdentifier));
+        model.OwnerHistory = New("IfcOwnerHistory", Ref(author), Ref(application), "$", ".ADDED.", "$", "$", "$", DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString());
+        model[project].Attributes["Name"] = Text(IfcProjectData.ProjectName);
+        model[project].Attributes["Description"] = Text(IfcProjectData.ProjectDescription);
+        model[project].Attributes["Tail"] = new List<string> { "$", "$", Value(IfcProjectData.ProjectPhase), "(" + Ref(representation) + ")", "$" };
+
+        var lines = new List<string>();
+        foreach (string line in ((string)data.GetProperty(IfcProjectData.SiteAdressLines)).Split('\n'))
+            if (line.Length > 0)
+                lines.Add(IfcStep.Value(line));
+        string[] address = { "$", "$", "$", Value(IfcProjectData.SiteInternalLocation), lines.Count == 0 ? "$" : "(" + string.Join(",", lines) + ")",
+            Value(IfcProjectData.SitePostalBox), Value(IfcProjectData.SiteTown), Value(IfcProjectData.SiteRegion), Value(IfcProjectData.SitePostalCode), Value(IfcProjectData.SiteCountry) };
+        IntPtr postal = Array.Exists(address, a => a != "$") ? New("IfcPostalAddress", address) : IntPtr.Zero;
+        model[site].Attributes["Name"] = Text(IfcProjectData.SiteName);
+        model[site].Attributes["Description"] = Text(IfcProjectData.SiteDescription);
+        model[site].Attributes["Tail"] = new List<string> { "$", "$", ".ELEMENT.", IfcStep.Angle((double)data.GetProperty(IfcProjectData.SiteLatitude)),
+            IfcStep.Angle((double)data.GetProperty(IfcProjectData.SiteLongitude)), Value(IfcProjectData.SiteElevation), Value(IfcProjectData.SiteLandTitleNumber), Ref(postal) };
+
+        var properties = new List<string>();
+        foreach (string[] p in new[] { new[] { IfcProjectData.SiteBuildableArea, "BuildableArea", "IFCAREAMEASURE" }, new[] { IfcProjectData.SiteTotalArea, "TotalArea", "IFCAREAMEASURE" },
+            new[] { IfcProjectData.SiteBuildingHeightLimit, "BuildingHeightLimit", "IFCPOSITIVELENGTHMEASURE" } })
+            if (Value(p[0]) != "$")
+                properties.Add(Ref(New("IfcPropertySingleValue", "'" + p[1] + "'", "$", p[2] + "(" + Value(p[0]) + ")", "$")));
+        if (properties.Count == 0)
+            return;
+        IntPtr set = AddNamed(model, "IfcPropertySet", "Pset_SiteCommon", IntPtr.Zero);
+        model[set].Attributes["Tail"] = new List<string> { "(" + string.Join(",", properties) + ")" };
+        IntPtr rel = model.Add("IfcRelDefinesByProperties");
+        model[rel].Attributes["Relating"] = set;
+        model[rel].Attributes["Related"] = new List<IntPtr> { site };
+    }
+
+    /// <summary>
     /// Exports the current drawing: OnBeginIfcModelSetup, AdjustProjectData, OnEntity per drawing
     /// entity that has a managed wrapper class (its product, a proxy, is made first; a reactor may
     /// return another entity as the product), OnEndIfcModelSetup; writes the file when a path is
@@ -191,9 +248,7 @@ internal static unsafe class IfcHost
         IfcProjectData data = NewProjectData(model[project].Attributes["Name"] as string);
         foreach (IFCExportReactor reactor in reactors)
             reactor.AdjustProjectData(exportContext, data);
-        model[project].Attributes["Name"] = data.GetProperty(IfcProjectData.ProjectName);
-        model[project].Attributes["Description"] = data.GetProperty(IfcProjectData.ProjectDescription);
-        model[site].Attributes["Name"] = data.GetProperty(IfcProjectData.SiteName);
+        SetProjectData(context, project, site, data);
         var contained = new List<IntPtr>();
         foreach (ObjectId id in doc.Entities.ToArray())
         {
@@ -235,7 +290,7 @@ internal static unsafe class IfcHost
     }
 
     /// <summary>The managed entity of a drawing object; null for a class without a managed wrapper.</summary>
-    private static Teigha.DatabaseServices.Entity Wrap(IntPtr obj)
+    internal static Teigha.DatabaseServices.Entity Wrap(IntPtr obj)
     {
         try
         {

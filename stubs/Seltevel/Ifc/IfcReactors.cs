@@ -166,10 +166,10 @@ namespace Seltevel.Ifc
             => IfcHost.Set(ifcObject, "Material", composition == null ? null : new string(composition), "Thickness", thickness);
 
         internal static Entity* uguwrapper_BimIfcExportReactorInstance_Context_GetAxis2Placement2D(BimIfcExportReactorInstance.Context* p, Matrix2d m)
-            => IfcHost.Axis2Placement(Context(p), "IfcAxis2Placement2D", new[] { m[0, 2], m[1, 2] }, null, new[] { m[0, 0], m[1, 0] });
+            => IfcBlocks.NewEntity(IfcHost.Axis2Placement(Context(p), "IfcAxis2Placement2D", new[] { m[0, 2], m[1, 2] }, null, new[] { m[0, 0], m[1, 0] }));
 
         internal static Entity* uguwrapper_BimIfcExportReactorInstance_Context_GetAxis2Placement3D(BimIfcExportReactorInstance.Context* p, Matrix3d m)
-            => IfcHost.Axis2Placement(Context(p), "IfcAxis2Placement3D", new[] { m[0, 3], m[1, 3], m[2, 3] }, new[] { m[0, 2], m[1, 2], m[2, 2] }, new[] { m[0, 0], m[1, 0], m[2, 0] });
+            => IfcBlocks.NewEntity(IfcHost.Axis2Placement3D(Context(p), m));
 
         internal static Entity* uguwrapper_BimIfcExportReactorInstance_Context_GetCartesianPoint2D(BimIfcExportReactorInstance.Context* p, Point2d pt)
             => IfcBlocks.NewEntity(IfcHost.Geometry(Context(p), "IfcCartesianPoint", "Coordinates", pt.X, pt.Y));

@@ -218,10 +218,17 @@ internal static unsafe class IfcStep
             if (!a.ContainsKey("GlobalId"))
                 a["GlobalId"] = IfcBlocks.Base64(Guid.NewGuid());
             args.Add(Quote((string)a["GlobalId"]));
-            args.Add(Ref(e, "OwnerHistory"));
+            args.Add(Ref(e, a.ContainsKey("OwnerHistory") ? "OwnerHistory" : null));
             args.Add(Quote(a.TryGetValue("Name", out object name) ? name as string : null));
             args.Add(Quote(a.TryGetValue("Description", out object description) ? description as string : null));
         }
+        if (IfcHost.Is(e, "IfcProduct"))
+        {
+            args.Add("$");
+            args.Add(Ref(e, "ObjectPlacement"));
+        }
+        if (a.TryGetValue("Tail", out object tail))
+            args.AddRange((List<string>)tail);
         if (a.TryGetValue("Related", out object related))
         {
             string list = "(" + string.Join(",", ((List<IntPtr>)related).ConvertAll(r => "#" + e.Model[r].Id)) + ")";
@@ -238,14 +245,32 @@ internal static unsafe class IfcStep
         return args;
     }
 
+    /// <summary>The entity an attribute refers to as "#id", "$" for none; key null: the model's owner history.</summary>
     private static string Ref(IfcEntityRecord e, string key)
-        => e.Attributes.TryGetValue(key, out object p) && p is IntPtr ptr && e.Model[ptr] != null ? "#" + e.Model[ptr].Id : "$";
+    {
+        object p = key == null ? e.Model.OwnerHistory : e.Attributes.TryGetValue(key, out object value) ? value : null;
+        return p is IntPtr ptr && e.Model[ptr] != null ? "#" + e.Model[ptr].Id : "$";
+    }
+
+    /// <summary>A project data value as a STEP argument: text quoted, a number as a real; empty text or 0 is unset ($).</summary>
+    internal static string Value(object value)
+        => value is double d ? (d == 0 ? "$" : Real(d)) : string.IsNullOrEmpty(value as string) ? "$" : Quote((string)value);
+
+    /// <summary>An angle in degrees as an IfcCompoundPlaneAngleMeasure (degrees, minutes, seconds, millionths); 0 is unset ($).</summary>
+    internal static string Angle(double degrees)
+    {
+        if (degrees == 0)
+            return "$";
+        long sign = degrees < 0 ? -1 : 1, micro = (long)Math.Round(Math.Abs(degrees) * 3600e6);
+        return string.Format(CultureInfo.InvariantCulture, "({0},{1},{2},{3})", sign * (micro / 3600000000), sign * (micro / 60000000 % 60), sign * (micro / 1000000 % 60), sign * (micro % 1000000));
+    }
 
     private static string Quote(string text) => text == null ? "$" : "'" + text.Replace("'", "''") + "'";
 
     private static string Real(double value)
     {
         string text = value.ToString("R", CultureInfo.InvariantCulture);
-        return text.Contains(".") || text.Contains("E") ? text : text + ".";
+        int exponent = text.IndexOf('E');
+        return text.Contains(".") ? text : exponent < 0 ? text + "." : text.Insert(exponent, ".");
     }
 }

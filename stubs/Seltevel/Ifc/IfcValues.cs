@@ -50,6 +50,8 @@ internal sealed class IfcModelRecord
     public Ice.EIfcSchemaId Schema;
     public readonly List<IntPtr> Entities = new List<IntPtr>();
     public readonly Dictionary<int, IntPtr> ById = new Dictionary<int, IntPtr>();
+    /// <summary>The owner history of the roots that were not given one (export); zero for none.</summary>
+    public IntPtr OwnerHistory;
     private int m_lastId;
 
     /// <summary>Adds an entity of the named type with the id given (0: one above the highest); its pointer is returned.</summary>

@@ -1,9 +1,11 @@
-// Stands in for the native CAD host: its plotting. Each layout has one plot settings object (a TD_Mgd
-// native object of class AcDbPlotSettings, made on first use, naming its device); validation merges a
-// plot info's overrides with the layout's settings and device; a plot job runs the layouts of the
-// current drawing as pages and tells every plot reactor added to the native reactor manager.
+// Stands in for the native CAD host: its plotting. Each layout of a drawing has one plot settings
+// object (a TD_Mgd native object of class AcDbPlotSettings, made on first use, naming the device it was
+// last plotted with); validation merges a plot info's overrides with the layout's settings and device;
+// a plot job runs the layouts of the current drawing as pages to its device and tells every plot
+// reactor added to the native reactor manager.
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using Seltevel.PlottingServices;
 
 internal static unsafe class PlotHost
@@ -11,18 +13,24 @@ internal static unsafe class PlotHost
     /// <summary>The host's plot state, as PlotFactory.ProcessPlotState reads it.</summary>
     internal static ProcessPlotState State;
 
-    private static readonly Dictionary<string, IntPtr> s_layouts = new Dictionary<string, IntPtr>(StringComparer.OrdinalIgnoreCase);
+    /// <summary>The plot settings of the layouts, per drawing (one set for plotting without a drawing).</summary>
+    private static readonly ConditionalWeakTable<object, Dictionary<string, IntPtr>> s_layouts = new ConditionalWeakTable<object, Dictionary<string, IntPtr>>();
+    private static readonly object s_noDrawing = new object();
 
     /// <summary>Merge status bits: the settings came from the override, the device from the override.</summary>
     internal const int SettingsOverridden = 1, DeviceOverridden = 2;
 
-    /// <summary>The plot settings of a layout (made on first use with the device given then).</summary>
+    /// <summary>The plot settings of a layout of the current drawing (made on first use); a device given becomes theirs.</summary>
     internal static IntPtr LayoutSettings(string layout, string device)
     {
-        lock (s_layouts)
+        Dictionary<string, IntPtr> layouts = s_layouts.GetValue(NativeObjects.Get<NativeDocument>(NativeDocument.Current) ?? s_noDrawing,
+            d => new Dictionary<string, IntPtr>(StringComparer.OrdinalIgnoreCase));
+        lock (layouts)
         {
-            if (!s_layouts.TryGetValue(layout, out IntPtr p))
-                s_layouts[layout] = p = Teigha.Stub.NativeObjects.Create("AcDbPlotSettings", 16, new PlotSettingsState { LayoutName = layout, DeviceName = device });
+            if (!layouts.TryGetValue(layout, out IntPtr p))
+                layouts[layout] = p = Teigha.Stub.NativeObjects.Create("AcDbPlotSettings", 16, new PlotSettingsState { LayoutName = layout });
+            if (device != null)
+                ((PlotSettingsState)Teigha.Stub.NativeObjects.GetState(p)).DeviceName = device;
             return p;
         }
     }

@@ -1,19 +1,20 @@
 // Stands in for the native CAD host: its publishing of a sheet set. The job takes the sheet-set data
 // (DsdData) and its entries, and raises to each Publisher the notifications its reactors asked for, in
 // the host's order: the options dialog, about-to-begin, per sheet the publishing sheet, begin sheet,
-// per entity of the sheet's drawing begin and end entity, end sheet; then the aggregation, about to
-// end, about to move the file and end publish - or cancelled-or-failed when the destination folder
-// does not exist. It writes no file.
+// per entity of the sheet's drawing begin and end entity (with the entity's managed wrapper when its
+// class has one), end sheet; then the aggregation, about to end, about to move the file and end
+// publish - or cancelled-or-failed when the destination file's folder does not exist. It writes no file.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 using Seltevel.PlottingServices;
 using Seltevel.Publishing;
 using Teigha.DatabaseServices;
 
 internal static unsafe class PublishHost
 {
-    /// <summary>The sheet set of the open drawings: one entry per drawing (its model layout), to the destination.</summary>
+    /// <summary>The sheet set of the open drawings: one entry per drawing (its current layout), to the destination file.</summary>
     internal static DsdData OpenDrawings(string destination)
     {
         var data = new DsdData();
@@ -26,7 +27,7 @@ internal static unsafe class PublishHost
         {
             NativeDocument doc = NativeObjects.Get<NativeDocument>(p);
             string dwgName = doc.SavedPath ?? doc.FileName;
-            s.Entries.Add(new DsdEntryState { DwgName = dwgName, OriginalSheetPath = dwgName, Layout = "Model", Title = Path.GetFileNameWithoutExtension(doc.FileName) });
+            s.Entries.Add(new DsdEntryState { DwgName = dwgName, OriginalSheetPath = dwgName, Layout = doc.Layout, Title = Path.GetFileNameWithoutExtension(doc.FileName) });
         }
         return data;
     }
@@ -87,9 +88,12 @@ internal static unsafe class PublishHost
                 Tell(0, p => p.FireBeginSheet(sheet));
                 foreach (ObjectId id in doc == null ? new List<ObjectId>() : doc.Entities)
                 {
-                    var e = new PublishEntityEventArgs(null, null, null, false, id.OldIdPtr.ToString("x"), ObjectId.Null);
-                    Tell(2, p => p.FireBeginEntity(e));
-                    Tell(3, p => p.FireEndEntity(e));
+                    using (Entity entity = IfcHost.Wrap(Marshal.ReadIntPtr(id.OldIdPtr)))
+                    {
+                        var e = new PublishEntityEventArgs(null, entity, null, false, id.OldIdPtr.ToString("x"), ObjectId.Null);
+                        Tell(2, p => p.FireBeginEntity(e));
+                        Tell(3, p => p.FireEndEntity(e));
+                    }
                 }
                 Tell(1, p => p.FireEndSheet(sheet));
             }

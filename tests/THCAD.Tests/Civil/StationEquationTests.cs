@@ -49,11 +49,10 @@ namespace THCAD.Tests.Civil
         [Fact]
         public void ElementStationsJumpAcrossAnEquation()
         {
+            var road = (AlignmentHorizontal)HorizontalAlignmentTests.Drawn("stations.dwg", "ALIGNMENT Road 0,0 100,0 200,0")[0];
             HostSession.Current.Invoke(() =>
             {
-                var road = (AlignmentHorizontal)RXObject.Create(CivilHost.NewHorizontalAlignment("Road"), true);
-                ulong line1 = road.AddLineFixed(0, 100.0);
-                ulong line2 = road.AddLineFrom(line1, 100.0);
+                ulong line2 = road.GetLineElementAfter(road.FirstHAElementId);
                 var equation = new StationEquation { RawStation = 150.0, StationForward = 1000.0 };
                 var equations = new StationEquationCollection();
                 equations.AddEquation(equation);

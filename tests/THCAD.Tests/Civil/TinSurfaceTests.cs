@@ -67,9 +67,9 @@ namespace THCAD.Tests.Civil
         [Fact]
         public void EdgesKnowTheirVerticesAndTheTrianglesOnEitherSide()
         {
+            var surface = (TinSurface)HorizontalAlignmentTests.Drawn("tin.dwg", "TINSURFACE 0,0,0 10,0,1 10,10,2 0,10,3 20,0,0 / 0,1,2 0,2,3 1,4,2")[0];
             HostSession.Current.Invoke(() =>
             {
-                var surface = (TinSurface)RXObject.Create(CivilHost.NewTinSurface(Points, Triangles), true);
                 TinSurfaceEdge diagonal = Edge(surface, 0, 2), border = Edge(surface, 0, 1), missing = Edge(surface, 1, 3);
 
                 TinSurfaceTriangle[] all = surface.GetTriangles(true).ToArray();

@@ -14,12 +14,12 @@ namespace THCAD.Tests.Civil
         [Fact]
         public void CurvesAtThePVIsFollowTheGradesOfTheTangents()
         {
+            var drawn = HorizontalAlignmentTests.Drawn("profile.dwg", "ALIGNMENT Road 0,0 300,0", "PROFILE Road 0,100 100,104 200,101 300,103");
             HostSession.Current.Invoke(() =>
             {
-                IntPtr road = CivilHost.NewHorizontalAlignment("Road");
-                IntPtr native = CivilHost.NewVerticalAlignment(road, "Profile", new[] { 0.0, 100.0, 200.0, 300.0 }, new[] { 100.0, 104.0, 101.0, 103.0 });
-                var profile = (AlignmentVertical)RXObject.Create(native, true);
-                var horizontal = (AlignmentHorizontal)RXObject.Create(road, true);
+                var horizontal = (AlignmentHorizontal)drawn[0];
+                var profile = (AlignmentVertical)drawn[1];
+                IntPtr road = horizontal.UnmanagedObject, native = profile.UnmanagedObject;
                 Assert.Equal(1u, horizontal.VerticalAlignmentCount);
 
                 // PVI, tangent, PVI, tangent, PVI, tangent, PVI.

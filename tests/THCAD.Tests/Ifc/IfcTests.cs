@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Seltevel.Ifc;
 using Teigha.DatabaseServices;
@@ -108,7 +109,7 @@ END-ISO-10303-21;
             }
         }
 
-        /// <summary>A plug-in's export reactor: it names the project and each product, and writes down the calls.</summary>
+        /// <summary>A plug-in's export reactor: it names the project, names and places each product, and writes down the calls.</summary>
         private sealed class ExportRecorder : IFCExportReactor
         {
             public readonly List<string> Calls = new List<string>();
@@ -122,7 +123,7 @@ END-ISO-10303-21;
             {
                 Calls.Add("project " + projectData.GetProperty(IfcProjectData.ProjectName));
                 projectData.SetProperty(IfcProjectData.ProjectName, "Tower B");
-                projectData.SetProperty(IfcProjectData.SiteLatitude, 47);
+                projectData.SetProperty(IfcProjectData.SiteLatitude, 47.5);
                 Calls.Add("latitude " + projectData.GetProperty(IfcProjectData.SiteLatitude).GetType().Name);
             }
 
@@ -130,7 +131,8 @@ END-ISO-10303-21;
             {
                 IfcEntity product = context.GetProduct(new FullSubentityPath(new[] { entity.ObjectId }, default(SubentityId)));
                 Calls.Add("entity " + entity.GetType().Name + " " + product.IsA.Name + " "
-                    + context.SetIfcRootData(product, "Part " + Calls.Count, null, null, null));
+                    + context.SetIfcRootData(product, "Part " + Calls.Count, null, null, null) + " "
+                    + context.SetLocationRelToWCS(product, new Matrix3d(new double[] { 1, 0, 0, Calls.Count, 0, 1, 0, 2, 0, 0, 1, 3, 0, 0, 0, 1 })));
                 return product;
             }
 
@@ -230,6 +232,11 @@ END-ISO-10303-21;
                     IfcEntity e = model.GetEntity(i);
                     m_entities.Add("#" + e.IfcId + " " + e.IsA.Name + " wall " + (e.IsA == IfcEntityDesc.IfcWallStandardCase) + " element "
                         + e.IsKindOf(IfcEntityDesc.IfcBuildingElement) + " space " + e.IsKindOf(IfcEntityDesc.IfcSpace));
+                    if (e.IsA == IfcEntityDesc.IfcLocalPlacement)
+                    {
+                        Matrix3d m = context.GetLocalPlacement(e);
+                        m_entities.Add("placement at " + m[0, 3] + "," + m[1, 3] + "," + m[2, 3]);
+                    }
                 }
             }
         }
@@ -257,16 +264,31 @@ END-ISO-10303-21;
                 "begin IFC2X3",
                 "project ifc-export",
                 "latitude Double",
-                "entity Solid3d IfcBuildingElementProxy True",
-                "entity Solid3d IfcBuildingElementProxy True",
-                "entity Solid3d IfcBuildingElementProxy True",
+                "entity Solid3d IfcBuildingElementProxy True True",
+                "entity Solid3d IfcBuildingElementProxy True True",
+                "entity Solid3d IfcBuildingElementProxy True True",
                 "end IfcCartesianPoint",
             }, reactor.Calls);
             string written = File.ReadAllText(output);
             Assert.Contains("FILE_SCHEMA(('IFC2X3'));", written);
-            Assert.Contains("=IFCPROJECT('", written);
-            Assert.Contains(",$,'Tower B',", written);
-            Assert.Contains(",$,'Part 3',", written);
+            Assert.Matches(@"=IFCPROJECT\('[^']*',#\d+,'Tower B',", written);
+            Assert.Contains(",.ELEMENT.,(47,30,0,0),", written);
+            Assert.Matches(@",\$,'Part 3',\$,\$,(#\d+)\);\n(.*\n)*\1=IFCLOCALPLACEMENT\(", written);
+
+            // The written file imported again: its placements come back.
+            var read = new List<string>();
+            var reader = new ModelReader(read);
+            try
+            {
+                Assert.True(reader.AttachReactor());
+                host.Type("IFCIMPORT " + output);
+                host.WaitIdle();
+            }
+            finally
+            {
+                reader.DetachReactor();
+            }
+            Assert.Equal(new[] { "placement at 3,2,3", "placement at 4,2,3", "placement at 5,2,3" }, read.Where(e => e.StartsWith("placement")));
         }
 
         [Fact]

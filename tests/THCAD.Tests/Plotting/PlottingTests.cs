@@ -206,14 +206,14 @@ namespace THCAD.Tests.Plotting
             PlotRecorder recorder = m_host.Invoke(() => new PlotRecorder());
             Assert.Equal(before + 1, m_host.Invoke(() => NativeReactors()));
 
-            m_host.Type("PLOT Sheet-1,Sheet-2 Plotter-C", "PLOT Sheet-1,Sheet-2 Plotter-C - 2");
+            m_host.Type("PLOT Sheet-1,Sheet-2 Plotter-C", "PLOT Sheet-1,Sheet-2 Plotter-D - 2");
             m_host.WaitIdle();
             Assert.Equal(new[]
             {
                 "BeginPlot Plot True ForegroundPlotting", "BeginDocument 1 False True Plotter-C",
                 "BeginPage False 2 Sheet-1", "EndPage NotCancelled", "BeginPage True 2 Sheet-2", "EndPage NotCancelled",
                 "EndDocument NotCancelled", "EndPlot NotCancelled",
-                "BeginPlot Plot True ForegroundPlotting", "BeginDocument 1 False True Plotter-C",
+                "BeginPlot Plot True ForegroundPlotting", "BeginDocument 1 False True Plotter-D",
                 "BeginPage False 2 Sheet-1", "EndPage NotCancelled", "BeginPage True 2 Sheet-2",
                 "PageCancelled", "EndPage CancelledByCancelButton", "PlotCancelled",
                 "EndDocument CancelledByCancelButton", "EndPlot CancelledByCancelButton",
@@ -285,10 +285,10 @@ namespace THCAD.Tests.Plotting
             }
         }
 
-        /// <summary>The events of one sheet of an open drawing with the given number of entities.</summary>
-        private static IEnumerable<string> Sheet(int number, int entities)
+        /// <summary>The events of one sheet of an open drawing with its current layout and the given number of entities.</summary>
+        private static IEnumerable<string> Sheet(int number, string layout, int entities)
         {
-            yield return "BeginPublishingSheet " + number + " Model";
+            yield return "BeginPublishingSheet " + number + " " + layout;
             yield return "BeginSheet True Layout";
             for (int i = 0; i < entities; i++)
             {
@@ -300,14 +300,14 @@ namespace THCAD.Tests.Plotting
 
         private List<string> SheetsOfOpenDrawings()
         {
-            int[] counts = m_host.Invoke(() => NativeDocument.Documents.Select(p => NativeObjects.Get<NativeDocument>(p).Entities.Count).ToArray());
-            return counts.SelectMany((n, i) => Sheet(i + 1, n)).ToList();
+            NativeDocument[] docs = m_host.Invoke(() => NativeDocument.Documents.Select(p => NativeObjects.Get<NativeDocument>(p)).ToArray());
+            return docs.SelectMany((d, i) => Sheet(i + 1, d.Layout, d.Entities.Count)).ToList();
         }
 
         [Fact]
         public void PublishJobRaisesThePublisherEventsInOrder()
         {
-            m_host.OpenNewDrawing("publish.dwg", "POINT 1,1");
+            m_host.OpenNewDrawing("publish.dwg", "POINT 1,1", "LAYOUT Sheet-A");
             PublishRecorder recorder = m_host.Invoke(() => new PublishRecorder());
             string set = Path.Combine(TestEnvironment.Root, "set.pdf");
             List<string> sheets = SheetsOfOpenDrawings();
