@@ -1,7 +1,8 @@
 // Stands in for the CAD program (thcad.exe): the commands of its windows. PROPERTIES and
 // PROPERTIESCLOSE load the property palette module (CPITUiContainerCLR) the way the CAD does, by its
 // entry points PitPalette_EnsurePanel, PitPalette_ShowPanel, PitPalette_GetHostHwnd,
-// PitPalette_SetChildDialogHandle (with the host's own property dialog) and PitPalette_HidePanel.
+// PitPalette_SetChildDialogHandle (with the host's own property dialog, a property grid that the
+// module's PitPalette_RefreshSelection fills with the implied selection) and PitPalette_HidePanel.
 // The right-click and status bar commands are in Host.Windows.Seltevel.cs.
 using System;
 using System.Reflection;
@@ -11,8 +12,8 @@ namespace Thcad
 {
     public static partial class Host
     {
-        /// <summary>The host's own property dialog that the palette hosts.</summary>
-        private static Form s_propertyDialog;
+        /// <summary>The host's own property dialog that the palette hosts; the module knows it too.</summary>
+        public static Form PropertyDialog { get; private set; }
 
         /// <summary>Adds PROPERTIES and PROPERTIESCLOSE, and the commands built with Seltevel.</summary>
         private static void RegisterWindows()
@@ -27,6 +28,13 @@ namespace Thcad
         {
             try
             {
+                // The view is made first, so that the refresh on the palette's first show fills it.
+                if (PropertyDialog == null || PropertyDialog.IsDisposed)
+                {
+                    PropertyDialog = new Form { Text = "Properties", FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false };
+                    PropertyDialog.Controls.Add(new PropertyGrid { Dock = DockStyle.Fill });
+                    CallPalette("SetPropertyView", PropertyDialog.Handle);
+                }
                 CallPalette("PitPalette_EnsurePanel");
                 CallPalette("PitPalette_ShowPanel");
                 IntPtr host = (IntPtr)CallPalette("PitPalette_GetHostHwnd");
@@ -35,12 +43,7 @@ namespace Thcad
                     Console.WriteLine("The property palette has no window.");
                     return;
                 }
-                if (s_propertyDialog == null || s_propertyDialog.IsDisposed)
-                {
-                    s_propertyDialog = new Form { Text = "Properties", FormBorderStyle = FormBorderStyle.None, ShowInTaskbar = false };
-                    s_propertyDialog.Controls.Add(new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = MainWindow });
-                }
-                CallPalette("PitPalette_SetChildDialogHandle", s_propertyDialog.Handle);
+                CallPalette("PitPalette_SetChildDialogHandle", PropertyDialog.Handle);
             }
             catch (Exception ex)
             {

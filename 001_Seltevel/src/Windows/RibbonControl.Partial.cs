@@ -6,16 +6,14 @@ namespace Seltevel.Windows
 	public partial class RibbonControl
 	{
 		/// <summary>
-		/// Wraps the host's ribbon control; the host keeps it, so the wrapper does not own it.
+		/// The wrapper the host keeps for its ribbon control (made and kept on first use), which the
+		/// host tells when the ribbon loads and when it is shown or hidden; it does not own the control.
 		/// </summary>
-		internal static RibbonControl Create(IntPtr unmanagedPointer)
+		internal static unsafe RibbonControl Create(IntPtr unmanagedPointer)
 		{
 			if (unmanagedPointer == IntPtr.Zero)
 				return null;
-			RibbonControl control = new RibbonControl(unmanagedPointer, false);
-			// The host tells its wrappers when the ribbon loads and when it is shown or hidden.
-			NativeMethods.RibbonItemHooks(control);
-			return control;
+			return NonZeroWrapper.wrapNonZero((AcRibbonItem*)unmanagedPointer.ToPointer(), false) as RibbonControl;
 		}
 
 		private void CreateManagedRepresentation()

@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using System.Security;
 using PitPalette;
 
-internal unsafe class Module1
+internal unsafe partial class Module1
 {
   [DllImport("user32.dll", EntryPoint = "SetWindowPos", SetLastError = true)]
   [SuppressUnmanagedCodeSecurity]
@@ -44,9 +44,9 @@ internal unsafe class Module1
   /// Implemented natively in the same module, not through DllImport; called after panel state
   /// changes.
   /// </summary>
-  [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
+  [MethodImpl(MethodImplOptions.PreserveSig)]
   [SuppressUnmanagedCodeSecurity]
-  internal static extern void PitPalette_RefreshSelection();
+  internal static partial void PitPalette_RefreshSelection();
 
   /// <summary>
   /// Creates the single palette host once; later calls keep the existing one.

@@ -784,12 +784,19 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
     }
 
     /// <summary>
-    /// The stand-in drawing keeps no database objects to give back, so a boundary cannot be made:
-    /// NotImplementedYet.
+    /// Traces the boundary around the seed. A seed that no closed entity of the drawing (a circle)
+    /// surrounds has none: the collection stays empty. Around a circle the boundary would be a new
+    /// entity, and this library has no wrapper class to give it in: NotImplementedYet.
     /// </summary>
     internal static int acedTraceBoundary(Point3d seed, bool nested, DBObjectCollection result)
     {
-        return (int)Teigha.Runtime.ErrorStatus.NotImplementedYet;
+        foreach (ObjectId id in EditorInputHost.CurrentEntities())
+        {
+            StandInEntity e = EditorInputHost.GetEntity(id);
+            if (e.Kind == "CIRCLE" && EditorInputHost.Distance2d(seed, e.Points[0]) < e.Radius)
+                return (int)Teigha.Runtime.ErrorStatus.NotImplementedYet;
+        }
+        return (int)Teigha.Runtime.ErrorStatus.OK;
     }
 
     #endregion

@@ -1,6 +1,7 @@
 // Stands in for the native CAD host: its context menus. It records which extensions are registered for
 // the default menu and for the menus of object classes; a right-click raises Popup on each extension
-// that applies, lets it number its items, shows the items and reports the one picked to the extension.
+// that applies (on an object, those of its class and of its parent classes), lets it number its items,
+// shows the items and then reports the one picked to the extension.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,19 +16,39 @@ internal sealed class NativeContextMenu
 
     private static readonly List<NativeContextMenu> s_registered = new List<NativeContextMenu>();
 
-    /// <summary>The extensions a right-click shows: on nothing (className null) the default ones, else those of the class.</summary>
+    /// <summary>
+    /// The extensions a right-click shows: on nothing (className null) the default ones, else those of
+    /// the class and then those of its parent classes.
+    /// </summary>
     internal static ContextMenuExtension[] For(string className)
     {
+        string[] classes = className == null ? new string[] { null } : Lineage(className);
         lock (s_registered)
-            return s_registered.Where(m => m.Classes.Any(c => string.Equals(c, className, StringComparison.OrdinalIgnoreCase)))
-                .Select(m => m.Owner).ToArray();
+            return classes.SelectMany(cls => s_registered.Where(m => m.Classes.Any(c => string.Equals(c, cls, StringComparison.OrdinalIgnoreCase))))
+                .Distinct().Select(m => m.Owner).ToArray();
     }
 
     /// <summary>
-    /// A right-click: Popup on each extension, its items numbered and listed (id, text), then the
-    /// picked item (given by its text or id) clicked. Returns the lines of the menu it showed.
+    /// The class and its parent classes, most derived first, as the drawing's entity classes know
+    /// them; a class they do not know stands alone.
     /// </summary>
-    internal static List<string> RightClick(string className, Func<string> pick)
+    private static string[] Lineage(string className)
+    {
+        foreach (string kind in new[] { "LINE", "CIRCLE", "POINT" })
+        {
+            string[] names = new StandInEntity { Kind = kind }.ClassNames();
+            int i = Array.FindIndex(names, n => string.Equals(n, className, StringComparison.OrdinalIgnoreCase));
+            if (i >= 0)
+                return names.Skip(i).ToArray();
+        }
+        return new[] { className };
+    }
+
+    /// <summary>
+    /// A right-click: Popup on each extension, its items numbered and shown (id, text) line by line,
+    /// then the picked item (given by its text or id) clicked.
+    /// </summary>
+    internal static void RightClick(string className, Action<string> show, Func<string> pick)
     {
         var lines = new List<string>();
         var shown = new List<KeyValuePair<ContextMenuExtension, MenuItem>>();
@@ -37,11 +58,12 @@ internal sealed class NativeContextMenu
             extension.AssignIds();
             List(extension, extension.MenuItems, "", lines, shown);
         }
+        lines.ForEach(show);
         if (shown.Count == 0)
-            return lines;
+            return;
         string answer = pick()?.Trim();
         if (string.IsNullOrEmpty(answer))
-            return lines;
+            return;
         foreach (KeyValuePair<ContextMenuExtension, MenuItem> entry in shown)
         {
             if (string.Equals(entry.Value.Text, answer, StringComparison.OrdinalIgnoreCase) || entry.Value.m_id.ToString() == answer)
@@ -52,7 +74,6 @@ internal sealed class NativeContextMenu
                 break;
             }
         }
-        return lines;
     }
 
     private static void List(ContextMenuExtension extension, IEnumerable<IMenuItem> items, string indent, List<string> lines, List<KeyValuePair<ContextMenuExtension, MenuItem>> shown)

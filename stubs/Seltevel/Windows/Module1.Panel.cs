@@ -1,7 +1,11 @@
 // Stands in for the native CAD host: its panels. A panel is a native block whose state is a NativePanel:
 // name, title, dock side, stack id and order, the Windows Forms content and its visibility. A shown panel
-// is a tool form owned by the main window; showing and hiding raise the panel's state event.
+// is a tool form owned by the main window, docked on its template's side, where the shown panels of one
+// stack share the side in stack order; showing and hiding raise the panel's state event.
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Seltevel.Windows;
 using Panel = Seltevel.Windows.Panel;
@@ -18,7 +22,43 @@ internal sealed class NativePanel
     public Form Form;
     public bool Visible;
 
+    /// <summary>The shown panels that are docked to a side.</summary>
+    private static readonly List<NativePanel> s_docked = new List<NativePanel>();
+
     internal static unsafe NativePanel Get(AcMgPanel* panel) => NativeObjects.Get<NativePanel>(panel);
+
+    /// <summary>
+    /// Lays out the shown panels of this panel's stack along its side of the main window in stack
+    /// order, each with an equal part of the side; a panel without a side floats where it is.
+    /// </summary>
+    private void DockStack()
+    {
+        Form main = NativeWindow.MainWindow;
+        if (Dock == DockSides.None || main == null)
+            return;
+        List<NativePanel> stack = s_docked.Where(p => p.Dock == Dock && p.StackId == StackId).OrderBy(p => p.StackZ).ToList();
+        Rectangle frame = main.Bounds;
+        int share = (Dock == DockSides.Left || Dock == DockSides.Right ? frame.Height : frame.Width) / Math.Max(1, stack.Count);
+        for (int i = 0; i < stack.Count; i++)
+        {
+            Size size = stack[i].Form.Size;
+            switch (Dock)
+            {
+                case DockSides.Left:
+                    stack[i].Form.Bounds = new Rectangle(frame.Left, frame.Top + i * share, size.Width, share);
+                    break;
+                case DockSides.Right:
+                    stack[i].Form.Bounds = new Rectangle(frame.Right - size.Width, frame.Top + i * share, size.Width, share);
+                    break;
+                case DockSides.Top:
+                    stack[i].Form.Bounds = new Rectangle(frame.Left + i * share, frame.Top, share, size.Height);
+                    break;
+                case DockSides.Bottom:
+                    stack[i].Form.Bounds = new Rectangle(frame.Left + i * share, frame.Bottom - size.Height, share, size.Height);
+                    break;
+            }
+        }
+    }
 
     internal void Show(bool show)
     {
@@ -33,6 +73,7 @@ internal sealed class NativePanel
                 ShowInTaskbar = false,
                 Text = Title ?? Name,
                 Owner = NativeWindow.MainWindow,
+                StartPosition = Dock == DockSides.None ? FormStartPosition.WindowsDefaultLocation : FormStartPosition.Manual,
             };
             if (Content != null)
                 Form.Controls.Add(Content);
@@ -47,7 +88,13 @@ internal sealed class NativePanel
             };
         }
         if (Form != null)
+        {
+            s_docked.Remove(this);
+            if (show && Dock != DockSides.None)
+                s_docked.Add(this);
             Form.Visible = show;
+            DockStack();
+        }
         Owner?.OnPanelStateEvent(new PanelStateEventArgs(show ? StateEventIndex.Show : StateEventIndex.Hide));
     }
 }

@@ -149,5 +149,13 @@ namespace THCAD.Tests.Seltevel.EditorInput
             Assert.Equal(PromptStatus.Error, Ask(ed => ed.SelectImplied().Status, new string[0]));
             Assert.Equal(1, changed);
         }
+
+        [Fact]
+        public void TraceBoundaryInOpenSpaceFindsNothing()
+        {
+            HostSession.Current.OpenNewDrawing("trace.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2");
+            Assert.Equal(0, Ask(ed => ed.TraceBoundary(new Point3d(5, 5, 0), false).Count, new string[0]));
+            Assert.Throws<AggregateException>(() => Ask(ed => ed.TraceBoundary(new Point3d(20, 1, 0), true), new string[0]));
+        }
     }
 }

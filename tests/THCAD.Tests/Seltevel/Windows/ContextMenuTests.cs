@@ -61,5 +61,28 @@ namespace THCAD.Tests.Seltevel.Windows
 
             Assert.Equal(new[] { "popup", "Second" }, events);
         }
+
+        [Fact]
+        public void ARightClickOnALineOffersTheExtensionsOfItsParentClasses()
+        {
+            HostSession host = HostSession.Current;
+            var events = new List<string>();
+            var menu = new ContextMenuExtension();
+            var item = new MenuItem("For entities");
+            item.Click += (s, e) => events.Add("clicked");
+            menu.MenuItems.Add(item);
+            RXClass entities = null;
+
+            host.Invoke(() =>
+            {
+                entities = RXObject.GetClass(typeof(global::Teigha.DatabaseServices.Entity));
+                App.AddObjectContextMenuExtension(entities, menu);
+            });
+            host.Type("RIGHTCLICK AcDbLine", "For entities");
+            host.WaitIdle();
+            host.Invoke(() => App.RemoveObjectContextMenuExtension(entities, menu));
+
+            Assert.Equal(new[] { "clicked" }, events);
+        }
     }
 }

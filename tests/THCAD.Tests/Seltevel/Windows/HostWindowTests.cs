@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Seltevel.Windows;
@@ -8,7 +9,7 @@ using App = Seltevel.ApplicationServices.Application;
 
 namespace THCAD.Tests.Seltevel.Windows
 {
-    /// <summary>Window over thcad's own windows: a palette set's form and the status bar.</summary>
+    /// <summary>Window over thcad's own windows: a palette set's form and the status bar; and the ribbon.</summary>
     [Collection("thcad")]
     public class HostWindowTests
     {
@@ -59,6 +60,24 @@ namespace THCAD.Tests.Seltevel.Windows
                 Assert.True(window.Visible);
                 Assert.Equal(strip.Size, window.GetSize());
             });
+        }
+
+        [Fact]
+        public void TheRibbonsWrapperHearsItLoadOnceAndEachChangeOfItsVisibility()
+        {
+            HostSession host = HostSession.Current;
+            var events = new List<string>();
+            host.Invoke(() =>
+            {
+                RibbonControl ribbon = ComponentManager.Ribbon;
+                Assert.Same(ribbon, ComponentManager.Ribbon);
+                ribbon.Loaded += (s, e) => events.Add("loaded");
+                ribbon.IsVisibleChanged += (s, e) => events.Add(e.OldValue + ">" + e.NewValue);
+            });
+            host.Type("RIBBON show", "RIBBON show", "RIBBON hide", "RIBBON show");
+            host.WaitIdle();
+
+            Assert.Equal(new[] { "False>True", "loaded", "True>False", "False>True" }, events);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -68,6 +69,24 @@ namespace THCAD.Tests.Seltevel.Windows
                 Assert.False(form.Visible);
                 Assert.Equal("Properties", panel.Title);
                 Assert.Equal("Show Hide", string.Join(" ", states));
+            });
+        }
+
+        [Fact]
+        public void ShownPanelsDockOnTheirTemplatesSideSharingItInStackOrder()
+        {
+            HostSession.Current.Invoke(() =>
+            {
+                Label upper = new Label(), lower = new Label();
+                Panel second = NewPanel("Dock B", new DockingTemplate(DockSides.Right, "RSTACK", 20), lower);
+                Panel first = NewPanel("Dock A", new DockingTemplate(DockSides.Right, "RSTACK", 10), upper);
+                second.Visible = true;
+                first.Visible = true;
+                Rectangle frame = Host.MainWindow.Bounds, a = HostForm(upper).Bounds, b = HostForm(lower).Bounds;
+                second.Visible = false;
+                first.Visible = false;
+
+                Assert.Equal(new[] { frame.Right, frame.Top, frame.Right, a.Bottom }, new[] { a.Right, a.Top, b.Right, b.Top });
             });
         }
     }
