@@ -103,26 +103,9 @@ internal sealed class NativePaletteSet : NativeWindow
     internal void Dock(uint bar)
     {
         DockBar = bar;
-        Form main = MainWindow;
-        if (main == null || bar == Floating)
+        if (MainWindow == null || bar == Floating)
             return;
-        Rectangle frame = main.Bounds;
-        Size size = Form.Size;
-        switch (bar)
-        {
-            case DockLeft:
-                Form.Bounds = new Rectangle(frame.Left, frame.Top, size.Width, frame.Height);
-                break;
-            case DockRight:
-                Form.Bounds = new Rectangle(frame.Right - size.Width, frame.Top, size.Width, frame.Height);
-                break;
-            case DockTop:
-                Form.Bounds = new Rectangle(frame.Left, frame.Top, frame.Width, size.Height);
-                break;
-            case DockBottom:
-                Form.Bounds = new Rectangle(frame.Left, frame.Bottom - size.Height, frame.Width, size.Height);
-                break;
-        }
+        DockOn(Form, bar == DockLeft ? DockSides.Left : bar == DockRight ? DockSides.Right : bar == DockTop ? DockSides.Top : DockSides.Bottom, 0, 1);
         if (Shown)
             Owner?.OnPaletteSetStateEvent(new PaletteSetStateEventArgs(StateEventIndex.Dock));
     }

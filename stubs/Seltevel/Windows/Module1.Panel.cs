@@ -4,7 +4,6 @@
 // stack share the side in stack order; showing and hiding raise the panel's state event.
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Seltevel.Windows;
@@ -33,31 +32,9 @@ internal sealed class NativePanel
     /// </summary>
     private void DockStack()
     {
-        Form main = NativeWindow.MainWindow;
-        if (Dock == DockSides.None || main == null)
-            return;
         List<NativePanel> stack = s_docked.Where(p => p.Dock == Dock && p.StackId == StackId).OrderBy(p => p.StackZ).ToList();
-        Rectangle frame = main.Bounds;
-        int share = (Dock == DockSides.Left || Dock == DockSides.Right ? frame.Height : frame.Width) / Math.Max(1, stack.Count);
         for (int i = 0; i < stack.Count; i++)
-        {
-            Size size = stack[i].Form.Size;
-            switch (Dock)
-            {
-                case DockSides.Left:
-                    stack[i].Form.Bounds = new Rectangle(frame.Left, frame.Top + i * share, size.Width, share);
-                    break;
-                case DockSides.Right:
-                    stack[i].Form.Bounds = new Rectangle(frame.Right - size.Width, frame.Top + i * share, size.Width, share);
-                    break;
-                case DockSides.Top:
-                    stack[i].Form.Bounds = new Rectangle(frame.Left + i * share, frame.Top, share, size.Height);
-                    break;
-                case DockSides.Bottom:
-                    stack[i].Form.Bounds = new Rectangle(frame.Left + i * share, frame.Bottom - size.Height, share, size.Height);
-                    break;
-            }
-        }
+            NativeWindow.DockOn(stack[i].Form, Dock, i, stack.Count);
     }
 
     internal void Show(bool show)

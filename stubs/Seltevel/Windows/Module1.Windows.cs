@@ -46,6 +46,35 @@ internal class NativeWindow
     /// <summary>The host's main window: the frame that owns palette sets, panels and the status bar.</summary>
     internal static Form MainWindow => NativeDocument.MainWindow;
 
+    /// <summary>
+    /// Docks a window on a side of the main window, in part index of count equal parts of that side;
+    /// a window with no side, or with no main window, stays where it is.
+    /// </summary>
+    internal static void DockOn(Control window, Seltevel.Windows.DockSides side, int index, int count)
+    {
+        Form main = MainWindow;
+        if (main == null)
+            return;
+        Rectangle frame = main.Bounds;
+        Size size = window.Size;
+        int share = (side == Seltevel.Windows.DockSides.Left || side == Seltevel.Windows.DockSides.Right ? frame.Height : frame.Width) / Math.Max(1, count);
+        switch (side)
+        {
+            case Seltevel.Windows.DockSides.Left:
+                window.Bounds = new Rectangle(frame.Left, frame.Top + index * share, size.Width, share);
+                break;
+            case Seltevel.Windows.DockSides.Right:
+                window.Bounds = new Rectangle(frame.Right - size.Width, frame.Top + index * share, size.Width, share);
+                break;
+            case Seltevel.Windows.DockSides.Top:
+                window.Bounds = new Rectangle(frame.Left + index * share, frame.Top, share, size.Height);
+                break;
+            case Seltevel.Windows.DockSides.Bottom:
+                window.Bounds = new Rectangle(frame.Left + index * share, frame.Bottom - size.Height, share, size.Height);
+                break;
+        }
+    }
+
     /// <summary>Closes the window; a palette set or panel first tells its owner.</summary>
     internal virtual void Destroy()
     {
