@@ -3,7 +3,7 @@
 // entry points PitPalette_EnsurePanel, PitPalette_ShowPanel, PitPalette_GetHostHwnd,
 // PitPalette_SetChildDialogHandle (with the host's own property dialog, a property grid that the
 // module's PitPalette_RefreshSelection fills with the implied selection) and PitPalette_HidePanel.
-// The right-click and status bar commands are in Host.Windows.Seltevel.cs.
+// The right-click, status bar and ribbon commands are in Host.Windows.Seltevel.cs.
 using System;
 using System.Reflection;
 using System.Windows.Forms;
@@ -15,7 +15,7 @@ namespace Thcad
         /// <summary>The host's own property dialog that the palette hosts; the module knows it too.</summary>
         public static Form PropertyDialog { get; private set; }
 
-        /// <summary>Adds PROPERTIES and PROPERTIESCLOSE, and the commands built with Seltevel.</summary>
+        /// <summary>Adds PROPERTIES and PROPERTIESCLOSE, and the commands of Host.Windows.Seltevel.cs.</summary>
         private static void RegisterWindows()
         {
             Commands["PROPERTIES"] = arg => Properties();
