@@ -14,12 +14,12 @@ namespace Thcad
             Commands["PLOT"] = arg =>
             {
                 string[] words = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                if (words.Length < 2)
+                string[] layouts = words.Length < 2 ? new string[0] : words[0].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                if (layouts.Length == 0)
                 {
                     Console.WriteLine("Usage: PLOT layout[,layout...] device [file|-] [cancel-page]");
                     return;
                 }
-                string[] layouts = words[0].Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 string file = words.Length > 2 && words[2] != "-" ? words[2].Trim('"') : null;
                 int cancelPage = words.Length > 3 && int.TryParse(words[3], out int n) ? n : 0;
                 int pages = PlotHost.Plot(layouts, words[1], file, 1, cancelPage);

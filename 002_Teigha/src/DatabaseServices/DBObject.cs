@@ -44,6 +44,15 @@ namespace Teigha.DatabaseServices
     }
   }
 
+  [Wrapper("AcDbPolyline")]
+  public class Polyline : Curve
+  {
+    protected internal Polyline(IntPtr unmanagedPointer, bool autoDelete)
+      : base(unmanagedPointer, autoDelete)
+    {
+    }
+  }
+
   [Wrapper("AcDb3dSolid")]
   public class Solid3d : Entity
   {

@@ -784,19 +784,39 @@ internal static unsafe partial class MgdAcEditorReactorDispatcher
     }
 
     /// <summary>
-    /// Traces the boundary around the seed. A seed that no closed entity of the drawing (a circle)
-    /// surrounds has none: the collection stays empty. Around a circle the boundary would be a new
-    /// entity, and this library has no wrapper class to give it in: NotImplementedYet.
+    /// Traces the boundary around the seed: the smallest circle of the drawing around it, as a new
+    /// polyline that is not in the database. Nested adds each other circle lying wholly inside that
+    /// boundary as an island; a seed that no circle surrounds has none, and the collection stays empty.
     /// </summary>
     internal static int acedTraceBoundary(Point3d seed, bool nested, DBObjectCollection result)
     {
+        List<StandInEntity> circles = new List<StandInEntity>();
+        StandInEntity boundary = null;
         foreach (ObjectId id in EditorInputHost.CurrentEntities())
         {
             StandInEntity e = EditorInputHost.GetEntity(id);
-            if (e.Kind == "CIRCLE" && EditorInputHost.Distance2d(seed, e.Points[0]) < e.Radius)
-                return (int)Teigha.Runtime.ErrorStatus.NotImplementedYet;
+            if (e.Kind != "CIRCLE")
+                continue;
+            circles.Add(e);
+            if (EditorInputHost.Distance2d(seed, e.Points[0]) < e.Radius && (boundary == null || e.Radius < boundary.Radius))
+                boundary = e;
+        }
+        if (boundary == null)
+            return (int)Teigha.Runtime.ErrorStatus.OK;
+        System.Collections.IList list = (System.Collections.IList)result;
+        list.Add(NewPolyline(boundary));
+        foreach (StandInEntity c in circles)
+        {
+            if (nested && EditorInputHost.Distance2d(seed, c.Points[0]) >= c.Radius
+                && EditorInputHost.Distance2d(c.Points[0], boundary.Points[0]) + c.Radius <= boundary.Radius)
+                list.Add(NewPolyline(c));
         }
         return (int)Teigha.Runtime.ErrorStatus.OK;
+    }
+
+    private static Teigha.Runtime.RXObject NewPolyline(StandInEntity circle)
+    {
+        return Teigha.Runtime.RXObject.Create(Teigha.Stub.NativeObjects.Create("AcDbPolyline", 16, circle.Outline()), true);
     }
 
     #endregion

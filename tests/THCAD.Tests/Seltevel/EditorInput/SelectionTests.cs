@@ -134,11 +134,13 @@ namespace THCAD.Tests.Seltevel.EditorInput
         }
 
         [Fact]
-        public void TraceBoundaryInOpenSpaceFindsNothing()
+        public void TraceBoundaryGivesTheSmallestCircleAroundTheSeedAndItsIslands()
         {
-            HostSession.Current.OpenNewDrawing("trace.dwg", "LINE 0,0 10,0", "CIRCLE 20,0 2");
-            Assert.Equal(0, Ask(ed => ed.TraceBoundary(new Point3d(5, 5, 0), false).Count, new string[0]));
-            Assert.Throws<AggregateException>(() => Ask(ed => ed.TraceBoundary(new Point3d(20, 1, 0), true), new string[0]));
+            HostSession.Current.OpenNewDrawing("trace.dwg", "CIRCLE 0,0 10", "CIRCLE 4,0 2");
+            Assert.Equal(0, Ask(ed => ed.TraceBoundary(new Point3d(50, 50, 0), false).Count, new string[0]));
+            DBObjectCollection outer = Ask(ed => ed.TraceBoundary(new Point3d(-5, 0, 0), false), new string[0]);
+            Assert.True(Assert.IsAssignableFrom<Curve>(Assert.Single(outer.Cast<DBObject>())).ObjectId.IsNull);
+            Assert.Equal(2, Ask(ed => ed.TraceBoundary(new Point3d(-5, 0, 0), true).Count, new string[0]));
         }
     }
 }
