@@ -4,11 +4,13 @@ using Seltevel.ApplicationServices;
 internal sealed unsafe partial class ConfigurationSectionOnApi
 {
     /// <summary>
-    /// A null path is the global section; any other path gets a closing '/'.
+    /// A null path is the global section; any other path gets a closing '/' and is created when missing.
     /// </summary>
     public ConfigurationSectionOnApi(string path)
     {
         this.path = path == null || path.EndsWith("/") ? path : path + "/";
+        if (path != null)
+            Seltevel.ApplicationServices.Module1.acConfigCreateSection(this.path);
     }
 
     private bool ContainsSubsection(string name)

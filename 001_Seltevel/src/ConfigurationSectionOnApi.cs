@@ -4,7 +4,8 @@ using Seltevel.ApplicationServices;
 internal sealed unsafe partial class ConfigurationSectionOnApi : Seltevel.ApplicationServices.IConfigurationSection {
 
     /// <summary>
-    /// Ends with '/' (the constructor adds it), so appending a name gives the subsection's path.
+    /// Subsection paths are formed by appending the name directly to this value, with no separator
+    /// added.
     /// </summary>
     private string path;
 
@@ -21,7 +22,6 @@ internal sealed unsafe partial class ConfigurationSectionOnApi : Seltevel.Applic
         if (name == null) {
             throw new ArgumentNullException("name");
         }
-        Seltevel.ApplicationServices.Module1.acConfigCreateSection(this.path + name);
         return new  ConfigurationSectionOnApi(this.path + name);
     }
 

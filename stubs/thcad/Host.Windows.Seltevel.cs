@@ -5,9 +5,6 @@
 //                                               its class and parent classes), the next line picks an item
 //   STATUSCLICK name [left|right|middle] [double]  clicks a status bar pane or tray item
 //   RIBBON show|hide                            shows or hides the ribbon
-//   RIBBONCLICK id                              clicks a command item of the ribbon
-//   RIBBONCOMBO id open|close|n                 opens or closes a combo's drop-down, or picks its
-//                                               item number n from the open drop-down
 using System;
 using System.Windows.Forms;
 
@@ -20,14 +17,6 @@ namespace Thcad
             Commands["RIGHTCLICK"] = RightClick;
             Commands["STATUSCLICK"] = StatusClick;
             Commands["RIBBON"] = Ribbon;
-            Commands["RIBBONCLICK"] = id => Say(NativeRibbon.Click(id));
-            Commands["RIBBONCOMBO"] = RibbonCombo;
-        }
-
-        private static void Say(string message)
-        {
-            if (message != null)
-                Console.WriteLine(message);
         }
 
         private static void Ribbon(string arg)
@@ -36,12 +25,6 @@ namespace Thcad
                 NativeRibbon.Show(arg.Equals("show", StringComparison.OrdinalIgnoreCase));
             else
                 Console.WriteLine("RIBBON show or hide.");
-        }
-
-        private static void RibbonCombo(string arg)
-        {
-            string[] words = arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            Say(words.Length == 2 ? NativeRibbon.Combo(words[0], words[1]) : "RIBBONCOMBO id open|close|n.");
         }
 
         private static void RightClick(string className)

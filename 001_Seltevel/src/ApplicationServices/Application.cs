@@ -238,7 +238,7 @@ namespace Seltevel.ApplicationServices
 
             // Mantain windows forms open/close C++ notification event
             form.Load += new System.EventHandler(FormsMessageLoop.OnWinformOpened);
-            // Attached on every call, whatever the value of persist, and removed once ShowDialog returns.
+            // Attached on every call, whatever the value of persist.
             form.Closed += new System.EventHandler(FormsMessageLoop.OnWinformClosed);
 
             // Keep floating controls visible
@@ -265,8 +265,6 @@ namespace Seltevel.ApplicationServices
                     form.Load -= new System.EventHandler(DialogPersistence.FormLoadHandler);
                     form.Closed -= new System.EventHandler(DialogPersistence.FormCloseHandler);
                 }
-                form.Load -= new System.EventHandler(FormsMessageLoop.OnWinformOpened);
-                form.Closed -= new System.EventHandler(FormsMessageLoop.OnWinformClosed);
             }
 
             return ret;

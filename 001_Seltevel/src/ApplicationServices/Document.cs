@@ -155,7 +155,7 @@ namespace Seltevel.ApplicationServices
         /// <summary>
         /// Created once per Document, on first access to Editor.
         /// </summary>
-        internal Editor m_editor;
+        private Editor m_editor;
         private Hashtable m_hashTable;
 
         internal Dictionary<Type, object> m_hCommandClassDictionary;

@@ -90,7 +90,7 @@ namespace Seltevel.ApplicationServices
 		{
 			Document document  = null;
 			if(Application.DocumentMap.TryGetValue(new IntPtr(doc), out document)) {
-				document.m_editor?.FreeResources();
+				document.Editor.FreeResources();
 				Application.DocumentMap.Remove(new IntPtr(doc));
 			}
 		}

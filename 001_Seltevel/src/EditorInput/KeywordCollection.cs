@@ -93,7 +93,7 @@ namespace Seltevel.EditorInput
 
         /// <summary>
         /// The visible keywords as "[One/Two]", followed by the default keyword as " &lt;One&gt;"
-        /// unless a default value is shown in its place; "" when no keyword is visible.
+        /// unless a default value is shown in its place; null when no keyword is visible.
         /// </summary>
         public string GetDisplayString(bool showNoDefault)
         {
@@ -106,7 +106,7 @@ namespace Seltevel.EditorInput
                 sb.Append(kw.DisplayName);
             }
             if (sb.Length == 0)
-                return "";
+                return null;
             sb.Append("]");
             Keyword def = GetDefaultKeyword();
             if (!showNoDefault && def != null)

@@ -97,7 +97,6 @@ namespace Seltevel.EditorInput
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                throwIfReadOnly();
                 m_useBasePnt = value;
             }
         }

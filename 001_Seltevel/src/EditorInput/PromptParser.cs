@@ -10,7 +10,7 @@ namespace Seltevel.EditorInput
     /// </summary>
     internal sealed class PromptParser
     {
-        private string m_prompt;
+        private string m_prompt = "";
         private KeywordCollection m_kwords;
 
         public void Parse(string promptAndKwords, string globalKwords)

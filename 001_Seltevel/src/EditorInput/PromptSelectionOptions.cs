@@ -96,7 +96,7 @@ namespace Seltevel.EditorInput
         {
             PromptParser prsr = new PromptParser();
             prsr.Parse(kW, glKw);
-            if (!string.IsNullOrEmpty(prsr.Prompt))
+            if (prsr.Prompt.Length > 0)
                 throw new ArgumentException("The prompt can't be set in PromptSelectionOptions");
             m_kW = prsr.Kwords;
         }

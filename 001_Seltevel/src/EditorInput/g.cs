@@ -100,7 +100,7 @@ namespace Seltevel.EditorInput {
             }
             // If AppendKeywordsToMessage is false, the keywords are left out of the text but still
             // stay in the collection.
-            if (m_addKwords && !string.IsNullOrEmpty(kwStr)) {
+            if (m_addKwords && kwStr != null) {
                 // The extra 2 in the capacity covers the joining space plus one spare character.
                 // The builder grows as needed, so this is only a size hint.
                 sb = new StringBuilder(kwStr.Length + s.Length + 2);
@@ -539,7 +539,6 @@ namespace Seltevel.EditorInput {
                 return m_lowerBound;
             }
             set {
-                throwIfReadOnly();
                 m_lowerBound = value;
             }
         }
@@ -549,7 +548,6 @@ namespace Seltevel.EditorInput {
                 return m_upperBound;
             }
             set {
-                throwIfReadOnly();
                 m_upperBound = value;
             }
         }
@@ -730,7 +728,7 @@ namespace Seltevel.EditorInput {
         }
 
         public string ToString(IFormatProvider frPr) {
-            return string.Format(frPr, "( {0}, {1}, {2} )", base.ToString(frPr), m_mtx.ToString(frPr), string.Join<ObjectId>(",", m_cnts ?? new ObjectId[0]));
+            return string.Format(frPr, "( {0}, {1}, {2} )", base.ToString(frPr), m_mtx.ToString(frPr), m_cnts);
         }
 
         public sealed override string ToString() {

@@ -12,19 +12,5 @@ namespace Seltevel.Quad
     {
       NativeMethods.QuadReactorImpl_setReactor(this.p_m_AcQuadReactor, this);
     }
-
-    /// <summary>
-    /// Frees the native bridge, which takes it out of the QuadReactorManager: the host no longer
-    /// calls this reactor.
-    /// </summary>
-    protected override unsafe void Dispose(bool disposing)
-    {
-      if (this.p_m_AcQuadReactor != null)
-      {
-        NativeMethods.QuadReactorImpl_delete(this.p_m_AcQuadReactor);
-        this.p_m_AcQuadReactor = null;
-      }
-      base.Dispose(disposing);
-    }
   }
 }

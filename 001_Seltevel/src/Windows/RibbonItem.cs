@@ -616,14 +616,6 @@ namespace Seltevel.Windows
 
         private protected RibbonCommandItem(IntPtr unmanagedPointer, bool autoDelete) : base(unmanagedPointer, autoDelete)
         {
-            // The host calls ExecuteCommand back when the item is clicked; the handle keeps the
-            // delegate alive while the host holds its pointer.
-            unsafe
-            {
-                CommandHandlerDelegate callback = ExecuteCommand;
-                m_commandHandlerDelegate = GCHandle.Alloc(callback);
-                NativeMethods.SetRibbonCommandHandler(unmanagedPointer, Marshal.GetFunctionPointerForDelegate(callback));
-            }
         }
 
         #region ICloneable Operations
@@ -673,11 +665,6 @@ namespace Seltevel.Windows
         public virtual System.Windows.Input.ICommand CommandHandler
         {
             get { return m_commandHandler; }
-            set
-            {
-                m_commandHandler = value;
-                NotifyPropertyChanged("CommandHandler");
-            }
         }
 
         /// <summary>

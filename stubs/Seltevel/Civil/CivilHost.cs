@@ -10,9 +10,9 @@ using TdObjects = Teigha.Stub.NativeObjects;
 internal static class CivilHost
 {
     /// <summary>A new, empty horizontal alignment.</summary>
-    internal static IntPtr NewHorizontalAlignment(string name, string description = "")
+    internal static IntPtr NewHorizontalAlignment(string name)
     {
-        return TdObjects.Create("BsysCvDbAlignment", 16, new HAlignmentState { Name = name ?? "", Description = description ?? "" });
+        return TdObjects.Create("BsysCvDbAlignment", 16, new HAlignmentState { Name = name ?? "" });
     }
 
     /// <summary>

@@ -1,8 +1,8 @@
 // Stands in for the native CAD host: its quad menu. The host keeps one quad reactor manager with the
 // reactors that plug-ins added; each managed reactor has a native bridge (QuadReactorImpl) that holds
-// it; freeing a bridge takes it out of the manager. When the host opens the quad menu on a selection,
-// it calls each reactor through its bridge: registerQuadItems, appendQuadItems for the items and for
-// the selection, GUID and displayName, and keeps the items that the reactors registered and appended.
+// it. When the host opens the quad menu on a selection, it calls each reactor through its bridge:
+// registerQuadItems, appendQuadItems for the items and for the selection, GUID and displayName, and
+// keeps the items that the reactors registered and appended.
 using System;
 using System.Collections.Generic;
 using Seltevel.Quad;
@@ -69,13 +69,6 @@ internal static unsafe partial class NativeMethods
     internal static QuadReactorImpl* QuadReactorImpl_new()
     {
         return (QuadReactorImpl*)NativeObjects.New(new QuadReactorBridge());
-    }
-
-    /// <summary>Frees a bridge: it leaves the quad reactor manager first.</summary>
-    internal static void QuadReactorImpl_delete(QuadReactorImpl* impl)
-    {
-        NativeObjects.Get<List<IntPtr>>(acedQuadReactorManager()).Remove((IntPtr)impl);
-        NativeObjects.Free(impl);
     }
 
     internal static void QuadReactorImpl_setReactor(QuadReactorImpl* impl, QuadReactor reactor)

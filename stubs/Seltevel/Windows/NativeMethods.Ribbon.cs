@@ -1,14 +1,10 @@
 // Stands in for the native CAD host: its ribbon. The host keeps one ribbon control; a panel shows a
 // panel source and belongs to a tab; each native block's state is a NativeRibbonItem (kind, button
 // style, visibility, enabled state, width, text box flags, the current item of a list, the
-// split-button behaviour, the command callback of a command item, the clicks held for it, a combo's
-// drop-down and picked item, and the wrapper the host keeps). The user's work on the ribbon (NativeRibbon,
-// raised by thcad's typed lines) reaches the wrappers through the callbacks the managed code gives the
-// host: Loaded and IsVisibleChanged of the control, a combo's property changes, a command item's click.
+// split-button behaviour, and the wrapper the host keeps). Showing and hiding the ribbon (NativeRibbon,
+// raised by thcad's typed lines) reaches the control's wrapper through Loaded and IsVisibleChanged.
 using System;
 using System.Collections.Generic;
-using System.Linq;
-using System.Runtime.InteropServices;
 using Seltevel.Windows;
 using Teigha.Runtime;
 
@@ -28,12 +24,6 @@ internal sealed class NativeRibbonItem
     public IntPtr Source;
     // The control: loaded on its first show.
     public bool Loaded;
-    // Command items: the callback the item registered, and the clicks not yet carried out.
-    public IntPtr Command;
-    public int HeldClicks;
-    // Combos: the drop-down's state and the index of the picked item.
-    public bool DropDownOpen;
-    public int Picked = -1;
 
     internal static unsafe NativeRibbonItem Get(void* p) => NativeObjects.Get<NativeRibbonItem>(p);
 }
@@ -70,14 +60,6 @@ internal static unsafe partial class NativeMethods
             NativeObjects.Free(panel.UnmanagedObject);
     }
 
-    /// <summary>Keeps the callback a command item gives for its clicks.</summary>
-    internal static void SetRibbonCommandHandler(IntPtr item, IntPtr callback)
-    {
-        NativeRibbonItem s = NativeObjects.Get<NativeRibbonItem>(item);
-        if (s != null)
-            s.Command = callback;
-    }
-
     internal static IntPtr GetRibbonPanelSource(AcRibbonPanel* panel) => NativeRibbonItem.Get(panel)?.Source ?? IntPtr.Zero;
 
     internal static bool SetRibbonPanelSource(AcRibbonPanel* panel, void* source)
@@ -89,7 +71,7 @@ internal static unsafe partial class NativeMethods
         return true;
     }
 
-    /// <summary>The host's ribbon here has no tabs (nothing clicks or fills the WPF ribbon): no panel sits in one.</summary>
+    /// <summary>The host's ribbon here has no tabs: no panel sits in one.</summary>
     internal static IntPtr GetRibbonPanelTab(AcRibbonPanel* panel) => IntPtr.Zero;
     internal static bool IsRibbonPanelEnabled(AcRibbonPanel* panel) => NativeRibbonItem.Get(panel)?.Enabled ?? false;
     internal static void SetRibbonPanelEnabled(AcRibbonPanel* panel, bool value) { NativeRibbonItem s = NativeRibbonItem.Get(panel); if (s != null) s.Enabled = value; }
@@ -133,30 +115,13 @@ internal static unsafe class AcRibbonUtilsMethods
 
 internal static unsafe class RibbonItemMethods
 {
-    /// <summary>The command callback a command item registers with the host.</summary>
-    private delegate void CommandCallback(AcRibbonItem* sender, void* param);
-
-    /// <summary>
-    /// Carries out the clicks that the host holds for the item, each through the item's command
-    /// callback; an item that registered none takes them without effect.
-    /// </summary>
+    /// <summary>Carries out the clicks that the host holds for the item; the host here holds none.</summary>
     internal static void executeCommand(RibbonItem item)
     {
-        NativeRibbonItem s = NativeRibbonItem.Get(item.GetImpObj());
-        while (s != null && s.HeldClicks > 0)
-        {
-            s.HeldClicks--;
-            if (s.Command != IntPtr.Zero)
-                Marshal.GetDelegateForFunctionPointer<CommandCallback>(s.Command)(item.GetImpObj(), null);
-        }
     }
 }
 
-/// <summary>
-/// The user's work on the host's ribbon: showing and hiding it, clicking a command item, opening and
-/// closing a combo's drop-down and picking from it. Items are found by id among the wrappers the host
-/// keeps. Each call gives what the host says to the user, or null.
-/// </summary>
+/// <summary>The user's work on the host's ribbon: showing and hiding it.</summary>
 internal static unsafe class NativeRibbon
 {
     /// <summary>Shows or hides the ribbon: IsVisibleChanged on each change, then Loaded on the first show.</summary>
@@ -173,70 +138,6 @@ internal static unsafe class NativeRibbon
             state.Loaded = true;
             control?.NotifyLoaded();
         }
-    }
-
-    /// <summary>A click on a command item: the host holds it and carries it out.</summary>
-    internal static string Click(string id) => Work(id, null);
-
-    /// <summary>"open" or "close" the combo's drop-down, or a number: the item picked from the open drop-down, which closes it.</summary>
-    internal static string Combo(string id, string action) => Work(id, action ?? "");
-
-    private static string Work(string id, string action)
-    {
-        DisposableWrapper wrapper = Find(id);
-        return wrapper == null ? "No ribbon item \"" + id + "\"." : Work(wrapper, id, action);
-    }
-
-    /// <summary>
-    /// The kept item wrapper with the id, or null. The item classes are WPF-bound; the ribbon
-    /// control's wrapper is passed over without naming them, so that a host without WPF (which
-    /// never holds an item) can still say that there is none.
-    /// </summary>
-    private static DisposableWrapper Find(string id)
-    {
-        lock (NativeMethods.RibbonItemUnHooks())
-            return NativeMethods.RibbonItemUnHooks().FirstOrDefault(w => w.GetType() != typeof(RibbonControl) && !w.IsDisposed && IdOf(w) == id);
-    }
-
-    private static string IdOf(DisposableWrapper wrapper) => (wrapper as RibbonItem)?.Id;
-
-    /// <summary>Clicks the command item (no action) or works the combo; an item of another kind or a disabled one does nothing.</summary>
-    private static string Work(DisposableWrapper wrapper, string id, string action)
-    {
-        NativeRibbonItem state = NativeRibbonItem.Get((void*)wrapper.UnmanagedObject);
-        RibbonCommandItem item = wrapper as RibbonCommandItem;
-        RibbonCombo combo = wrapper as RibbonCombo;
-        if (state == null || (action == null ? item == null : combo == null))
-            return "Ribbon item \"" + id + "\" is not " + (action == null ? "a command item." : "a combo.");
-        if (!state.Enabled)
-            return "Ribbon item \"" + id + "\" is disabled.";
-        if (action == null)
-        {
-            state.HeldClicks++;
-            RibbonItemMethods.executeCommand(item);
-            return null;
-        }
-        bool open = action.Equals("open", StringComparison.OrdinalIgnoreCase);
-        if (!open && !action.Equals("close", StringComparison.OrdinalIgnoreCase))
-        {
-            if (!int.TryParse(action, out int index) || index < 0)
-                return "Open, close or an item number, not \"" + action + "\".";
-            if (!state.DropDownOpen)
-                return "The drop-down of \"" + id + "\" is closed.";
-            if (index != state.Picked)
-            {
-                state.Picked = index;
-                AcRibbonUtils.IntPropertyChange picked = new AcRibbonUtils.IntPropertyChange { Property = AcRibbonUtils.RibbonProperty.kSelectedItem, Value = index };
-                combo.NotifyPropertyChangedInt(&picked);
-            }
-        }
-        if (open != state.DropDownOpen)
-        {
-            state.DropDownOpen = open;
-            AcRibbonUtils.BoolPropertyChange change = new AcRibbonUtils.BoolPropertyChange { Property = AcRibbonUtils.RibbonProperty.kDropDownOpen, Value = open ? 1 : 0 };
-            combo.NotifyPropertyChangedBool(&change);
-        }
-        return null;
     }
 }
 

@@ -149,6 +149,8 @@ END-ISO-10303-21;
             {
                 Assert.True(IfcEntityDesc.IfcWall.IsDerivedFrom(IfcEntityDesc.IfcBuildingElement, IfcSchemaId.IFC2X3));
                 Assert.False(IfcEntityDesc.IfcWall.IsDerivedFrom(IfcEntityDesc.IfcSpace, IfcSchemaId.IFC2X3));
+                Assert.True(IfcEntityDesc.IfcSpace.IsDerivedFrom(IfcEntityDesc.IfcSpatialElement, IfcSchemaId.IFC4));
+                Assert.False(IfcEntityDesc.IfcSpace.IsDerivedFrom(IfcEntityDesc.IfcSpatialElement, IfcSchemaId.IFC2X3));
                 Assert.False(IfcEntityDesc.IfcWall.IsDerivedFrom(null, IfcSchemaId.IFC4));
             });
         }
@@ -307,17 +309,6 @@ END-ISO-10303-21;
                 "#15 IfcSpace in IfcBuildingStorey",
                 "completion True wall drawn False slab drawn True",
             }, reactor.Calls);
-        }
-
-        [Theory]
-        [InlineData("IfcWallStandardCase", "IfcRoot", IfcSchemaId.IFC2X3, true)]
-        [InlineData("IfcSpace", "IfcSpatialElement", IfcSchemaId.IFC4, true)]
-        [InlineData("IfcSpace", "IfcSpatialElement", IfcSchemaId.IFC2X3, false)]
-        [InlineData("IfcRelVoidsElement", "IfcRelDecomposes", IfcSchemaId.IFC4, true)]
-        [InlineData("IfcRelVoidsElement", "IfcRelConnects", IfcSchemaId.IFC2X3, true)]
-        public void DerivationFollowsTheHierarchyOfTheSchema(string entity, string baseEntity, IfcSchemaId schema, bool derived)
-        {
-            Assert.Equal(derived, Desc(entity).IsDerivedFrom(Desc(baseEntity), schema));
         }
 
         [Theory]

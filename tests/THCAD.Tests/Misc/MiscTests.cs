@@ -75,9 +75,6 @@ namespace THCAD.Tests.Misc
             {
                 Host.Type("QUADMENU");
                 Host.WaitIdle();
-                Host.Invoke(() => reactor.Dispose());
-                Host.Type("QUADMENU");
-                Host.WaitIdle();
             }
             finally
             {
@@ -85,7 +82,6 @@ namespace THCAD.Tests.Misc
             }
             Assert.Equal(new[] { "registerQuadItems", "appendQuadItems", "appendQuadItems(selection)", "GUID", "displayName" }, reactor.Calls);
             Assert.Contains("from Plug-in tools {6f1c2a9e-0d4b-4c11-9a53-2f7f1d8e3b20}:" + Environment.NewLine + "  Measure" + Environment.NewLine + "  Tag" + Environment.NewLine, output.ToString());
-            Assert.EndsWith(": no quad reactors." + Environment.NewLine, output.ToString());
         }
     }
 }

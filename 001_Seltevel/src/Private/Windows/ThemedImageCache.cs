@@ -338,7 +338,7 @@ namespace Seltevel.Private.Windows
                 {
                     string ext = Path.GetExtension(path);
                     if (!string.IsNullOrEmpty(ext))
-                        path = path.Insert(path.LastIndexOf(ext), "_" + themeSuffix);
+                        path = path.Insert(path.IndexOf(ext), "_" + themeSuffix);
                     else
                         path = (path + string.Concat("_", themeSuffix));
                     // The themed Uri is only returned when the file actually exists, so a missing
@@ -377,7 +377,7 @@ namespace Seltevel.Private.Windows
                 resName = resName.Remove(resName.Length - 1);
                 string ext2 = Path.GetExtension(resName);
                 if (!string.IsNullOrEmpty(ext2))
-                    resName = resName.Insert(resName.LastIndexOf(ext2), "_" + themeSuffix);
+                    resName = resName.Insert(resName.IndexOf(ext2), "_" + themeSuffix);
                 else
                     resName = (resName + string.Concat("_", themeSuffix));
 

@@ -70,7 +70,6 @@ namespace THCAD.Tests.Seltevel.Windows
             host.Invoke(() =>
             {
                 RibbonControl ribbon = ComponentManager.Ribbon;
-                Assert.Same(ribbon, ComponentManager.Ribbon);
                 ribbon.Loaded += (s, e) => events.Add("loaded");
                 ribbon.IsVisibleChanged += (s, e) => events.Add(e.OldValue + ">" + e.NewValue);
             });

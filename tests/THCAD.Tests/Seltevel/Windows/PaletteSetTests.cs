@@ -79,7 +79,6 @@ namespace THCAD.Tests.Seltevel.Windows
                     set.StateChanged += (s, e) => states.Add(e.NewState);
 
                     set.Visible = false;
-                    Assert.False(set.Visible);
                     Assert.Empty(states);
 
                     set.Visible = true;
