@@ -13,7 +13,7 @@ namespace THCADLauncher
     {
 
         [DllImport("user32.dll", EntryPoint = "ShowWindow")]
-        private static extern bool ShowWindow(long hwnd, uint nCmdShow);
+        private static extern bool ShowWindow(IntPtr hwnd, uint nCmdShow);
         //最大化       
         private const uint SW_SHOWMAXIMIZED = 3;
         //恢复默认大小       
@@ -39,8 +39,9 @@ namespace THCADLauncher
             int curProcId = Process.GetCurrentProcess().Id;
             // Waits until every earlier instance of this launcher from the same path has exited,
             // so that several files opened at once are handed to the CAD program one at a time. A
-            // lower process id is taken to mean an earlier start.
-            while (Process.GetProcessesByName(procName).Where(x => x.MainModule.FileName.Equals(Application.ExecutablePath) && x.Id < curProcId).Count() > 0)
+            // lower process id is taken to mean an earlier start; one that exits while it is read
+            // is no longer waited for.
+            while (Process.GetProcessesByName(procName).Where(x => { try { return x.MainModule.FileName.Equals(Application.ExecutablePath) && x.Id < curProcId; } catch (Exception) { return false; } }).Count() > 0)
             {
                 Thread.Sleep(1000);
             }
@@ -131,13 +132,13 @@ namespace THCADLauncher
                     catch
                     {
                         Thread.Sleep(1000);
-                        // On the last failed attempt it tries CreateObject once; if that throws
-                        // too, acadObj stays null and the exception below is raised.
+                        // On the last failed attempt it tries CreateObject with the ProgId once; if
+                        // that throws too, acadObj stays null and the exception below is raised.
                         if (i == 0)
                         {
                             try
                             {
-                                acadObj = Microsoft.VisualBasic.Interaction.CreateObject(THCADFilePath);
+                                acadObj = Microsoft.VisualBasic.Interaction.CreateObject(progId);
                             }
                             catch (Exception)
                             {
@@ -157,7 +158,7 @@ namespace THCADLauncher
                 // 如果该THCAD应用程序最小化，则恢复窗口。
                 if (acadObj.WindowState == 2)
                 {
-                    ShowWindow((long)acadObj.HWND, flag);
+                    ShowWindow(new IntPtr((long)acadObj.HWND), flag);
                 }
             }
             else

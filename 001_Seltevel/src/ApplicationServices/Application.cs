@@ -258,8 +258,10 @@ namespace Seltevel.ApplicationServices
             {
                 ((IDisposable)pHook).Dispose();
                 // Removing with new delegate instances works because delegate removal matches by
-                // target and method. This leaves the form free to be shown again with persist
-                // false.
+                // target and method. This leaves the form free to be shown again, with each
+                // notification attached once.
+                form.Load -= new System.EventHandler(FormsMessageLoop.OnWinformOpened);
+                form.Closed -= new System.EventHandler(FormsMessageLoop.OnWinformClosed);
                 if (persist)
                 {
                     form.Load -= new System.EventHandler(DialogPersistence.FormLoadHandler);
@@ -514,7 +516,8 @@ namespace Seltevel.ApplicationServices
             WindowInteropHelper oHost = new WindowInteropHelper(form);
             oHost.Owner = owner;
 
-            IntPtr hwnd = oHost.Handle;
+            // A new window has no handle before Show: EnsureHandle makes it, so the style applies.
+            IntPtr hwnd = oHost.EnsureHandle();
             Teigha.IntPtrs.HWND hWnd = new Teigha.IntPtrs.HWND(hwnd);
 
             // Avoid modal dialogs hide this modeless dialog

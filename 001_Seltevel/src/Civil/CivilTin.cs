@@ -236,8 +236,7 @@ namespace Seltevel.Civil {
             if (((object)rhs ) == null)
                 throw new ArgumentException();
                 
-            // Items from different surfaces compare as equal (0), so Equals also reports them as
-            // equal.
+            // Items from different surfaces compare as 0; Equals tells them apart by their surface.
             if ( this.Surface != rhs.Surface )
                 return 0;
             // The native comparison decides ordering only for two triangles of the same surface.
@@ -252,8 +251,8 @@ namespace Seltevel.Civil {
 
             var other = rhs as TinSurfaceTriangle;
 
-            // Equality is defined through CompareTo, so it follows the same surface rule.
-            return (other != null) ? ( CompareTo(other) == 0) : false;
+            // Equal only on the same surface, where CompareTo and the hash code agree.
+            return (other != null && this.Surface == other.Surface) ? ( CompareTo(other) == 0) : false;
         }
 
         public unsafe override int GetHashCode() {
@@ -301,7 +300,7 @@ namespace Seltevel.Civil {
             if (((object)rhs ) == null)
                 throw new ArgumentException();
                 
-            // As with triangles, vertices on different surfaces compare as equal.
+            // As with triangles, vertices on different surfaces compare as 0.
             if ( this.Surface != rhs.Surface )
                 return 0;
             rv = Module1.tgs((AcCivilTinPoint*)m_imp, (AcCivilTinPoint*)rhs.m_imp);
@@ -316,7 +315,7 @@ namespace Seltevel.Civil {
 
             var other = rhs as TinSurfaceVertex;
 
-            return (other != null) ? ( CompareTo(other) == 0) : false;
+            return (other != null && this.Surface == other.Surface) ? ( CompareTo(other) == 0) : false;
         }
 
         public unsafe override int GetHashCode() {
@@ -348,7 +347,7 @@ namespace Seltevel.Civil {
 
             var other = rhs as TinSurfaceEdge;
 
-            return (other != null) ? ( CompareTo(other) == 0) : false;
+            return (other != null && this.Surface == other.Surface) ? ( CompareTo(other) == 0) : false;
         }
 
         public unsafe bool IsValid { get {

@@ -67,10 +67,10 @@ namespace Seltevel.Ifc
 		{
 			String* impObj = GetImpObj();
 			char* value = Module1.snh(impObj);
-			// GC.KeepAlive is called before the copy is made. After that point the native buffer
-			// is not guaranteed to outlive the wrapper.
+			// The wrapper is kept alive until the copy is made, so the native buffer outlives it.
+			string result = new string(value);
 			GC.KeepAlive(this);
-			return new string(value);
+			return result;
 		}
 	}
 

@@ -71,9 +71,8 @@ namespace Seltevel.PlottingServices {
 		}
 
 		public sealed override bool Equals(object obj) {
-			// A non-null argument of another type makes this cast throw InvalidCastException
-			// instead of returning false.
-			return !object.ReferenceEquals(obj, null) && this.IsEqualTo((MediaBounds)obj, Tolerance.Global);
+			// Null or an argument of another type is not equal.
+			return obj is MediaBounds && this.IsEqualTo((MediaBounds)obj, Tolerance.Global);
 		}
 
 		public bool IsEqualTo(MediaBounds a) {

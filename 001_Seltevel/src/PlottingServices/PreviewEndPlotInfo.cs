@@ -40,8 +40,9 @@ namespace Seltevel.PlottingServices
       if (disposing)
       {
         // Dispose(false) frees nothing, so the native block is released only on the explicit
-        // Dispose path.
+        // Dispose path; the pointer is cleared, so a second Dispose frees nothing again.
         Module1.delete((void*) this.p_PltPrv, 4UL);
+        this.p_PltPrv = null;
         GC.KeepAlive(this);
       }
     }

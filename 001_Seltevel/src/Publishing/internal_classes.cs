@@ -51,7 +51,7 @@ namespace Seltevel.Publishing
     }
 
     public int Count { get { return m_attributes.Count; } }
-    public System.Object SyncRoot { get { return null; } }
+    public System.Object SyncRoot { get { return this; } }
     public bool IsSynchronized { get { return false; } }
 
     public System.Collections.IEnumerator GetEnumerator() { return m_attributes.GetEnumerator(); }
@@ -138,7 +138,7 @@ namespace Seltevel.Publishing
     }
 
     public int Count { get { return m_attributes.Count; } }
-    public System.Object SyncRoot { get { return null; } }
+    public System.Object SyncRoot { get { return this; } }
     public bool IsSynchronized { get { return false; } }
 
     public System.Collections.IEnumerator GetEnumerator() { return m_attributes.GetEnumerator(); }

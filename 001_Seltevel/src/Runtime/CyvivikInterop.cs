@@ -103,16 +103,17 @@ public static resbuf* ObjectsToResbuf(params object[] input) {
         foreach (object obj in input) {
 
             resbuf* rb = Seltevel.ApplicationServices.Module1.acutNewRb(5019);
-            Utilities.ObjectToResbuf(obj, rb);
 
             // The first node becomes the head; each later node is linked after the previous one so
-            // input order is kept.
+            // input order is kept. It is linked before it is filled, so a failed conversion frees it
+            // with the chain.
             if (lastButOne != null)
                 lastButOne->lnext = rb;
             else
                 head = rb;
 
             lastButOne = rb;
+            Utilities.ObjectToResbuf(obj, rb);
         }
 
     }

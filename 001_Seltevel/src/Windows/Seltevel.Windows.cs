@@ -320,6 +320,12 @@ internal class NonFinalizableWindow : Window
     }
   }
 
+  /// <summary>
+  /// The window is not this wrapper's: releasing the wrapper leaves it open.
+  /// </summary>
+  protected override void DeleteUnmanagedObject() {
+  }
+
   private void  DisposeManaged()
   {
 	System.GC.SuppressFinalize((object) this);

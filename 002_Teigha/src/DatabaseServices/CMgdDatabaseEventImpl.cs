@@ -676,20 +676,19 @@ namespace Teigha.DatabaseServices
       GC.KeepAlive(this);
     }
 
-    /// <summary>
-    /// Static like DatabaseConstructed: a list shared by all instances, with no reactor
-    /// registration. Bit 41, between WblockNotice and XrefAttachEnded, is not used by any method
-    /// here.
-    /// </summary>
-    public static EventHandler m_pXrefAttachAbortedEvent = null;
-    public static void add_XrefAttachAborted(EventHandler value)
+    public EventHandler m_pXrefAttachAbortedEvent = null;
+    public void add_XrefAttachAborted(EventHandler value)
     {
+      eventReactorAddRef(1L << 41);
       m_pXrefAttachAbortedEvent = (EventHandler)EventHandler.Combine(m_pXrefAttachAbortedEvent, value);
+      GC.KeepAlive(this);
     }
 
-    public static void remove_XrefAttachAborted(EventHandler value)
+    public void remove_XrefAttachAborted(EventHandler value)
     {
+      eventReactorRelease(1L << 41);
       m_pXrefAttachAbortedEvent = (EventHandler)EventHandler.Remove(m_pXrefAttachAbortedEvent, value);
+      GC.KeepAlive(this);
     }
 
     public EventHandler m_pXrefAttachEndedEvent = null;

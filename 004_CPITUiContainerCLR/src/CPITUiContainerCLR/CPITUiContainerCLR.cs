@@ -71,19 +71,32 @@ namespace CPITUiContainerCLR
             InitializeUiContainer();
         }
 
+        /// <summary>
+        /// Hides and lets go of the panel, which has no release of its own, then unhooks and
+        /// disposes the host with its window.
+        /// </summary>
         void ReleaseManaged()
         {
-            return;
+            if (null != m_hCyvivikPanel)
+            {
+                m_hCyvivikPanel.Visible = false;
+                m_hCyvivikPanel = null;
+            }
+            if (null != m_host)
+            {
+                m_host.SizeChanged -= OnHostSizeChanged;
+                m_host.HandleCreated -= OnHostHandleCreated;
+                m_host.Dispose();
+                m_host = null;
+            }
         }
 
         public void Show()
         {
-            // Show creates the panel on first use but leaves it hidden, so a second Show is needed
-            // to make it appear.
+            // Show creates the panel on first use, then makes it visible.
             if (null == m_hCyvivikPanel)
                 InitializeUiContainer();
-            else
-                m_hCyvivikPanel.Visible = true;
+            m_hCyvivikPanel.Visible = true;
         }
 
         public void Hide()
@@ -258,8 +271,7 @@ namespace CPITUiContainerCLR
                 // this; InitializeHost runs first in both constructor paths.
                 m_hCyvivikPanel = new Seltevel.Windows.Panel(m_panelId, this.m_dockTemplate, m_host);
                 m_hCyvivikPanel.Title = this.m_panelTitle;
-                // Created hidden; Show makes it visible, and the first Show after a late init only
-                // creates it.
+                // Created hidden; Show makes it visible.
                 m_hCyvivikPanel.Visible = false;
 
                 // Covers an icon set before the panel existed; SetPanelIcon covers the other

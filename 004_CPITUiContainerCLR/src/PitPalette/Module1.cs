@@ -141,6 +141,8 @@ namespace PitPalette
 
         private void ReleaseManaged()
             {
+                if (m_hCyvivikPanel != null)
+                    m_hCyvivikPanel.StateChanged -= OnPanelStateChanged;
             }
 
         public IntPtr GetHostHwnd()

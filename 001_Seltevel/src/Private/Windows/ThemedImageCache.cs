@@ -128,8 +128,9 @@ namespace Seltevel.Private.Windows
                     // The Uri is cleared first so that any source whose Uri cannot be discovered
                     // leaves m_uri null, which turns off themed lookups in the indexer.
                     m_source = value;
-                    // Reset cached Uri.
+                    // Reset cached Uri and the theme images made from the old source.
                     m_uri = null;
+                    m_themedImages = null;
                     if (value != null)
                     {
                         // Discover source's Uri
@@ -202,13 +203,15 @@ namespace Seltevel.Private.Windows
             get { return m_uri; }
             set
             {
-                // Setting the same Uri keeps the cached image; a different one forces a reload on
-                // the next Image read.
+                // Setting the same Uri keeps the cached images; a different one forces a reload on
+                // the next Image or themed read.
                 if (m_uri != value)
                 {
                     m_uri = value;
                     // Reset cached image.
                     m_source = null;
+                    // Reset cached theme images of the old Uri.
+                    m_themedImages = null;
                 }
             }
         }
@@ -279,9 +282,12 @@ namespace Seltevel.Private.Windows
         internal void MergeImage(ThemedImageCache source)
         {
             // The Uri is copied before the image, so the Image setter can then re-derive m_uri
-            // from the source image when it differs.
+            // from the source image when it differs; an image that cannot name its Uri (a bitmap
+            // frame) keeps the copied one.
             ImageUri = source.m_uri;
             Image = source.Image;
+            if (m_uri == null)
+                m_uri = source.m_uri;
         }
 
         internal void ResetImage()
@@ -332,13 +338,13 @@ namespace Seltevel.Private.Windows
             // if the image source is a local file.
             if (scheme == "file")
             {
-                // path without file scheme part
-                path = m_uri.LocalPath;
+                // path without file scheme part; a relative Uri is a path already
+                path = m_uri.IsAbsoluteUri ? m_uri.LocalPath : m_uri.OriginalString;
                 if (path != null)
                 {
                     string ext = Path.GetExtension(path);
                     if (!string.IsNullOrEmpty(ext))
-                        path = path.Insert(path.IndexOf(ext), "_" + themeSuffix);
+                        path = path.Insert(path.LastIndexOf(ext), "_" + themeSuffix);
                     else
                         path = (path + string.Concat("_", themeSuffix));
                     // The themed Uri is only returned when the file actually exists, so a missing
@@ -377,7 +383,7 @@ namespace Seltevel.Private.Windows
                 resName = resName.Remove(resName.Length - 1);
                 string ext2 = Path.GetExtension(resName);
                 if (!string.IsNullOrEmpty(ext2))
-                    resName = resName.Insert(resName.IndexOf(ext2), "_" + themeSuffix);
+                    resName = resName.Insert(resName.LastIndexOf(ext2), "_" + themeSuffix);
                 else
                     resName = (resName + string.Concat("_", themeSuffix));
 
@@ -414,8 +420,8 @@ namespace Seltevel.Private.Windows
                 // Define the image
                 BitmapDecoder frame;
 
-                // Decoding errors covered by the catches below leave the result null; other
-                // exception types propagate to the caller.
+                // Missing, unsupported or corrupt files leave the result null; other exception
+                // types propagate to the caller.
                 frame = BitmapDecoder.Create(uri, BitmapCreateOptions.PreservePixelFormat, BitmapCacheOption.Default);
                 if (frame != null)
                     return frame.Frames;
@@ -424,6 +430,9 @@ namespace Seltevel.Private.Windows
             {
             }
             catch (NotSupportedException)
+            {
+            }
+            catch (FormatException)
             {
             }
             return null;

@@ -52,5 +52,18 @@ namespace THCAD.Tests.Seltevel.Windows
             });
             Assert.Equal(new[] { "pane Right double", "tray Left", "pane deleted" }, events);
         }
+
+        [Fact]
+        public void DisposingTheStatusBarWindowLeavesTheHostsWindowOpen()
+        {
+            HostSession.Current.Invoke(() =>
+            {
+                StatusBar bar = App.StatusBar;
+                IntPtr handle = bar.Window.Handle;
+                bar.Window.Dispose();
+                Assert.NotEqual(IntPtr.Zero, handle);
+                Assert.Equal(handle, bar.Window.Handle);
+            });
+        }
     }
 }
