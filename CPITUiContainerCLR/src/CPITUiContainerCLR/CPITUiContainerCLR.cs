@@ -307,12 +307,12 @@ namespace CPITUiContainerCLR
         }
 
         /// <summary>
-        /// A_0 is true from Dispose() and false from finalization; only the true path touches
+        /// disposing is true from Dispose() and false from finalization; only the true path touches
         /// managed members.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
                 ReleaseManaged();
         }
 

@@ -53,7 +53,7 @@ internal unsafe partial class Module1
   /// </summary>
   internal static void PitPalette_EnsurePanel()
   {
-    if ((HostSingleton.Instance == null))
+    if (HostSingleton.Instance == null)
       HostSingleton.Instance = new CPITPropertyPaletteUiContainerCLR();
   }
 
@@ -78,12 +78,11 @@ internal unsafe partial class Module1
   internal static IntPtr PitPalette_GetHostHwnd()
   {
     CPITPropertyPaletteUiContainerCLR host = HostSingleton.Instance;
-    if ((host == null))
+    if (host == null)
       {
         return IntPtr.Zero;
       }
-    IntPtr handle = host.GetHostHwnd();
-    return handle;
+    return host.GetHostHwnd();
   }
 
   /// <summary>
@@ -94,8 +93,7 @@ internal unsafe partial class Module1
     CPITPropertyPaletteUiContainerCLR host = HostSingleton.Instance;
     if (host != null)
       {
-        IntPtr handle = hDlg;
-        host.SetChildDialogHandle(handle);
+        host.SetChildDialogHandle(hDlg);
       }
   }
 }
@@ -165,9 +163,9 @@ namespace PitPalette
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose(bool A_0)
+        protected override void Dispose(bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     try
                     {
