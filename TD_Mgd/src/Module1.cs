@@ -257,7 +257,7 @@ internal partial class Module1 {
         // Bit 1 of flags asks for the memory to be freed after kui runs. The returned pointer is
         // then dangling and serves only as a value.
         if ((flags & 1u) != 0u) {
-            @delete((void*)obj, 8uL);
+            @delete(obj, 8uL);
         }
         return obj;
     }
@@ -414,13 +414,13 @@ internal partial class Module1 {
         // and then also ends in odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete((sbyte*)a, 8uL);
+                @delete(a, 8uL);
             }
             else {
-                odrxFree((sbyte*)a);
+                odrxFree(a);
             }
         }
-        return (void*)a;
+        return a;
     }
 
     internal static unsafe void* DeleteLine3d(OdGeLine3d* a, uint flags) {
@@ -429,13 +429,13 @@ internal partial class Module1 {
         // null-checked path to odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete((sbyte*)a, 8uL);
+                @delete(a, 8uL);
             }
             else {
-                odrxFree((sbyte*)a);
+                odrxFree(a);
             }
         }
-        return (void*)a;
+        return a;
     }
 
     internal static unsafe void* DeleteSurface(OdGeSurface* a, uint flags) {
@@ -444,13 +444,13 @@ internal partial class Module1 {
         // null-checked path to odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete((sbyte*)a, 8uL);
+                @delete(a, 8uL);
             }
             else {
-                odrxFree((sbyte*)a);
+                odrxFree(a);
             }
         }
-        return (void*)a;
+        return a;
     }
 
     internal static unsafe void ReleasePlaneEntity(OdGePlane* a) {
@@ -480,7 +480,7 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
         return (NativeObjectBase*)ptr;
@@ -503,7 +503,7 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
         nint result = (nint)ptr;
@@ -527,7 +527,7 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
         nint result = (nint)ptr;
@@ -551,7 +551,7 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
         nint result = (nint)ptr;
@@ -575,7 +575,7 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
         nint result = (nint)ptr;
@@ -599,7 +599,7 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
         nint result = (nint)ptr;
@@ -623,7 +623,7 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
         nint result = (nint)ptr;
@@ -759,7 +759,7 @@ internal partial class Module1 {
         // assigned.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(void**)a = value.ToPointer();
-        return (aap*)a;
+        return a;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -786,7 +786,7 @@ internal partial class Module1 {
             if (GetProgressMeterTarget(wrapped) != null) {
                 ProgressMeter oldMeter = GetProgressMeterTarget(wrapped);
                 if (oldMeter is not null) {
-                    ((IDisposable)oldMeter).Dispose();
+                    oldMeter.Dispose();
                 }
             }
             SetProgressMeter(wrapped, _new_ptr);
@@ -933,7 +933,7 @@ internal partial class Module1 {
         IntPtr intPtr = new IntPtr(*(long*)wrapped);
         GCHandle gCHandle = (GCHandle)intPtr;
         gCHandle.Target = t;
-        return (aca*)wrapped;
+        return wrapped;
     }
 
     internal static unsafe void FreeStreamBuffer(void* p) {
@@ -959,7 +959,7 @@ internal partial class Module1 {
         // This handle starts with no target. Pair it with FreeStreamBufHandle.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(void**)wrapped = value.ToPointer();
-        return (aca*)wrapped;
+        return wrapped;
     }
 
     internal static unsafe void ReleaseBinaryData(OdBinaryData* _obj) {
@@ -1011,7 +1011,7 @@ internal partial class Module1 {
         // This handle starts with no target. Pair it with FreeContextHandle.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(void**)wrapped = value.ToPointer();
-        return (ace*)wrapped;
+        return wrapped;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1038,7 +1038,7 @@ internal partial class Module1 {
         IntPtr intPtr = new IntPtr(*(long*)wrapped);
         GCHandle gCHandle = (GCHandle)intPtr;
         gCHandle.Target = t;
-        return (acj*)wrapped;
+        return wrapped;
     }
 
     internal static unsafe void FreeDrawableBlock(void* p) {
@@ -1064,6 +1064,6 @@ internal partial class Module1 {
         // This handle starts with no target. Pair it with FreeDrawableHandle.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(void**)wrapped = value.ToPointer();
-        return (acj*)wrapped;
+        return wrapped;
     }
 }
