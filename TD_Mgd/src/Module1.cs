@@ -22,8 +22,7 @@ internal partial class Module1 {
         // and milliseconds, with the day count taken from qxg. Example: 3,723,456 ms gives 1 h,
         // (3,723,456 − 3,600,000) / 60,000 = 2 min, (3,723,456 − 3,720,000) / 1000 = 3 s, and 456
         // ms. The cast to int keeps only the low 32 bits of what qxh returns.
-        TimeSpan result = new TimeSpan((int)qxg((OdTimeStamp*)input), hours, (msecs - hours * 3600000) / 60000, (msecs - msecs / 60000 * 60000) / 1000, msecs - msecs / 1000 * 1000);
-        return result;
+        return new TimeSpan((int)qxg((OdTimeStamp*)input), hours, (msecs - hours * 3600000) / 60000, (msecs - msecs / 60000 * 60000) / 1000, msecs - msecs / 1000 * 1000);
     }
 
     internal static unsafe void SystemDateToOdDbDate(DateTime input, OdDbDate* time) {
@@ -506,8 +505,7 @@ internal partial class Module1 {
                 @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreateLineSeg3dWrapper(OdGeLineSeg3d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
@@ -530,8 +528,7 @@ internal partial class Module1 {
                 @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreatePlaneWrapper(OdGePlane* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
@@ -554,8 +551,7 @@ internal partial class Module1 {
                 @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreateCircArc2dWrapper(OdGeCircArc2d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
@@ -578,8 +574,7 @@ internal partial class Module1 {
                 @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreateCircArc3dWrapper(OdGeCircArc3d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
@@ -602,8 +597,7 @@ internal partial class Module1 {
                 @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreateLineSeg2dWrapper(OdGeLineSeg2d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
@@ -626,8 +620,7 @@ internal partial class Module1 {
                 @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe void FreeUnmanagedMemory(void* p) {
