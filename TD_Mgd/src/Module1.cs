@@ -185,7 +185,7 @@ internal partial class Module1 {
     internal static unsafe void @delete(void* p, void* place, ab.__clr_placement_new_t tag) {
     }
 
-    internal static unsafe OdGiRasterImage* TransferRasterImage(NativeSlot091* holder) {
+    internal static unsafe OdGiRasterImage* TransferRasterImage(RasterImageSlot* holder) {
         // Ownership passes to the caller: the slot is nulled so the holder no longer refers to the
         // image.
         OdGiRasterImage* image = *(OdGiRasterImage**)holder;
@@ -338,7 +338,7 @@ internal partial class Module1 {
         jox();
     }
 
-    internal static unsafe void ReleaseWrappedObject(NativeHandle8Item31* holder) {
+    internal static unsafe void ReleaseWrappedObject(WrappedObjectHolder* holder) {
         // The value passed to lco is 16 less than the address stored in the holder's first word.
         lco(*(long*)holder - 16L);
     }
@@ -357,7 +357,7 @@ internal partial class Module1 {
         odrxFree(p);
     }
 
-    internal static unsafe void DisposeSequence(Layout16Block01* sequence) {
+    internal static unsafe void DisposeSequence(Sequence* sequence) {
         lgf(sequence);
     }
 
@@ -369,11 +369,11 @@ internal partial class Module1 {
         lgh(table);
     }
 
-    internal static unsafe void DisposeCurveSet(Layout16Block12* curves) {
+    internal static unsafe void DisposeCurveSet(CurveSet* curves) {
         lgk(curves);
     }
 
-    internal static unsafe void DisposeSurfaceSet(Layout16Block02* surfaces) {
+    internal static unsafe void DisposeSurfaceSet(SurfaceSet* surfaces) {
         lgl(surfaces);
     }
 
@@ -381,7 +381,7 @@ internal partial class Module1 {
         lgm(regions);
     }
 
-    internal static unsafe void DisposeShapeList(Layout16Block28* shapes) {
+    internal static unsafe void DisposeShapeList(ShapeList* shapes) {
         lgn(shapes);
     }
 
@@ -456,7 +456,7 @@ internal partial class Module1 {
         sbc((OdGeEntity3d*)a);
     }
 
-    internal static unsafe void ReleaseLineBuffer(NativeHandle8Item08* holder) {
+    internal static unsafe void ReleaseLineBuffer(LineBufferHolder* holder) {
         // The value passed to lhj is 16 less than the address stored in the holder's first word.
         lhj(*(long*)holder - 16L);
     }
@@ -465,9 +465,9 @@ internal partial class Module1 {
         // This is a 32-byte block for the wrapper. If lir throws, constructed stays false and the
         // finally block returns the memory. If @new returns null, the result is null and no
         // wrapper is built.
-        NativeBlock32Item43* mem = (NativeBlock32Item43*)@new(32uL);
+        SurfaceWrapper* mem = (SurfaceWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item43* ptr;
+        SurfaceWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = lir(mem, pT, bOwner);
@@ -488,9 +488,9 @@ internal partial class Module1 {
     internal static unsafe nint CreateLine3dWrapper(OdGeLine3d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
         // This follows the same 32-byte allocate-then-construct pattern. The block is freed only
         // when liq throws.
-        NativeBlock32Item15* mem = (NativeBlock32Item15*)@new(32uL);
+        Line3dWrapper* mem = (Line3dWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item15* ptr;
+        Line3dWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = liq(mem, pT, bOwner);
@@ -511,9 +511,9 @@ internal partial class Module1 {
     internal static unsafe nint CreateLineSeg3dWrapper(OdGeLineSeg3d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
         // This follows the same 32-byte allocate-then-construct pattern. The block is freed only
         // when lip throws.
-        NativeBlock32Item17* mem = (NativeBlock32Item17*)@new(32uL);
+        LineSeg3dWrapper* mem = (LineSeg3dWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item17* ptr;
+        LineSeg3dWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = lip(mem, pT, bOwner);
@@ -534,9 +534,9 @@ internal partial class Module1 {
     internal static unsafe nint CreatePlaneWrapper(OdGePlane* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
         // This follows the same 32-byte allocate-then-construct pattern. The block is freed only
         // when lio throws.
-        NativeBlock32Item27* mem = (NativeBlock32Item27*)@new(32uL);
+        PlaneWrapper* mem = (PlaneWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item27* ptr;
+        PlaneWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = lio(mem, pT, bOwner);
@@ -603,9 +603,9 @@ internal partial class Module1 {
     internal static unsafe nint CreateLineSeg2dWrapper(OdGeLineSeg2d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
         // This follows the same 32-byte allocate-then-construct pattern. The block is freed only
         // when lij throws.
-        NativeBlock32Item16* mem = (NativeBlock32Item16*)@new(32uL);
+        LineSeg2dWrapper* mem = (LineSeg2dWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item16* ptr;
+        LineSeg2dWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = lij(mem, pT, bOwner);
@@ -882,7 +882,7 @@ internal partial class Module1 {
         _atexit_m((delegate*<void>)(&llx));
     }
 
-    internal static unsafe RxSystemServicesImpl* TakeSystemServicesImpl(NativeSlot123* holder) {
+    internal static unsafe RxSystemServicesImpl* TakeSystemServicesImpl(SystemServicesImplSlot* holder) {
         // Ownership passes to the caller: the slot is nulled so the holder no longer refers to the
         // services object.
         RxSystemServicesImpl* services = *(RxSystemServicesImpl**)holder;

@@ -183,13 +183,13 @@ internal partial class Module1
 
     // ---- containers: the first word points at the data behind a 16-byte header ----
 
-    internal static unsafe void lgf(Layout16Block01* c) { NativeArrays.DisposeArray((IntPtr)c); }
+    internal static unsafe void lgf(Sequence* c) { NativeArrays.DisposeArray((IntPtr)c); }
     internal static unsafe void lgg(hd* c) { NativeArrays.DisposeArray((IntPtr)c); }
     internal static unsafe void lgh(hb* c) { NativeArrays.DisposeArray((IntPtr)c); }
-    internal static unsafe void lgk(Layout16Block12* c) { NativeArrays.DisposeArray((IntPtr)c); }
-    internal static unsafe void lgl(Layout16Block02* c) { NativeArrays.DisposeArray((IntPtr)c); }
+    internal static unsafe void lgk(CurveSet* c) { NativeArrays.DisposeArray((IntPtr)c); }
+    internal static unsafe void lgl(SurfaceSet* c) { NativeArrays.DisposeArray((IntPtr)c); }
     internal static unsafe void lgm(fv* c) { NativeArrays.DisposeArray((IntPtr)c); }
-    internal static unsafe void lgn(Layout16Block28* c) { NativeArrays.DisposeArray((IntPtr)c); }
+    internal static unsafe void lgn(ShapeList* c) { NativeArrays.DisposeArray((IntPtr)c); }
 
     // ---- Ge wrappers: a 32-byte block holding (pointer, owner flag) ----
 
@@ -203,13 +203,13 @@ internal partial class Module1
         return mem;
     }
 
-    internal static unsafe NativeBlock32Item43* lir(NativeBlock32Item43* mem, OdGeSurface* pT, bool bOwner) { return (NativeBlock32Item43*)FillWrapper(mem, pT, bOwner); }
-    internal static unsafe NativeBlock32Item15* liq(NativeBlock32Item15* mem, OdGeLine3d* pT, bool bOwner) { return (NativeBlock32Item15*)FillWrapper(mem, pT, bOwner); }
-    internal static unsafe NativeBlock32Item17* lip(NativeBlock32Item17* mem, OdGeLineSeg3d* pT, bool bOwner) { return (NativeBlock32Item17*)FillWrapper(mem, pT, bOwner); }
-    internal static unsafe NativeBlock32Item27* lio(NativeBlock32Item27* mem, OdGePlane* pT, bool bOwner) { return (NativeBlock32Item27*)FillWrapper(mem, pT, bOwner); }
+    internal static unsafe SurfaceWrapper* lir(SurfaceWrapper* mem, OdGeSurface* pT, bool bOwner) { return (SurfaceWrapper*)FillWrapper(mem, pT, bOwner); }
+    internal static unsafe Line3dWrapper* liq(Line3dWrapper* mem, OdGeLine3d* pT, bool bOwner) { return (Line3dWrapper*)FillWrapper(mem, pT, bOwner); }
+    internal static unsafe LineSeg3dWrapper* lip(LineSeg3dWrapper* mem, OdGeLineSeg3d* pT, bool bOwner) { return (LineSeg3dWrapper*)FillWrapper(mem, pT, bOwner); }
+    internal static unsafe PlaneWrapper* lio(PlaneWrapper* mem, OdGePlane* pT, bool bOwner) { return (PlaneWrapper*)FillWrapper(mem, pT, bOwner); }
     internal static unsafe hc* lil(hc* mem, OdGeCircArc2d* pT, bool bOwner) { return (hc*)FillWrapper(mem, pT, bOwner); }
     internal static unsafe he* lik(he* mem, OdGeCircArc3d* pT, bool bOwner) { return (he*)FillWrapper(mem, pT, bOwner); }
-    internal static unsafe NativeBlock32Item16* lij(NativeBlock32Item16* mem, OdGeLineSeg2d* pT, bool bOwner) { return (NativeBlock32Item16*)FillWrapper(mem, pT, bOwner); }
+    internal static unsafe LineSeg2dWrapper* lij(LineSeg2dWrapper* mem, OdGeLineSeg2d* pT, bool bOwner) { return (LineSeg2dWrapper*)FillWrapper(mem, pT, bOwner); }
 
     // ---- exit ----
 

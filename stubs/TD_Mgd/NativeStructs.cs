@@ -67,19 +67,19 @@ internal struct ManagedModuleBase { }
 internal struct NativeObjectBase { }
 internal struct HINSTANCE__ { }
 
-[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct NativeBlock32Item15 { }
-[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct NativeBlock32Item16 { }
-[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct NativeBlock32Item17 { }
-[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct NativeBlock32Item27 { }
-[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct NativeBlock32Item43 { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeHandle8Item08 { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeHandle8Item31 { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlot091 { }
-[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct NativeSlot123 { }
-[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct Layout16Block01 { }
-[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct Layout16Block02 { }
-[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct Layout16Block12 { }
-[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct Layout16Block28 { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct Line3dWrapper { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct LineSeg2dWrapper { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct LineSeg3dWrapper { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct PlaneWrapper { }
+[StructLayout(LayoutKind.Sequential, Size = 32)] internal struct SurfaceWrapper { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct LineBufferHolder { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct WrappedObjectHolder { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct RasterImageSlot { }
+[StructLayout(LayoutKind.Sequential, Size = 8)] internal struct SystemServicesImplSlot { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct Sequence { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct SurfaceSet { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct CurveSet { }
+[StructLayout(LayoutKind.Sequential, Size = 16)] internal struct ShapeList { }
 
 internal struct aap { }
 internal struct aas { }
