@@ -94,30 +94,27 @@ internal partial class Module1 {
     internal static unsafe DynamicLinker GetDynamicLinker(dm* wrapped) {
         // The first 64-bit word of the holder is a GCHandle stored as an integer. A zero word,
         // left there after a Free call, makes the GCHandle cast throw InvalidOperationException.
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (DynamicLinker)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (DynamicLinker)handle.Target;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe dm* SetDynamicLinker(dm* wrapped, DynamicLinker t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
         // Only the target is replaced and the same handle is kept. The previous target is not
         // disposed here.
-        gCHandle.Target = t;
+        handle.Target = t;
         return wrapped;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeDynamicLinkerHandle(dm* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
         // After Free, the word is set to zero so a stale handle value cannot be cast back and used
         // again.
-        gCHandle.Free();
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -133,17 +130,15 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe Teigha.Runtime.Module GetModule(dq* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (Teigha.Runtime.Module)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (Teigha.Runtime.Module)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe dq* SetModule(dq* wrapped, Teigha.Runtime.Module t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
         return wrapped;
     }
 
@@ -162,10 +157,9 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeModuleHandle(dq* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
         // The word is zeroed after Free so later reads see 0 rather than a released handle.
-        gCHandle.Free();
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -388,18 +382,16 @@ internal partial class Module1 {
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe void FreeTypeHandle(jz* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe void FreeDisposableHandle(ka* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -721,17 +713,15 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe ProgressMeter GetProgressMeter(aap* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (ProgressMeter)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (ProgressMeter)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe aap* SetProgressMeter(aap* wrapped, ProgressMeter t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
         return wrapped;
     }
 
@@ -765,9 +755,8 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe ProgressMeter GetProgressMeterTarget(aap* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (ProgressMeter)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (ProgressMeter)handle.Target;
     }
 
     internal static unsafe void AssignProgressMeter(msclr.aaq* a, ProgressMeter _new_ptr) {
@@ -791,32 +780,28 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe System.Dynamic.DynamicMetaObject GetDynamicMetaObject(aau* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (System.Dynamic.DynamicMetaObject)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (System.Dynamic.DynamicMetaObject)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe void FreeDynamicMetaObjectHandle(aau* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeMetaHandle(aat* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
     internal static unsafe aat* AssignHandle(aat* target, aat* source) {
-        IntPtr sourcePtr = new IntPtr(*(long*)source);
-        GCHandle sourceHandle = (GCHandle)sourcePtr;
+        GCHandle sourceHandle = (GCHandle)new IntPtr(*(long*)source);
         // A new GCHandle is allocated to the same target as the source, so each side owns and must
         // free its own handle. The word already in target is overwritten without being freed, so
         // the caller must have released it first.
@@ -828,15 +813,13 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeHandle(aas* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
     internal static unsafe aas* CopyAssignHandle(aas* target, aas* source) {
-        IntPtr sourcePtr = new IntPtr(*(long*)source);
-        GCHandle sourceHandle = (GCHandle)sourcePtr;
+        GCHandle sourceHandle = (GCHandle)new IntPtr(*(long*)source);
         // The same rule applies here: the new handle shares the source's target, and whatever
         // target held before is overwritten without a free.
         IntPtr value = (IntPtr)GCHandle.Alloc(sourceHandle.Target);
@@ -846,16 +829,14 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe Type GetSystemType(jz* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (Type)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (Type)handle.Target;
     }
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe DisposableWrapper GetDisposableWrapper(ka* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (DisposableWrapper)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (DisposableWrapper)handle.Target;
     }
 
     internal static unsafe void NoOpNonCopyable(OdNonCopyable* obj) {
@@ -915,17 +896,15 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe StreamBuf GetStreamBuf(aca* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (StreamBuf)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (StreamBuf)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe aca* SetStreamBuf(aca* wrapped, StreamBuf t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
         return wrapped;
     }
 
@@ -940,9 +919,8 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeStreamBufHandle(aca* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -967,17 +945,15 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe Context GetContext(ace* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (Context)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (Context)handle.Target;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe ace* SetContext(ace* wrapped, Context t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
         return wrapped;
     }
 
@@ -992,9 +968,8 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeContextHandle(ace* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -1020,17 +995,15 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe Drawable GetDrawable(acj* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (Drawable)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (Drawable)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe acj* SetDrawable(acj* wrapped, Drawable t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
         return wrapped;
     }
 
@@ -1045,9 +1018,8 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeDrawableHandle(acj* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
