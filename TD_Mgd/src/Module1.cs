@@ -399,53 +399,53 @@ internal partial class Module1 {
         lhg(list);
     }
 
-    internal static unsafe void* DeletePlane(OdGePlane* a, uint flags) {
-        sbc((OdGeEntity3d*)a);
+    internal static unsafe void* DeletePlane(OdGePlane* plane, uint flags) {
+        sbc((OdGeEntity3d*)plane);
         // Bit 1 frees the memory after sbc. Bit 4 picks the sized @delete, which checks for null
         // and then also ends in odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete(a, 8uL);
+                @delete(plane, 8uL);
             }
             else {
-                odrxFree(a);
+                odrxFree(plane);
             }
         }
-        return a;
+        return plane;
     }
 
-    internal static unsafe void* DeleteLine3d(OdGeLine3d* a, uint flags) {
-        sbc((OdGeEntity3d*)a);
+    internal static unsafe void* DeleteLine3d(OdGeLine3d* line, uint flags) {
+        sbc((OdGeEntity3d*)line);
         // The flags work as in DeletePlane: bit 1 frees the memory, and bit 4 takes the sized,
         // null-checked path to odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete(a, 8uL);
+                @delete(line, 8uL);
             }
             else {
-                odrxFree(a);
+                odrxFree(line);
             }
         }
-        return a;
+        return line;
     }
 
-    internal static unsafe void* DeleteSurface(OdGeSurface* a, uint flags) {
-        sbc((OdGeEntity3d*)a);
+    internal static unsafe void* DeleteSurface(OdGeSurface* surface, uint flags) {
+        sbc((OdGeEntity3d*)surface);
         // The flags work as in DeletePlane: bit 1 frees the memory, and bit 4 takes the sized,
         // null-checked path to odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete(a, 8uL);
+                @delete(surface, 8uL);
             }
             else {
-                odrxFree(a);
+                odrxFree(surface);
             }
         }
-        return a;
+        return surface;
     }
 
-    internal static unsafe void ReleasePlaneEntity(OdGePlane* a) {
-        sbc((OdGeEntity3d*)a);
+    internal static unsafe void ReleasePlaneEntity(OdGePlane* plane) {
+        sbc((OdGeEntity3d*)plane);
     }
 
     internal static unsafe void ReleaseLineBuffer(LineBufferHolder* holder) {
@@ -727,27 +727,27 @@ internal partial class Module1 {
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeProgressMeter(aap* a) {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)a);
+    internal static unsafe void FreeProgressMeter(aap* wrapped) {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
         // The word is zeroed after Free so a later GetProgressMeter cannot reuse the released
         // handle.
         handle.Free();
-        *(long*)a = 0L;
+        *(long*)wrapped = 0L;
     }
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe aap* AllocProgressMeter(aap* a) {
+    internal static unsafe aap* AllocProgressMeter(aap* wrapped) {
         // This handle starts with no target, so IsProgressMeterNull reports true until a meter is
         // assigned.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
-        *(void**)a = value.ToPointer();
-        return a;
+        *(void**)wrapped = value.ToPointer();
+        return wrapped;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsProgressMeterNull(msclr.aaq* a) {
-        aap* wrapped = (aap*)a;
+    internal static unsafe bool IsProgressMeterNull(msclr.aaq* holder) {
+        aap* wrapped = (aap*)holder;
         // This is true when the handle's target is null, including when the handle was allocated
         // with null and never set.
         return !(GetProgressMeterTarget(wrapped) != null);
@@ -759,8 +759,8 @@ internal partial class Module1 {
         return (ProgressMeter)handle.Target;
     }
 
-    internal static unsafe void AssignProgressMeter(msclr.aaq* a, ProgressMeter _new_ptr) {
-        aap* wrapped = (aap*)a;
+    internal static unsafe void AssignProgressMeter(msclr.aaq* holder, ProgressMeter _new_ptr) {
+        aap* wrapped = (aap*)holder;
         // Nothing happens when the new meter is the one already held, so a meter is never disposed
         // while it is still stored. Otherwise the old meter is disposed before the new one is
         // written into the same handle.
@@ -848,11 +848,11 @@ internal partial class Module1 {
         return jey(s1, s2) == 0;
     }
 
-    internal static unsafe void ReleaseSystemServices(OdRxSystemServices* a) {
-        qyd((OdRxObject*)a);
+    internal static unsafe void ReleaseSystemServices(OdRxSystemServices* services) {
+        qyd((OdRxObject*)services);
     }
 
-    internal static unsafe void NoOpHostAppLog(ExHostAppServices* a, sbyte* format, OdString* message) {
+    internal static unsafe void NoOpHostAppLog(ExHostAppServices* services, sbyte* format, OdString* message) {
     }
 
     internal static unsafe void NoOpDebugLog(char* debugString) {
