@@ -22,8 +22,7 @@ internal partial class Module1 {
         // and milliseconds, with the day count taken from qxg. Example: 3,723,456 ms gives 1 h,
         // (3,723,456 − 3,600,000) / 60,000 = 2 min, (3,723,456 − 3,720,000) / 1000 = 3 s, and 456
         // ms. The cast to int keeps only the low 32 bits of what qxh returns.
-        TimeSpan result = new TimeSpan((int)qxg((OdTimeStamp*)input), hours, (msecs - hours * 3600000) / 60000, (msecs - msecs / 60000 * 60000) / 1000, msecs - msecs / 1000 * 1000);
-        return result;
+        return new TimeSpan((int)qxg((OdTimeStamp*)input), hours, (msecs - hours * 3600000) / 60000, (msecs - msecs / 60000 * 60000) / 1000, msecs - msecs / 1000 * 1000);
     }
 
     internal static unsafe void SystemDateToOdDbDate(DateTime input, OdDbDate* time) {
@@ -95,30 +94,27 @@ internal partial class Module1 {
     internal static unsafe DynamicLinker GetDynamicLinker(dm* wrapped) {
         // The first 64-bit word of the holder is a GCHandle stored as an integer. A zero word,
         // left there after a Free call, makes the GCHandle cast throw InvalidOperationException.
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (DynamicLinker)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (DynamicLinker)handle.Target;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe dm* SetDynamicLinker(dm* wrapped, DynamicLinker t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
         // Only the target is replaced and the same handle is kept. The previous target is not
         // disposed here.
-        gCHandle.Target = t;
+        handle.Target = t;
         return wrapped;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeDynamicLinkerHandle(dm* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
         // After Free, the word is set to zero so a stale handle value cannot be cast back and used
         // again.
-        gCHandle.Free();
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -134,17 +130,15 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe Teigha.Runtime.Module GetModule(dq* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (Teigha.Runtime.Module)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (Teigha.Runtime.Module)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe dq* SetModule(dq* wrapped, Teigha.Runtime.Module t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
         return wrapped;
     }
 
@@ -163,10 +157,9 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeModuleHandle(dq* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
         // The word is zeroed after Free so later reads see 0 rather than a released handle.
-        gCHandle.Free();
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -186,7 +179,7 @@ internal partial class Module1 {
     internal static unsafe void @delete(void* p, void* place, ab.__clr_placement_new_t tag) {
     }
 
-    internal static unsafe OdGiRasterImage* TransferRasterImage(NativeSlot091* holder) {
+    internal static unsafe OdGiRasterImage* TransferRasterImage(RasterImageSlot* holder) {
         // Ownership passes to the caller: the slot is nulled so the holder no longer refers to the
         // image.
         OdGiRasterImage* image = *(OdGiRasterImage**)holder;
@@ -257,7 +250,7 @@ internal partial class Module1 {
         // Bit 1 of flags asks for the memory to be freed after kui runs. The returned pointer is
         // then dangling and serves only as a value.
         if ((flags & 1u) != 0u) {
-            @delete((void*)obj, 8uL);
+            @delete(obj, 8uL);
         }
         return obj;
     }
@@ -339,7 +332,7 @@ internal partial class Module1 {
         jox();
     }
 
-    internal static unsafe void ReleaseWrappedObject(NativeHandle8Item31* holder) {
+    internal static unsafe void ReleaseWrappedObject(WrappedObjectHolder* holder) {
         // The value passed to lco is 16 less than the address stored in the holder's first word.
         lco(*(long*)holder - 16L);
     }
@@ -358,7 +351,7 @@ internal partial class Module1 {
         odrxFree(p);
     }
 
-    internal static unsafe void DisposeSequence(Layout16Block01* sequence) {
+    internal static unsafe void DisposeSequence(Sequence* sequence) {
         lgf(sequence);
     }
 
@@ -370,11 +363,11 @@ internal partial class Module1 {
         lgh(table);
     }
 
-    internal static unsafe void DisposeCurveSet(Layout16Block12* curves) {
+    internal static unsafe void DisposeCurveSet(CurveSet* curves) {
         lgk(curves);
     }
 
-    internal static unsafe void DisposeSurfaceSet(Layout16Block02* surfaces) {
+    internal static unsafe void DisposeSurfaceSet(SurfaceSet* surfaces) {
         lgl(surfaces);
     }
 
@@ -382,25 +375,23 @@ internal partial class Module1 {
         lgm(regions);
     }
 
-    internal static unsafe void DisposeShapeList(Layout16Block28* shapes) {
+    internal static unsafe void DisposeShapeList(ShapeList* shapes) {
         lgn(shapes);
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe void FreeTypeHandle(jz* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe void FreeDisposableHandle(ka* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -408,56 +399,56 @@ internal partial class Module1 {
         lhg(list);
     }
 
-    internal static unsafe void* DeletePlane(OdGePlane* a, uint flags) {
-        sbc((OdGeEntity3d*)a);
+    internal static unsafe void* DeletePlane(OdGePlane* plane, uint flags) {
+        sbc((OdGeEntity3d*)plane);
         // Bit 1 frees the memory after sbc. Bit 4 picks the sized @delete, which checks for null
         // and then also ends in odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete((sbyte*)a, 8uL);
+                @delete(plane, 8uL);
             }
             else {
-                odrxFree((sbyte*)a);
+                odrxFree(plane);
             }
         }
-        return (void*)a;
+        return plane;
     }
 
-    internal static unsafe void* DeleteLine3d(OdGeLine3d* a, uint flags) {
-        sbc((OdGeEntity3d*)a);
+    internal static unsafe void* DeleteLine3d(OdGeLine3d* line, uint flags) {
+        sbc((OdGeEntity3d*)line);
         // The flags work as in DeletePlane: bit 1 frees the memory, and bit 4 takes the sized,
         // null-checked path to odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete((sbyte*)a, 8uL);
+                @delete(line, 8uL);
             }
             else {
-                odrxFree((sbyte*)a);
+                odrxFree(line);
             }
         }
-        return (void*)a;
+        return line;
     }
 
-    internal static unsafe void* DeleteSurface(OdGeSurface* a, uint flags) {
-        sbc((OdGeEntity3d*)a);
+    internal static unsafe void* DeleteSurface(OdGeSurface* surface, uint flags) {
+        sbc((OdGeEntity3d*)surface);
         // The flags work as in DeletePlane: bit 1 frees the memory, and bit 4 takes the sized,
         // null-checked path to odrxFree.
         if ((flags & 1) != 0) {
             if ((flags & 4) != 0) {
-                @delete((sbyte*)a, 8uL);
+                @delete(surface, 8uL);
             }
             else {
-                odrxFree((sbyte*)a);
+                odrxFree(surface);
             }
         }
-        return (void*)a;
+        return surface;
     }
 
-    internal static unsafe void ReleasePlaneEntity(OdGePlane* a) {
-        sbc((OdGeEntity3d*)a);
+    internal static unsafe void ReleasePlaneEntity(OdGePlane* plane) {
+        sbc((OdGeEntity3d*)plane);
     }
 
-    internal static unsafe void ReleaseLineBuffer(NativeHandle8Item08* holder) {
+    internal static unsafe void ReleaseLineBuffer(LineBufferHolder* holder) {
         // The value passed to lhj is 16 less than the address stored in the holder's first word.
         lhj(*(long*)holder - 16L);
     }
@@ -466,9 +457,9 @@ internal partial class Module1 {
         // This is a 32-byte block for the wrapper. If lir throws, constructed stays false and the
         // finally block returns the memory. If @new returns null, the result is null and no
         // wrapper is built.
-        NativeBlock32Item43* mem = (NativeBlock32Item43*)@new(32uL);
+        SurfaceWrapper* mem = (SurfaceWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item43* ptr;
+        SurfaceWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = lir(mem, pT, bOwner);
@@ -480,7 +471,7 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
         return (NativeObjectBase*)ptr;
@@ -489,9 +480,9 @@ internal partial class Module1 {
     internal static unsafe nint CreateLine3dWrapper(OdGeLine3d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
         // This follows the same 32-byte allocate-then-construct pattern. The block is freed only
         // when liq throws.
-        NativeBlock32Item15* mem = (NativeBlock32Item15*)@new(32uL);
+        Line3dWrapper* mem = (Line3dWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item15* ptr;
+        Line3dWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = liq(mem, pT, bOwner);
@@ -503,19 +494,18 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreateLineSeg3dWrapper(OdGeLineSeg3d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
         // This follows the same 32-byte allocate-then-construct pattern. The block is freed only
         // when lip throws.
-        NativeBlock32Item17* mem = (NativeBlock32Item17*)@new(32uL);
+        LineSeg3dWrapper* mem = (LineSeg3dWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item17* ptr;
+        LineSeg3dWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = lip(mem, pT, bOwner);
@@ -527,19 +517,18 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreatePlaneWrapper(OdGePlane* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
         // This follows the same 32-byte allocate-then-construct pattern. The block is freed only
         // when lio throws.
-        NativeBlock32Item27* mem = (NativeBlock32Item27*)@new(32uL);
+        PlaneWrapper* mem = (PlaneWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item27* ptr;
+        PlaneWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = lio(mem, pT, bOwner);
@@ -551,11 +540,10 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreateCircArc2dWrapper(OdGeCircArc2d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
@@ -575,11 +563,10 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreateCircArc3dWrapper(OdGeCircArc3d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
@@ -599,19 +586,18 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe nint CreateLineSeg2dWrapper(OdGeLineSeg2d* pT, [MarshalAs(UnmanagedType.U1)] bool bOwner) {
         // This follows the same 32-byte allocate-then-construct pattern. The block is freed only
         // when lij throws.
-        NativeBlock32Item16* mem = (NativeBlock32Item16*)@new(32uL);
+        LineSeg2dWrapper* mem = (LineSeg2dWrapper*)@new(32uL);
         bool constructed = false;
-        NativeBlock32Item16* ptr;
+        LineSeg2dWrapper* ptr;
         try {
             if (mem != null) {
                 ptr = lij(mem, pT, bOwner);
@@ -623,11 +609,10 @@ internal partial class Module1 {
         }
         finally {
             if (!constructed) {
-                @delete((void*)mem, 32uL);
+                @delete(mem, 32uL);
             }
         }
-        nint result = (nint)ptr;
-        return result;
+        return (nint)ptr;
     }
 
     internal static unsafe void FreeUnmanagedMemory(void* p) {
@@ -728,43 +713,41 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe ProgressMeter GetProgressMeter(aap* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (ProgressMeter)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (ProgressMeter)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe aap* SetProgressMeter(aap* wrapped, ProgressMeter t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
         return wrapped;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe void FreeProgressMeter(aap* a) {
-        GCHandle handle = (GCHandle)new IntPtr(*(long*)a);
+    internal static unsafe void FreeProgressMeter(aap* wrapped) {
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
         // The word is zeroed after Free so a later GetProgressMeter cannot reuse the released
         // handle.
         handle.Free();
-        *(long*)a = 0L;
+        *(long*)wrapped = 0L;
     }
 
     [System.Security.SecuritySafeCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static unsafe aap* AllocProgressMeter(aap* a) {
+    internal static unsafe aap* AllocProgressMeter(aap* wrapped) {
         // This handle starts with no target, so IsProgressMeterNull reports true until a meter is
         // assigned.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
-        *(void**)a = value.ToPointer();
-        return (aap*)a;
+        *(void**)wrapped = value.ToPointer();
+        return wrapped;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsProgressMeterNull(msclr.aaq* a) {
-        aap* wrapped = (aap*)a;
+    internal static unsafe bool IsProgressMeterNull(msclr.aaq* holder) {
+        aap* wrapped = (aap*)holder;
         // This is true when the handle's target is null, including when the handle was allocated
         // with null and never set.
         return !(GetProgressMeterTarget(wrapped) != null);
@@ -772,13 +755,12 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe ProgressMeter GetProgressMeterTarget(aap* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (ProgressMeter)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (ProgressMeter)handle.Target;
     }
 
-    internal static unsafe void AssignProgressMeter(msclr.aaq* a, ProgressMeter _new_ptr) {
-        aap* wrapped = (aap*)a;
+    internal static unsafe void AssignProgressMeter(msclr.aaq* holder, ProgressMeter _new_ptr) {
+        aap* wrapped = (aap*)holder;
         // Nothing happens when the new meter is the one already held, so a meter is never disposed
         // while it is still stored. Otherwise the old meter is disposed before the new one is
         // written into the same handle.
@@ -786,7 +768,7 @@ internal partial class Module1 {
             if (GetProgressMeterTarget(wrapped) != null) {
                 ProgressMeter oldMeter = GetProgressMeterTarget(wrapped);
                 if (oldMeter is not null) {
-                    ((IDisposable)oldMeter).Dispose();
+                    oldMeter.Dispose();
                 }
             }
             SetProgressMeter(wrapped, _new_ptr);
@@ -798,32 +780,28 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe System.Dynamic.DynamicMetaObject GetDynamicMetaObject(aau* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (System.Dynamic.DynamicMetaObject)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (System.Dynamic.DynamicMetaObject)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe void FreeDynamicMetaObjectHandle(aau* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeMetaHandle(aat* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
     internal static unsafe aat* AssignHandle(aat* target, aat* source) {
-        IntPtr sourcePtr = new IntPtr(*(long*)source);
-        GCHandle sourceHandle = (GCHandle)sourcePtr;
+        GCHandle sourceHandle = (GCHandle)new IntPtr(*(long*)source);
         // A new GCHandle is allocated to the same target as the source, so each side owns and must
         // free its own handle. The word already in target is overwritten without being freed, so
         // the caller must have released it first.
@@ -835,15 +813,13 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeHandle(aas* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
     internal static unsafe aas* CopyAssignHandle(aas* target, aas* source) {
-        IntPtr sourcePtr = new IntPtr(*(long*)source);
-        GCHandle sourceHandle = (GCHandle)sourcePtr;
+        GCHandle sourceHandle = (GCHandle)new IntPtr(*(long*)source);
         // The same rule applies here: the new handle shares the source's target, and whatever
         // target held before is overwritten without a free.
         IntPtr value = (IntPtr)GCHandle.Alloc(sourceHandle.Target);
@@ -853,16 +829,14 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe Type GetSystemType(jz* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (Type)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (Type)handle.Target;
     }
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe DisposableWrapper GetDisposableWrapper(ka* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (DisposableWrapper)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (DisposableWrapper)handle.Target;
     }
 
     internal static unsafe void NoOpNonCopyable(OdNonCopyable* obj) {
@@ -874,11 +848,11 @@ internal partial class Module1 {
         return jey(s1, s2) == 0;
     }
 
-    internal static unsafe void ReleaseSystemServices(OdRxSystemServices* a) {
-        qyd((OdRxObject*)a);
+    internal static unsafe void ReleaseSystemServices(OdRxSystemServices* services) {
+        qyd((OdRxObject*)services);
     }
 
-    internal static unsafe void NoOpHostAppLog(ExHostAppServices* a, sbyte* format, OdString* message) {
+    internal static unsafe void NoOpHostAppLog(ExHostAppServices* services, sbyte* format, OdString* message) {
     }
 
     internal static unsafe void NoOpDebugLog(char* debugString) {
@@ -889,7 +863,7 @@ internal partial class Module1 {
         _atexit_m((delegate*<void>)(&llx));
     }
 
-    internal static unsafe RxSystemServicesImpl* TakeSystemServicesImpl(NativeSlot123* holder) {
+    internal static unsafe RxSystemServicesImpl* TakeSystemServicesImpl(SystemServicesImplSlot* holder) {
         // Ownership passes to the caller: the slot is nulled so the holder no longer refers to the
         // services object.
         RxSystemServicesImpl* services = *(RxSystemServicesImpl**)holder;
@@ -922,18 +896,16 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe StreamBuf GetStreamBuf(aca* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (StreamBuf)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (StreamBuf)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe aca* SetStreamBuf(aca* wrapped, StreamBuf t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
-        return (aca*)wrapped;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
+        return wrapped;
     }
 
     internal static unsafe void FreeStreamBuffer(void* p) {
@@ -947,9 +919,8 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeStreamBufHandle(aca* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -959,7 +930,7 @@ internal partial class Module1 {
         // This handle starts with no target. Pair it with FreeStreamBufHandle.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(void**)wrapped = value.ToPointer();
-        return (aca*)wrapped;
+        return wrapped;
     }
 
     internal static unsafe void ReleaseBinaryData(OdBinaryData* _obj) {
@@ -974,17 +945,15 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe Context GetContext(ace* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (Context)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (Context)handle.Target;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe ace* SetContext(ace* wrapped, Context t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
         return wrapped;
     }
 
@@ -999,9 +968,8 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeContextHandle(ace* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -1011,7 +979,7 @@ internal partial class Module1 {
         // This handle starts with no target. Pair it with FreeContextHandle.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(void**)wrapped = value.ToPointer();
-        return (ace*)wrapped;
+        return wrapped;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -1027,18 +995,16 @@ internal partial class Module1 {
 
     [System.Security.SecuritySafeCritical]
     internal static unsafe Drawable GetDrawable(acj* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        return (Drawable)gCHandle.Target;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        return (Drawable)handle.Target;
     }
 
     [System.Diagnostics.DebuggerStepThrough]
     [System.Security.SecurityCritical]
     internal static unsafe acj* SetDrawable(acj* wrapped, Drawable t) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Target = t;
-        return (acj*)wrapped;
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Target = t;
+        return wrapped;
     }
 
     internal static unsafe void FreeDrawableBlock(void* p) {
@@ -1052,9 +1018,8 @@ internal partial class Module1 {
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
     internal static unsafe void FreeDrawableHandle(acj* wrapped) {
-        IntPtr intPtr = new IntPtr(*(long*)wrapped);
-        GCHandle gCHandle = (GCHandle)intPtr;
-        gCHandle.Free();
+        GCHandle handle = (GCHandle)new IntPtr(*(long*)wrapped);
+        handle.Free();
         *(long*)wrapped = 0L;
     }
 
@@ -1064,6 +1029,6 @@ internal partial class Module1 {
         // This handle starts with no target. Pair it with FreeDrawableHandle.
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(void**)wrapped = value.ToPointer();
-        return (acj*)wrapped;
+        return wrapped;
     }
 }
