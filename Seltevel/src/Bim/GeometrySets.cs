@@ -7,9 +7,9 @@ namespace Seltevel.Bim {
   ///Geometry sets that belong to ArxCore Blockify module.
   ///</summary>
   public class GeometrySet {
-    internal GeometrySet(ref ObjectIdCollection A_0) {
+    internal GeometrySet(ref ObjectIdCollection objectIds) {
       // Stores the caller's collection itself, so later changes by either side are shared.
-      this.m_ObjectIds = A_0;
+      this.m_ObjectIds = objectIds;
       // The transform is a boxed Matrix3d that starts as the default struct, not as the identity
       // matrix.
       this.m_Matrix3d = new Matrix3d();
@@ -60,9 +60,9 @@ namespace Seltevel.Bim {
   ///Return collection of ObjectIDs and InserthionPoint.
   ///</summary>
   public class MatchingGeometrySets {
-    internal MatchingGeometrySets(ref List<GeometrySet> A_0) {
+    internal MatchingGeometrySets(ref List<GeometrySet> geometrySets) {
       // Stores the caller's list itself, so the two stay shared.
-      this.m_EntitySet = A_0;
+      this.m_EntitySet = geometrySets;
       // The insertion point is a boxed Point3d that starts at the origin.
       this.m_InsertionPoint = new Point3d();
     } // ctor1
