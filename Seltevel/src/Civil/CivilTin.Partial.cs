@@ -65,9 +65,9 @@ namespace Seltevel.Civil {
         }
 
         public unsafe override int GetHashCode() {
-            int rhs = (int)Module1.TinEdgeHash((AcCivilTinEdge*)m_imp);
+            int hash = (int)Module1.TinEdgeHash((AcCivilTinEdge*)m_imp);
             GC.KeepAlive(this);
-            return rhs;
+            return hash;
         }
 
         public TinSurfaceVertex Vertex2 { get {

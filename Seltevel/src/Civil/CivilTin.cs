@@ -32,11 +32,11 @@ namespace Seltevel.Civil {
 
 		public unsafe double MidOrdinateDistance {
 			get {
-				double num = Module1.tgl((global::TinSurfaceConstraint*)this.GetImpObj());
+				double result = Module1.tgl((global::TinSurfaceConstraint*)this.GetImpObj());
 				// KeepAlive holds the wrapper until the native call returns, so a finalizer cannot
 				// free the pointer mid-call.
 				GC.KeepAlive(this);
-				return num;
+				return result;
 			}
 			set {
 				Module1.tgk((global::TinSurfaceConstraint*)this.GetImpObj(), value);
@@ -62,9 +62,9 @@ namespace Seltevel.Civil {
 
 		public unsafe ulong ConstraintId {
 			get {
-				ulong num = Module1.tgm((global::TinSurfaceConstraint*)this.GetImpObj());
+				ulong result = Module1.tgm((global::TinSurfaceConstraint*)this.GetImpObj());
 				GC.KeepAlive(this);
-				return num;
+				return result;
 			}
 		}
 	}
@@ -204,9 +204,9 @@ namespace Seltevel.Civil
 
 		public unsafe double Height {
 			get {
-				double num = Module1.thh((global::TinSurfaceWall*)this.GetImpObj());
+				double result = Module1.thh((global::TinSurfaceWall*)this.GetImpObj());
 				GC.KeepAlive(this);
-				return num;
+				return result;
 			}
 			set {
 				Module1.thg((global::TinSurfaceWall*)this.GetImpObj(), value);
@@ -256,9 +256,9 @@ namespace Seltevel.Civil {
         }
 
         public unsafe override int GetHashCode() {
-            int rhs = (int)Module1.tgw((AcCivilTinTriangle*)m_imp);
+            int hash = (int)Module1.tgw((AcCivilTinTriangle*)m_imp);
             GC.KeepAlive(this);
-            return rhs;
+            return hash;
         }
 
         /// <summary>
@@ -319,9 +319,9 @@ namespace Seltevel.Civil {
         }
 
         public unsafe override int GetHashCode() {
-            int rhs = (int)Module1.tgt((AcCivilTinPoint*)m_imp);
+            int hash = (int)Module1.tgt((AcCivilTinPoint*)m_imp);
             GC.KeepAlive(this);
-            return rhs;
+            return hash;
         }
 
         public unsafe bool IsValid { get {
@@ -369,14 +369,14 @@ namespace Seltevel.Civil {
         public TinSurfaceTriangle Triangle1 { get {
             if (!IsValid)
               throw new System.InvalidOperationException();
-            IEnumerable<TinSurfaceTriangle> tmp;
+            IEnumerable<TinSurfaceTriangle> sharedTriangles;
             // An edge's triangles are those shared by both end vertices: zero on a hull edge with
             // no triangles, one on a border, two inside.
-            unsafe{ var triangles1 = Vertex1.Triangles; var triangles2 = Vertex2.Triangles; tmp = Enumerable.Intersect(triangles1, triangles2); }
+            unsafe{ var triangles1 = Vertex1.Triangles; var triangles2 = Vertex2.Triangles; sharedTriangles = Enumerable.Intersect(triangles1, triangles2); }
             // Triangle1 needs at least one shared triangle; otherwise it returns null rather than
             // throwing.
-            if (Enumerable.Count(tmp) >= 1)
-            { TinSurfaceTriangle result; unsafe{ result = new TinSurfaceTriangle(Surface, Module1.tfa((AcCivilTinTriangle*)Enumerable.ElementAt(tmp, 0).GetImpObj()));
+            if (Enumerable.Count(sharedTriangles) >= 1)
+            { TinSurfaceTriangle result; unsafe{ result = new TinSurfaceTriangle(Surface, Module1.tfa((AcCivilTinTriangle*)Enumerable.ElementAt(sharedTriangles, 0).GetImpObj()));
                 GC.KeepAlive(this);
                 return result; } }
             GC.KeepAlive(this);
@@ -385,11 +385,11 @@ namespace Seltevel.Civil {
         public TinSurfaceTriangle Triangle2 { get {
             if (!IsValid)
               throw new System.InvalidOperationException();
-            IEnumerable<TinSurfaceTriangle> tmp;
-            unsafe{ var triangles1 = Vertex1.Triangles; var triangles2 = Vertex2.Triangles; tmp = Enumerable.Intersect(triangles1, triangles2); }
+            IEnumerable<TinSurfaceTriangle> sharedTriangles;
+            unsafe{ var triangles1 = Vertex1.Triangles; var triangles2 = Vertex2.Triangles; sharedTriangles = Enumerable.Intersect(triangles1, triangles2); }
             // Triangle2 needs a second shared triangle, so it is null on a border edge.
-            if (Enumerable.Count(tmp) >= 2)
-            { TinSurfaceTriangle result; unsafe{ result = new TinSurfaceTriangle(Surface, Module1.tfa((AcCivilTinTriangle*)Enumerable.ElementAt(tmp, 1).GetImpObj()));
+            if (Enumerable.Count(sharedTriangles) >= 2)
+            { TinSurfaceTriangle result; unsafe{ result = new TinSurfaceTriangle(Surface, Module1.tfa((AcCivilTinTriangle*)Enumerable.ElementAt(sharedTriangles, 1).GetImpObj()));
                 GC.KeepAlive(this);
                 return result; } }
             GC.KeepAlive(this);
