@@ -23,7 +23,7 @@ namespace Seltevel.Civil
     /// The native side stores a clockwise flag. Any value outside the two named directions is
     /// rejected with InvalidOperationException before any native call.
     /// </summary>
-    public unsafe ArcDirection Direction { get { { unsafe { var r = GetImpObj()->isClockwiseDirection() ? ArcDirection.Clockwise : ArcDirection.CounterClockwise; GC.KeepAlive(this); return (ArcDirection)r; } } } set { switch (value) { case ArcDirection.CounterClockwise: case ArcDirection.Clockwise: if (!GetImpObj()->setDirection(value == ArcDirection.Clockwise)) throw new InvalidOperationException(); break; default: throw new InvalidOperationException(); } unsafe { GC.KeepAlive(this); } } }
+    public unsafe ArcDirection Direction { get { { unsafe { var r = GetImpObj()->isClockwiseDirection() ? ArcDirection.Clockwise : ArcDirection.CounterClockwise; GC.KeepAlive(this); return r; } } } set { switch (value) { case ArcDirection.CounterClockwise: case ArcDirection.Clockwise: if (!GetImpObj()->setDirection(value == ArcDirection.Clockwise)) throw new InvalidOperationException(); break; default: throw new InvalidOperationException(); } unsafe { GC.KeepAlive(this); } } }
     /// <summary>
     /// The native isLargeArc flag is read and written as it is, the same flag that AddArcBetween
     /// passes as greaterThan180.

@@ -29,7 +29,7 @@ namespace Seltevel.Civil
     /// Right maps to clockwise true and Left to false. Any other enum value throws before the
     /// native call, so nothing changes.
     /// </summary>
-    public unsafe SpiralDirection Direction { get { { unsafe { var r = GetImpObj()->isClockwise() ? SpiralDirection.Right : SpiralDirection.Left; GC.KeepAlive(this); return (SpiralDirection)r; } } } set { switch (value) { case SpiralDirection.Right: case SpiralDirection.Left: if (!GetImpObj()->setIsClockwise(value == SpiralDirection.Right)) throw new InvalidOperationException(); break; default: throw new InvalidOperationException(); } unsafe { GC.KeepAlive(this); } } }
+    public unsafe SpiralDirection Direction { get { { unsafe { var r = GetImpObj()->isClockwise() ? SpiralDirection.Right : SpiralDirection.Left; GC.KeepAlive(this); return r; } } } set { switch (value) { case SpiralDirection.Right: case SpiralDirection.Left: if (!GetImpObj()->setIsClockwise(value == SpiralDirection.Right)) throw new InvalidOperationException(); break; default: throw new InvalidOperationException(); } unsafe { GC.KeepAlive(this); } } }
     /// <summary>
     /// Cast by number to the native definition type. That type decides which of ParameterA or
     /// SpiralLength defines the spiral on the native side.

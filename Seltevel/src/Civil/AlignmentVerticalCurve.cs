@@ -38,7 +38,7 @@ namespace Seltevel.Civil
     /// <summary>
     /// Clockwise maps to true. Any other enum value throws before setDirection is called.
     /// </summary>
-    public unsafe VerticalArcDirection Direction { get { { unsafe { var r = GetImpObj()->isClockwiseDirection() ? VerticalArcDirection.Clockwise : VerticalArcDirection.CounterClockwise; GC.KeepAlive(this); return (VerticalArcDirection)r; } } } set { switch (value) { case VerticalArcDirection.CounterClockwise: case VerticalArcDirection.Clockwise: if (!GetImpObj()->setDirection(value == VerticalArcDirection.Clockwise)) throw new InvalidOperationException(); break; default: throw new InvalidOperationException(); } unsafe { GC.KeepAlive(this); } } }
+    public unsafe VerticalArcDirection Direction { get { { unsafe { var r = GetImpObj()->isClockwiseDirection() ? VerticalArcDirection.Clockwise : VerticalArcDirection.CounterClockwise; GC.KeepAlive(this); return r; } } } set { switch (value) { case VerticalArcDirection.CounterClockwise: case VerticalArcDirection.Clockwise: if (!GetImpObj()->setDirection(value == VerticalArcDirection.Clockwise)) throw new InvalidOperationException(); break; default: throw new InvalidOperationException(); } unsafe { GC.KeepAlive(this); } } }
   }
 
   /// <summary>
