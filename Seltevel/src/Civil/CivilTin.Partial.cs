@@ -24,7 +24,7 @@ namespace Seltevel.Civil {
         /// Releases the vertex copy and frees its block.
         /// </summary>
         protected override void Dispose(bool disposing) {
-            unsafe { if (m_imp != (TinSurfaceVertexImp *)0) { TinSurfaceVertexImp.Release(m_imp); Module1.delete(m_imp, 16uL); m_imp = (TinSurfaceVertexImp *)0; } }
+            unsafe { if (m_imp != null) { TinSurfaceVertexImp.Release(m_imp); Module1.delete(m_imp, 16uL); m_imp = null; } }
             base.Dispose(disposing);
         }
 
@@ -54,7 +54,7 @@ namespace Seltevel.Civil {
 
         public unsafe virtual int CompareTo(TinSurfaceEdge rhs) {
             int rv;
-            if (((object)rhs ) == null)
+            if (rhs == null)
                 throw new ArgumentException();
 
             if ( this.Surface != rhs.Surface )

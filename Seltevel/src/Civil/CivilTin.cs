@@ -233,7 +233,7 @@ namespace Seltevel.Civil {
         internal unsafe TinSurfaceTriangleImp *GetImpObj() { return m_imp; }
         public unsafe virtual int CompareTo(TinSurfaceTriangle rhs) {
             int rv;
-            if (((object)rhs ) == null)
+            if (rhs == null)
                 throw new ArgumentException();
                 
             // Items from different surfaces compare as 0; Equals tells them apart by their surface.
@@ -266,7 +266,7 @@ namespace Seltevel.Civil {
         /// then the native validity test.
         /// </summary>
         public unsafe bool IsValid { get {
-            if (m_imp == (TinSurfaceTriangleImp *)0)
+            if (m_imp == null)
               return false;
             if (this.Surface == null || this.Surface.IsDisposed == true)
               return false;
@@ -285,7 +285,7 @@ namespace Seltevel.Civil {
         /// The vertex is deep-copied into a fresh 16-byte block, so this wrapper owns its copy. If
         /// allocation returns null, the pointer stays null and IsValid reports false.
         /// </summary>
-        internal unsafe TinSurfaceVertex(TinSurfaceStatic surface, TinSurfaceVertexImp *imp) : base(surface) { var mem = (TinSurfaceVertexImp *)Module1.@new(16uL); var copy = (TinSurfaceVertexImp *)0; if (mem != (TinSurfaceVertexImp *)0 ) copy = Module1.zld(mem, imp); m_imp = copy;
+        internal unsafe TinSurfaceVertex(TinSurfaceStatic surface, TinSurfaceVertexImp *imp) : base(surface) { var mem = (TinSurfaceVertexImp *)Module1.@new(16uL); var copy = (TinSurfaceVertexImp *)0; if (mem != null) copy = Module1.zld(mem, imp); m_imp = copy;
 
             try {
                 unsafe { GC.KeepAlive(this); }
@@ -297,7 +297,7 @@ namespace Seltevel.Civil {
 
         public unsafe virtual int CompareTo(TinSurfaceVertex rhs) {
             int rv;
-            if (((object)rhs ) == null)
+            if (rhs == null)
                 throw new ArgumentException();
                 
             // As with triangles, vertices on different surfaces compare as 0.
@@ -325,7 +325,7 @@ namespace Seltevel.Civil {
         }
 
         public unsafe bool IsValid { get {
-            if (m_imp == (TinSurfaceVertexImp *)0)
+            if (m_imp == null)
               return false;
             if (this.Surface == null || this.Surface.IsDisposed == true)
               return false;
@@ -351,7 +351,7 @@ namespace Seltevel.Civil {
         }
 
         public unsafe bool IsValid { get {
-            if (m_imp == (TinSurfaceEdgeImp *)0)
+            if (m_imp == null)
               return false;
             if (this.Surface == null || this.Surface.IsDisposed == true)
               return false;
