@@ -96,7 +96,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // Resets the value in place; ownership of the native block does not change.
-      Module1.BimObjectCyvivik_SetNull((BimBuildingImp*)this.GetImpObj());
+      Module1.BimObjectCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

@@ -95,7 +95,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // Resets the value in place; the native block is kept.
-      Module1.BimCompositionCyvivik_SetNull((BimCompositionImp*)this.GetImpObj());
+      Module1.BimCompositionCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

@@ -94,7 +94,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // Resets the value in place; the native block is kept.
-      Module1.BimObjectCyvivik_SetNull((BimRoomImp*)this.GetImpObj());
+      Module1.BimObjectCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

@@ -31,7 +31,7 @@ namespace Seltevel.Bim {
         // Copies the first 8 bytes of the building's native object and passes them by value;
         // toCopy must not be null.
         long __value_toCopy = *(long*)toCopy.GetImpObj();
-        Module1.BimSpatialLocationCyvivik_Constructor_BimBuilding((BimSpatialLocationImp*)this.GetImpObj(), __value_toCopy);
+        Module1.BimSpatialLocationCyvivik_Constructor_BimBuilding(this.GetImpObj(), __value_toCopy);
         GC.KeepAlive(this);
         __calledConstructor = true;
       }
@@ -55,7 +55,7 @@ namespace Seltevel.Bim {
       try {
         long __value_toCopy = *(long*)toCopy.GetImpObj();
         // Sets up this location from a copy of the story's first 8 native bytes.
-        Module1.BimSpatialLocationCyvivik_Constructor_BimStory((BimSpatialLocationImp*)this.GetImpObj(), __value_toCopy);
+        Module1.BimSpatialLocationCyvivik_Constructor_BimStory(this.GetImpObj(), __value_toCopy);
         GC.KeepAlive(this);
         __calledConstructor = true;
       }
@@ -144,7 +144,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // The native object stays owned by this wrapper; only its value is reset.
-      Module1.BimObjectCyvivik_SetNull((BimSpatialLocationImp*)this.GetImpObj());
+      Module1.BimObjectCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

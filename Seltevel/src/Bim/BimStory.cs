@@ -100,7 +100,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // Resets the value; the native block itself is not freed.
-      Module1.BimObjectCyvivik_SetNull((BimStoryImp*)this.GetImpObj());
+      Module1.BimObjectCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 
