@@ -375,9 +375,8 @@ namespace Seltevel.Civil {
     /// <returns>Returns System.UInt64 <br></br>The id of the arc created.</returns>
 
     public unsafe ulong AddArcBetween(ulong previousId, ulong nextId, double radius, bool greaterThan180, ArcType type) {
-      // Parameter type 0 is passed so the native call reads the value as the radius; this depends
-      // on 0 being the radius code in ArcParameterType.
-      ulong ret = CivilAlignmentHorizontalImp.stx((AcDbCivilDbHAlignment*)GetImpObj(), previousId, nextId, radius, (AcDbCivilDbHAlignment.EArcParameterType)0, greaterThan180, (AcDbCivilDbHAlignment.EArcType)type);
+      // The parameter type kRadius makes the native call read the value as the radius.
+      ulong ret = CivilAlignmentHorizontalImp.stx((AcDbCivilDbHAlignment*)GetImpObj(), previousId, nextId, radius, AcDbCivilDbHAlignment.EArcParameterType.kRadius, greaterThan180, (AcDbCivilDbHAlignment.EArcType)type);
       GC.KeepAlive(this);
       return ret;
     }

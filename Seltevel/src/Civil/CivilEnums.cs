@@ -10,7 +10,7 @@ namespace Seltevel.Civil {
   }
 
   /// <summary>
-  /// Meaning of the type-specific value of an arc; 0 is the radius, as AddArcBetween relies on.
+  /// Meaning of the type-specific value of an arc, by the native arc parameter type numbers.
   /// </summary>
   public enum ArcParameterType {
     Radius = 0,
