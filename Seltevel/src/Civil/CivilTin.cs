@@ -17,7 +17,6 @@ using Seltevel.Geometry;
 using Seltevel.Internal;
 using Seltevel.Runtime;
 using Seltevel.Windows;
-using CivilOne;
 
 namespace Seltevel.Civil {
 	/// <summary>

@@ -111,11 +111,3 @@ namespace BGE_Unmanaged_Imprints
     internal struct CivilAlignmentViewVerticalImp { }
     internal struct AcDbCivilView { }
 }
-
-namespace CivilOne
-{
-}
-
-namespace Seltevel.Geometry
-{
-}
