@@ -86,7 +86,7 @@ namespace Seltevel.Bim {
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator !=(BIMRoom a, BIMRoom b) {
       // Returns the negation of ==.
-      return (a == b ? 0 : 1) != 0;
+      return !(a == b);
     }
 
     /// <summary>

@@ -136,7 +136,7 @@ namespace Seltevel.Bim {
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator !=(BIMSpatialLocation a, BIMSpatialLocation b) {
       // Relies on the == operator of this type; true exactly when == is false.
-      return (a == b ? 0 : 1) != 0;
+      return !(a == b);
     }
 
     /// <summary>

@@ -92,7 +92,7 @@ namespace Seltevel.Bim {
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator !=(BIMStory a, BIMStory b) {
       // Returns the negation of ==.
-      return (a == b ? 0 : 1) != 0;
+      return !(a == b);
     }
 
     /// <summary>
