@@ -56,8 +56,7 @@ namespace Seltevel.Civil {
       set {
         // A null collection is rejected before the native pointer is taken.
         if (value == null) throw new ArgumentNullException();
-        var __this = GetImpObj(); var equationsImp = value.GetImpObj();
-        if (!CivilAlignmentHorizontalImp.sve((AcDbCivilDbHAlignment*)__this, (AcCivilStationEquations*)equationsImp)) throw new InvalidOperationException();
+        if (!CivilAlignmentHorizontalImp.sve((AcDbCivilDbHAlignment*)GetImpObj(), (AcCivilStationEquations*)value.GetImpObj())) throw new InvalidOperationException();
         GC.KeepAlive(this);
       }
     }
@@ -108,8 +107,7 @@ namespace Seltevel.Civil {
     public unsafe ulong GetCurveAtPI(AlignmentHorizontalPI pi) {
       // Null PI is rejected before its native pointer is read.
       if (pi == null) throw new ArgumentNullException();
-      var __this = GetImpObj(); var piImp = pi.GetImpObj();
-      ulong ret = CivilAlignmentHorizontalImp.suv((AcDbCivilDbHAlignment*)__this, (AcDbCivilHAlignmentPI*)piImp);
+      ulong ret = CivilAlignmentHorizontalImp.suv((AcDbCivilDbHAlignment*)GetImpObj(), (AcDbCivilHAlignmentPI*)pi.GetImpObj());
       GC.KeepAlive(this);
       return ret;
     }
@@ -162,8 +160,8 @@ namespace Seltevel.Civil {
     public unsafe ulong GetElementId(IntPtr gsMarker) {
       // The gs marker is widened to a 64-bit value so 32-bit and 64-bit processes pass the same
       // type.
-      var __this = GetImpObj(); long gsMarkerMd = gsMarker.ToInt64();
-      ulong ret = CivilAlignmentHorizontalImp.sup((AcDbCivilDbHAlignment*)__this, gsMarkerMd);
+      long gsMarkerMd = gsMarker.ToInt64();
+      ulong ret = CivilAlignmentHorizontalImp.sup((AcDbCivilDbHAlignment*)GetImpObj(), gsMarkerMd);
       GC.KeepAlive(this);
       return ret;
     }
@@ -316,10 +314,10 @@ namespace Seltevel.Civil {
     public unsafe ulong AddArcTo(ulong nextId, double radius, double paramValue, ArcParameterType paramType, ArcDirection direction) {
       // Only the two defined directions are accepted; any other enum value throws before the
       // native call. Clockwise maps to true and counterclockwise to false.
-      if (direction != ArcDirection.CounterClockwise && direction != ArcDirection.Clockwise) throw new InvalidOperationException(); var __this = GetImpObj(); byte directionImp = (byte)((direction == ArcDirection.Clockwise)? 1 : 0);
+      if (direction != ArcDirection.CounterClockwise && direction != ArcDirection.Clockwise) throw new InvalidOperationException();
       // The parameter type enum is cast directly, so its numeric values must match the native arc
       // parameter codes.
-      ulong ret = CivilAlignmentHorizontalImp.stz((AcDbCivilDbHAlignment*)__this, nextId, radius, paramValue, (AcDbCivilDbHAlignment.EArcParameterType)paramType, directionImp != 0);
+      ulong ret = CivilAlignmentHorizontalImp.stz((AcDbCivilDbHAlignment*)GetImpObj(), nextId, radius, paramValue, (AcDbCivilDbHAlignment.EArcParameterType)paramType, direction == ArcDirection.Clockwise);
       GC.KeepAlive(this);
       return ret;
     }
@@ -337,8 +335,8 @@ namespace Seltevel.Civil {
 
     public unsafe ulong AddArcFrom(ulong previousId, double radius, double paramValue, ArcParameterType paramType, ArcDirection direction) {
       // Same direction check and mapping as AddArcTo: clockwise is passed as true.
-      if (direction != ArcDirection.CounterClockwise && direction != ArcDirection.Clockwise) throw new InvalidOperationException(); var __this = GetImpObj(); byte directionImp = (byte)((direction == ArcDirection.Clockwise)? 1 : 0);
-      ulong ret = CivilAlignmentHorizontalImp.sty((AcDbCivilDbHAlignment*)__this, previousId, radius, paramValue, (AcDbCivilDbHAlignment.EArcParameterType)paramType, directionImp != 0);
+      if (direction != ArcDirection.CounterClockwise && direction != ArcDirection.Clockwise) throw new InvalidOperationException();
+      ulong ret = CivilAlignmentHorizontalImp.sty((AcDbCivilDbHAlignment*)GetImpObj(), previousId, radius, paramValue, (AcDbCivilDbHAlignment.EArcParameterType)paramType, direction == ArcDirection.Clockwise);
       GC.KeepAlive(this);
       return ret;
     }
@@ -465,8 +463,8 @@ namespace Seltevel.Civil {
     public unsafe ulong AddSpiralFrom(ulong previousId, double radius, double length, SpiralDirection direction, SpiralDefinitionType definitionType) {
       // Only Right or Left is accepted; Right maps to true and Left to false, the opposite side
       // from the arc methods where clockwise is true.
-      if (direction != SpiralDirection.Right && direction != SpiralDirection.Left) throw new InvalidOperationException(); var __this = GetImpObj(); byte directionImp = (byte)((direction == SpiralDirection.Right)? 1 : 0);
-      ulong ret = CivilAlignmentHorizontalImp.stq((AcDbCivilDbHAlignment*)__this, previousId, radius, length, directionImp != 0, (AcDbCivilDbHAlignment.ESpiralDefinitionType)definitionType);
+      if (direction != SpiralDirection.Right && direction != SpiralDirection.Left) throw new InvalidOperationException();
+      ulong ret = CivilAlignmentHorizontalImp.stq((AcDbCivilDbHAlignment*)GetImpObj(), previousId, radius, length, direction == SpiralDirection.Right, (AcDbCivilDbHAlignment.ESpiralDefinitionType)definitionType);
       GC.KeepAlive(this);
       return ret;
     }
@@ -484,8 +482,8 @@ namespace Seltevel.Civil {
 
     public unsafe ulong AddSpiralTo(ulong nextId, double radius, double length, SpiralDirection direction, SpiralDefinitionType definitionType) {
       // Same direction check and mapping as AddSpiralFrom.
-      if (direction != SpiralDirection.Right && direction != SpiralDirection.Left) throw new InvalidOperationException(); var __this = GetImpObj(); byte directionImp = (byte)((direction == SpiralDirection.Right)? 1 : 0);
-      ulong ret = CivilAlignmentHorizontalImp.stp((AcDbCivilDbHAlignment*)__this, nextId, radius, length, directionImp != 0, (AcDbCivilDbHAlignment.ESpiralDefinitionType)definitionType);
+      if (direction != SpiralDirection.Right && direction != SpiralDirection.Left) throw new InvalidOperationException();
+      ulong ret = CivilAlignmentHorizontalImp.stp((AcDbCivilDbHAlignment*)GetImpObj(), nextId, radius, length, direction == SpiralDirection.Right, (AcDbCivilDbHAlignment.ESpiralDefinitionType)definitionType);
       GC.KeepAlive(this);
       return ret;
     }
@@ -554,8 +552,8 @@ namespace Seltevel.Civil {
 
     public unsafe ulong AddSCFrom(ulong previousId, double param, SpiralParameterType paramType, double radius, double arcLength, ArcDirection direction, SpiralDefinitionType definitionType) {
       // Uses ArcDirection, not SpiralDirection: clockwise is passed as true.
-      if (direction != ArcDirection.CounterClockwise && direction != ArcDirection.Clockwise) throw new InvalidOperationException(); var __this = GetImpObj(); byte directionImp = (byte)((direction == ArcDirection.Clockwise)? 1 : 0);
-      ulong ret = CivilAlignmentHorizontalImp.stl((AcDbCivilDbHAlignment*)__this, previousId, param, (AcDbCivilDbHAlignment.ESpiralParameterType)paramType, radius, arcLength, directionImp != 0, (AcDbCivilDbHAlignment.ESpiralDefinitionType)definitionType);
+      if (direction != ArcDirection.CounterClockwise && direction != ArcDirection.Clockwise) throw new InvalidOperationException();
+      ulong ret = CivilAlignmentHorizontalImp.stl((AcDbCivilDbHAlignment*)GetImpObj(), previousId, param, (AcDbCivilDbHAlignment.ESpiralParameterType)paramType, radius, arcLength, direction == ArcDirection.Clockwise, (AcDbCivilDbHAlignment.ESpiralDefinitionType)definitionType);
       GC.KeepAlive(this);
       return ret;
     }
@@ -575,8 +573,8 @@ namespace Seltevel.Civil {
 
     public unsafe ulong AddCSTo(ulong nextId, double param, SpiralParameterType paramType, double radius, double arcLength, ArcDirection direction, SpiralDefinitionType definitionType) {
       // Same direction check and mapping as AddSCFrom.
-      if (direction != ArcDirection.CounterClockwise && direction != ArcDirection.Clockwise) throw new InvalidOperationException(); var __this = GetImpObj(); byte directionImp = (byte)((direction == ArcDirection.Clockwise)? 1 : 0);
-      ulong ret = CivilAlignmentHorizontalImp.stk((AcDbCivilDbHAlignment*)__this, nextId, param, (AcDbCivilDbHAlignment.ESpiralParameterType)paramType, radius, arcLength, directionImp != 0, (AcDbCivilDbHAlignment.ESpiralDefinitionType)definitionType);
+      if (direction != ArcDirection.CounterClockwise && direction != ArcDirection.Clockwise) throw new InvalidOperationException();
+      ulong ret = CivilAlignmentHorizontalImp.stk((AcDbCivilDbHAlignment*)GetImpObj(), nextId, param, (AcDbCivilDbHAlignment.ESpiralParameterType)paramType, radius, arcLength, direction == ArcDirection.Clockwise, (AcDbCivilDbHAlignment.ESpiralDefinitionType)definitionType);
       GC.KeepAlive(this);
       return ret;
     }

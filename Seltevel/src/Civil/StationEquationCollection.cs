@@ -142,8 +142,7 @@ namespace Seltevel.Civil {
     public unsafe ulong AddEquation(StationEquation equation) {
       // Throws NullReferenceException, not ArgumentNullException, if equation is null, since it is
       // dereferenced before any check.
-      var __this = GetImpObj(); var equationImp = equation.GetImpObj();
-      if (!StationEquationCollectionImp.tcy((AcCivilStationEquations*)__this, (AcCivilStationEquation*)equationImp)) throw new InvalidOperationException();
+      if (!StationEquationCollectionImp.tcy((AcCivilStationEquations*)GetImpObj(), (AcCivilStationEquation*)equation.GetImpObj())) throw new InvalidOperationException();
       // The index is derived from the count after adding, so it assumes the new equation is
       // appended last; e.g. a count of 3 after adding gives index 2.
       ulong ret = StationEquationCollectionImp.tdf((AcCivilStationEquations*)GetImpObj()) - 1;
