@@ -30,8 +30,7 @@ namespace Seltevel.Bim {
       try {
         // Copies the first 8 bytes of the building's native object and passes them by value;
         // toCopy must not be null.
-        long __value_toCopy = *(long*)toCopy.GetImpObj();
-        Module1.BimSpatialLocationCyvivik_Constructor_BimBuilding(this.GetImpObj(), __value_toCopy);
+        Module1.BimSpatialLocationCyvivik_Constructor_BimBuilding(this.GetImpObj(), *(long*)toCopy.GetImpObj());
         GC.KeepAlive(this);
         __calledConstructor = true;
       }
@@ -53,9 +52,8 @@ namespace Seltevel.Bim {
     public unsafe BIMSpatialLocation(BIMStory toCopy) : base(Module1.BimSpatialLocationCyvivik_Constructor()) {
       bool __calledConstructor = false;
       try {
-        long __value_toCopy = *(long*)toCopy.GetImpObj();
         // Sets up this location from a copy of the story's first 8 native bytes.
-        Module1.BimSpatialLocationCyvivik_Constructor_BimStory(this.GetImpObj(), __value_toCopy);
+        Module1.BimSpatialLocationCyvivik_Constructor_BimStory(this.GetImpObj(), *(long*)toCopy.GetImpObj());
         GC.KeepAlive(this);
         __calledConstructor = true;
       }
