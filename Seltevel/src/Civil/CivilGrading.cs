@@ -92,7 +92,7 @@ namespace Seltevel.Civil
         /// Every constructor starts from the default options, so callers only need to override what
         /// they change.
         /// </summary>
-        private Civil3DConversionOptions m_impOption;
+        private Civil3DConversionOptions m_options;
         private ObjectIdCollection m_sourceEnts;
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace Seltevel.Civil
         public Civil3DConverter(ObjectId sourceEntity){
             // A single id is wrapped in a one-element collection so all constructors share the
             // same collection shape.
-            m_impOption = Civil3DConversionOptions.DefaultConversionOption;
+            m_options = Civil3DConversionOptions.DefaultConversionOption;
             ObjectIdCollection ents = new ObjectIdCollection();
             m_sourceEnts = ents;
             ents.Add(sourceEntity);
@@ -114,7 +114,7 @@ namespace Seltevel.Civil
         /// </summary>
         /// <param name="sourceEntities">Civil3D source entities</param>
         public Civil3DConverter(ObjectIdCollection sourceEntities){
-            m_impOption = Civil3DConversionOptions.DefaultConversionOption;
+            m_options = Civil3DConversionOptions.DefaultConversionOption;
             // The caller's collection is kept by reference, so later changes to it change what
             // gets converted.
             m_sourceEnts = sourceEntities;
@@ -125,7 +125,7 @@ namespace Seltevel.Civil
         /// </summary>
         /// <param name="sourceDb"></param>
         public Civil3DConverter(Database sourceDb){
-            m_impOption = Civil3DConversionOptions.DefaultConversionOption;
+            m_options = Civil3DConversionOptions.DefaultConversionOption;
             m_sourceEnts = new ObjectIdCollection();
             // Only the model space block id is stored, not the entities inside it; whole-database
             // scope rests on that one id.
@@ -137,8 +137,8 @@ namespace Seltevel.Civil
         /// Gets or sets <see cref="Civil3DConversionOptions"/>.
         /// </summary>
         public Civil3DConversionOptions ConversionOptions {
-            get { return m_impOption; }
-            set { m_impOption = value; }
+            get { return m_options; }
+            set { m_options = value; }
         }
 
         /// <summary>
