@@ -24,7 +24,7 @@ namespace Seltevel.Civil {
       get {
         // True when the wrapper is disposed or the native check fails; the native call is skipped
         // once disposed, so a disposed object never reaches the native pointer here.
-        bool ret = (!IsDisposed && !StationEquationImp.tdr((AcCivilStationEquation*)GetImpObj()))? false : true;
+        bool ret = IsDisposed || StationEquationImp.tdr((AcCivilStationEquation*)GetImpObj());
         GC.KeepAlive(this);
         return ret;
       }
