@@ -284,7 +284,7 @@ namespace Seltevel.Civil {
         /// The vertex is deep-copied into a fresh 16-byte block, so this wrapper owns its copy. If
         /// allocation returns null, the pointer stays null and IsValid reports false.
         /// </summary>
-        internal unsafe TinSurfaceVertex(TinSurfaceStatic surface, TinSurfaceVertexImp *imp) : base(surface) { var mem = (TinSurfaceVertexImp *)Module1.@new(16uL); var copy = (TinSurfaceVertexImp *)0; if (mem != null) copy = Module1.zld(mem, imp); m_imp = copy;
+        internal unsafe TinSurfaceVertex(TinSurfaceStatic surface, TinSurfaceVertexImp *imp) : base(surface) { var mem = (TinSurfaceVertexImp *)Module1.@new(16uL); TinSurfaceVertexImp *copy = null; if (mem != null) copy = Module1.zld(mem, imp); m_imp = copy;
 
             try {
                 unsafe { GC.KeepAlive(this); }
