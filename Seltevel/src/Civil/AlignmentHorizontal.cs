@@ -160,8 +160,7 @@ namespace Seltevel.Civil {
     public unsafe ulong GetElementId(IntPtr gsMarker) {
       // The gs marker is widened to a 64-bit value so 32-bit and 64-bit processes pass the same
       // type.
-      long gsMarkerMd = gsMarker.ToInt64();
-      ulong ret = CivilAlignmentHorizontalImp.sup((AcDbCivilDbHAlignment*)GetImpObj(), gsMarkerMd);
+      ulong ret = CivilAlignmentHorizontalImp.sup((AcDbCivilDbHAlignment*)GetImpObj(), gsMarker.ToInt64());
       GC.KeepAlive(this);
       return ret;
     }
