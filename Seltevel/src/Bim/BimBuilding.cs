@@ -88,7 +88,7 @@ namespace Seltevel.Bim {
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator !=(BIMBuilding a, BIMBuilding b) {
       // Returns the negation of ==.
-      return (a == b ? 0 : 1) != 0;
+      return !(a == b);
     }
 
     /// <summary>
@@ -96,7 +96,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // Resets the value in place; ownership of the native block does not change.
-      Module1.BimObjectCyvivik_SetNull((BimBuildingImp*)this.GetImpObj());
+      Module1.BimObjectCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

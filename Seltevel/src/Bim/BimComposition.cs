@@ -87,7 +87,7 @@ namespace Seltevel.Bim {
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator !=(BIMComposition a, BIMComposition b) {
       // Returns the negation of ==.
-      return (a == b ? 0 : 1) != 0;
+      return !(a == b);
     }
 
     /// <summary>
@@ -95,7 +95,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // Resets the value in place; the native block is kept.
-      Module1.BimCompositionCyvivik_SetNull((BimCompositionImp*)this.GetImpObj());
+      Module1.BimCompositionCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

@@ -86,7 +86,7 @@ namespace Seltevel.Bim {
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator !=(BIMRoom a, BIMRoom b) {
       // Returns the negation of ==.
-      return (a == b ? 0 : 1) != 0;
+      return !(a == b);
     }
 
     /// <summary>
@@ -94,7 +94,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // Resets the value in place; the native block is kept.
-      Module1.BimObjectCyvivik_SetNull((BimRoomImp*)this.GetImpObj());
+      Module1.BimObjectCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

@@ -30,8 +30,7 @@ namespace Seltevel.Bim {
       try {
         // Copies the first 8 bytes of the building's native object and passes them by value;
         // toCopy must not be null.
-        long __value_toCopy = *(long*)toCopy.GetImpObj();
-        Module1.BimSpatialLocationCyvivik_Constructor_BimBuilding((BimSpatialLocationImp*)this.GetImpObj(), __value_toCopy);
+        Module1.BimSpatialLocationCyvivik_Constructor_BimBuilding(this.GetImpObj(), *(long*)toCopy.GetImpObj());
         GC.KeepAlive(this);
         __calledConstructor = true;
       }
@@ -53,9 +52,8 @@ namespace Seltevel.Bim {
     public unsafe BIMSpatialLocation(BIMStory toCopy) : base(Module1.BimSpatialLocationCyvivik_Constructor()) {
       bool __calledConstructor = false;
       try {
-        long __value_toCopy = *(long*)toCopy.GetImpObj();
         // Sets up this location from a copy of the story's first 8 native bytes.
-        Module1.BimSpatialLocationCyvivik_Constructor_BimStory((BimSpatialLocationImp*)this.GetImpObj(), __value_toCopy);
+        Module1.BimSpatialLocationCyvivik_Constructor_BimStory(this.GetImpObj(), *(long*)toCopy.GetImpObj());
         GC.KeepAlive(this);
         __calledConstructor = true;
       }
@@ -136,7 +134,7 @@ namespace Seltevel.Bim {
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator !=(BIMSpatialLocation a, BIMSpatialLocation b) {
       // Relies on the == operator of this type; true exactly when == is false.
-      return (a == b ? 0 : 1) != 0;
+      return !(a == b);
     }
 
     /// <summary>
@@ -144,7 +142,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // The native object stays owned by this wrapper; only its value is reset.
-      Module1.BimObjectCyvivik_SetNull((BimSpatialLocationImp*)this.GetImpObj());
+      Module1.BimObjectCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

@@ -92,7 +92,7 @@ namespace Seltevel.Bim {
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool operator !=(BIMStory a, BIMStory b) {
       // Returns the negation of ==.
-      return (a == b ? 0 : 1) != 0;
+      return !(a == b);
     }
 
     /// <summary>
@@ -100,7 +100,7 @@ namespace Seltevel.Bim {
     ///</summary>
     public override unsafe void SetNull() {
       // Resets the value; the native block itself is not freed.
-      Module1.BimObjectCyvivik_SetNull((BimStoryImp*)this.GetImpObj());
+      Module1.BimObjectCyvivik_SetNull(this.GetImpObj());
       GC.KeepAlive(this);
     }
 

@@ -17,7 +17,6 @@ using Seltevel.Geometry;
 using Seltevel.Internal;
 using Seltevel.Runtime;
 using Seltevel.Windows;
-using CivilOne;
 
 namespace Seltevel.Civil {
 	/// <summary>
@@ -32,11 +31,11 @@ namespace Seltevel.Civil {
 
 		public unsafe double MidOrdinateDistance {
 			get {
-				double num = Module1.tgl((global::TinSurfaceConstraint*)this.GetImpObj());
+				double result = Module1.tgl((global::TinSurfaceConstraint*)this.GetImpObj());
 				// KeepAlive holds the wrapper until the native call returns, so a finalizer cannot
 				// free the pointer mid-call.
 				GC.KeepAlive(this);
-				return num;
+				return result;
 			}
 			set {
 				Module1.tgk((global::TinSurfaceConstraint*)this.GetImpObj(), value);
@@ -62,9 +61,9 @@ namespace Seltevel.Civil {
 
 		public unsafe ulong ConstraintId {
 			get {
-				ulong num = Module1.tgm((global::TinSurfaceConstraint*)this.GetImpObj());
+				ulong result = Module1.tgm((global::TinSurfaceConstraint*)this.GetImpObj());
 				GC.KeepAlive(this);
-				return num;
+				return result;
 			}
 		}
 	}
@@ -204,9 +203,9 @@ namespace Seltevel.Civil
 
 		public unsafe double Height {
 			get {
-				double num = Module1.thh((global::TinSurfaceWall*)this.GetImpObj());
+				double result = Module1.thh((global::TinSurfaceWall*)this.GetImpObj());
 				GC.KeepAlive(this);
-				return num;
+				return result;
 			}
 			set {
 				Module1.thg((global::TinSurfaceWall*)this.GetImpObj(), value);
@@ -233,7 +232,7 @@ namespace Seltevel.Civil {
         internal unsafe TinSurfaceTriangleImp *GetImpObj() { return m_imp; }
         public unsafe virtual int CompareTo(TinSurfaceTriangle rhs) {
             int rv;
-            if (((object)rhs ) == null)
+            if (rhs == null)
                 throw new ArgumentException();
                 
             // Items from different surfaces compare as 0; Equals tells them apart by their surface.
@@ -256,9 +255,9 @@ namespace Seltevel.Civil {
         }
 
         public unsafe override int GetHashCode() {
-            int rhs = (int)Module1.tgw((AcCivilTinTriangle*)m_imp);
+            int hash = (int)Module1.tgw((AcCivilTinTriangle*)m_imp);
             GC.KeepAlive(this);
-            return rhs;
+            return hash;
         }
 
         /// <summary>
@@ -266,7 +265,7 @@ namespace Seltevel.Civil {
         /// then the native validity test.
         /// </summary>
         public unsafe bool IsValid { get {
-            if (m_imp == (TinSurfaceTriangleImp *)0)
+            if (m_imp == null)
               return false;
             if (this.Surface == null || this.Surface.IsDisposed == true)
               return false;
@@ -285,7 +284,7 @@ namespace Seltevel.Civil {
         /// The vertex is deep-copied into a fresh 16-byte block, so this wrapper owns its copy. If
         /// allocation returns null, the pointer stays null and IsValid reports false.
         /// </summary>
-        internal unsafe TinSurfaceVertex(TinSurfaceStatic surface, TinSurfaceVertexImp *imp) : base(surface) { var mem = (TinSurfaceVertexImp *)Module1.@new(16uL); var copy = (TinSurfaceVertexImp *)0; if (mem != (TinSurfaceVertexImp *)0 ) copy = Module1.zld(mem, imp); m_imp = copy;
+        internal unsafe TinSurfaceVertex(TinSurfaceStatic surface, TinSurfaceVertexImp *imp) : base(surface) { var mem = (TinSurfaceVertexImp *)Module1.@new(16uL); TinSurfaceVertexImp *copy = null; if (mem != null) copy = Module1.zld(mem, imp); m_imp = copy;
 
             try {
                 unsafe { GC.KeepAlive(this); }
@@ -297,7 +296,7 @@ namespace Seltevel.Civil {
 
         public unsafe virtual int CompareTo(TinSurfaceVertex rhs) {
             int rv;
-            if (((object)rhs ) == null)
+            if (rhs == null)
                 throw new ArgumentException();
                 
             // As with triangles, vertices on different surfaces compare as 0.
@@ -319,13 +318,13 @@ namespace Seltevel.Civil {
         }
 
         public unsafe override int GetHashCode() {
-            int rhs = (int)Module1.tgt((AcCivilTinPoint*)m_imp);
+            int hash = (int)Module1.tgt((AcCivilTinPoint*)m_imp);
             GC.KeepAlive(this);
-            return rhs;
+            return hash;
         }
 
         public unsafe bool IsValid { get {
-            if (m_imp == (TinSurfaceVertexImp *)0)
+            if (m_imp == null)
               return false;
             if (this.Surface == null || this.Surface.IsDisposed == true)
               return false;
@@ -351,7 +350,7 @@ namespace Seltevel.Civil {
         }
 
         public unsafe bool IsValid { get {
-            if (m_imp == (TinSurfaceEdgeImp *)0)
+            if (m_imp == null)
               return false;
             if (this.Surface == null || this.Surface.IsDisposed == true)
               return false;
@@ -369,14 +368,14 @@ namespace Seltevel.Civil {
         public TinSurfaceTriangle Triangle1 { get {
             if (!IsValid)
               throw new System.InvalidOperationException();
-            IEnumerable<TinSurfaceTriangle> tmp;
+            IEnumerable<TinSurfaceTriangle> sharedTriangles;
             // An edge's triangles are those shared by both end vertices: zero on a hull edge with
             // no triangles, one on a border, two inside.
-            unsafe{ var triangles1 = Vertex1.Triangles; var triangles2 = Vertex2.Triangles; tmp = Enumerable.Intersect(triangles1, triangles2); }
+            unsafe{ var triangles1 = Vertex1.Triangles; var triangles2 = Vertex2.Triangles; sharedTriangles = Enumerable.Intersect(triangles1, triangles2); }
             // Triangle1 needs at least one shared triangle; otherwise it returns null rather than
             // throwing.
-            if (Enumerable.Count(tmp) >= 1)
-            { TinSurfaceTriangle result; unsafe{ result = new TinSurfaceTriangle(Surface, Module1.tfa((AcCivilTinTriangle*)Enumerable.ElementAt(tmp, 0).GetImpObj()));
+            if (Enumerable.Count(sharedTriangles) >= 1)
+            { TinSurfaceTriangle result; unsafe{ result = new TinSurfaceTriangle(Surface, Module1.tfa((AcCivilTinTriangle*)Enumerable.ElementAt(sharedTriangles, 0).GetImpObj()));
                 GC.KeepAlive(this);
                 return result; } }
             GC.KeepAlive(this);
@@ -385,11 +384,11 @@ namespace Seltevel.Civil {
         public TinSurfaceTriangle Triangle2 { get {
             if (!IsValid)
               throw new System.InvalidOperationException();
-            IEnumerable<TinSurfaceTriangle> tmp;
-            unsafe{ var triangles1 = Vertex1.Triangles; var triangles2 = Vertex2.Triangles; tmp = Enumerable.Intersect(triangles1, triangles2); }
+            IEnumerable<TinSurfaceTriangle> sharedTriangles;
+            unsafe{ var triangles1 = Vertex1.Triangles; var triangles2 = Vertex2.Triangles; sharedTriangles = Enumerable.Intersect(triangles1, triangles2); }
             // Triangle2 needs a second shared triangle, so it is null on a border edge.
-            if (Enumerable.Count(tmp) >= 2)
-            { TinSurfaceTriangle result; unsafe{ result = new TinSurfaceTriangle(Surface, Module1.tfa((AcCivilTinTriangle*)Enumerable.ElementAt(tmp, 1).GetImpObj()));
+            if (Enumerable.Count(sharedTriangles) >= 2)
+            { TinSurfaceTriangle result; unsafe{ result = new TinSurfaceTriangle(Surface, Module1.tfa((AcCivilTinTriangle*)Enumerable.ElementAt(sharedTriangles, 1).GetImpObj()));
                 GC.KeepAlive(this);
                 return result; } }
             GC.KeepAlive(this);
