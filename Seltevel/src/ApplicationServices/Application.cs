@@ -138,45 +138,45 @@ namespace Seltevel.ApplicationServices
         {
             // These events are static, so handlers always get a null sender. Each raiser does
             // nothing when no one is subscribed.
-            if (m_pBeginQuitEvent != (EventHandler)null)
-                m_pBeginQuitEvent((object)null, e);
+            if (m_pBeginQuitEvent != null)
+                m_pBeginQuitEvent(null, e);
         }
 
         internal static void OnQuitAbortedEvent(EventArgs e)
         {
-            if (m_pQuitAbortedEvent != (EventHandler)null)
-                m_pQuitAbortedEvent((object)null, e);
+            if (m_pQuitAbortedEvent != null)
+                m_pQuitAbortedEvent(null, e);
         }
 
         internal static void OnQuitWillStartEvent(EventArgs e)
         {
-            if (m_pQuitWillStartEvent != (EventHandler)null)
-                m_pQuitWillStartEvent((object)null, e);
+            if (m_pQuitWillStartEvent != null)
+                m_pQuitWillStartEvent(null, e);
         }
 
         internal static void OnSystemVariableChanged(SystemVariableChangedEventArgs e)
         {
-            if (m_pSystemVariableChangedEvent != (SystemVariableChangedEventHandler)null)
-                m_pSystemVariableChangedEvent((object)null, e);
+            if (m_pSystemVariableChangedEvent != null)
+                m_pSystemVariableChangedEvent(null, e);
         }
 
         internal static void OnSystemVariableChanging(SystemVariableChangingEventArgs e)
         {
-            if (m_pSystemVariableChangingEvent != (SystemVariableChangingEventHandler)null)
-                m_pSystemVariableChangingEvent((object)null, e);
+            if (m_pSystemVariableChangingEvent != null)
+                m_pSystemVariableChangingEvent(null, e);
         }
 
         internal static void OnBeginDoubleClick(BeginDoubleClickEventArgs e)
         {
-            if (m_hBeginDoubleClickEvent != (BeginDoubleClickEventHandler)null)
-                m_hBeginDoubleClickEvent((object)null, e);
+            if (m_hBeginDoubleClickEvent != null)
+                m_hBeginDoubleClickEvent(null, e);
         }
 
         internal static void OnIdleCallback()
         {
             // The early return means idle ticks allocate nothing when no one is subscribed.
             // Otherwise each tick creates a new EventArgs.
-            if (m_pOnIdle == (EventHandler)null)
+            if (m_pOnIdle == null)
                 return;
             EventArgs e = new EventArgs();
             m_pOnIdle(null, e);
@@ -196,7 +196,7 @@ namespace Seltevel.ApplicationServices
             Delegate[] delegateArray = m_pOnPreTranslateMessage.GetInvocationList();
             for (int index = 0; index < delegateArray.Length; ++index)
             {
-                ((PreTranslateMessageEventHandler)delegateArray[index])((object)sender, e);
+                ((PreTranslateMessageEventHandler)delegateArray[index])(sender, e);
                 if (e.Handled)
                     break;
             }
@@ -256,7 +256,7 @@ namespace Seltevel.ApplicationServices
             }
             finally
             {
-                ((IDisposable)pHook).Dispose();
+                pHook.Dispose();
                 // Removing with new delegate instances works because delegate removal matches by
                 // target and method. This leaves the form free to be shown again, with each
                 // notification attached once.
@@ -683,7 +683,7 @@ namespace Seltevel.ApplicationServices
             }
             // Both arguments are checked before the list is touched, so a null runtimeClass adds
             // nothing.
-            if (runtimeClass == (RXClass)null) {
+            if (runtimeClass == null) {
                 throw new ArgumentNullException("runtimeClass");
             }
             if (m_defContextMenuExts == null) {
@@ -702,7 +702,7 @@ namespace Seltevel.ApplicationServices
             if (menuExtension == null) {
                 throw new ArgumentNullException("menuExtension");
             }
-            if (runtimeClass == (RXClass)null) {
+            if (runtimeClass == null) {
                 throw new ArgumentNullException("runtimeClass");
             }
             // When no extension has ever been added or removed, the list is null and Unregister is
@@ -758,7 +758,7 @@ namespace Seltevel.ApplicationServices
         {
             get
             {
-                if (m_documentManager == (DocumentCollection)null) {
+                if (m_documentManager == null) {
                     m_documentManager = new DocumentCollection();
                 }
                 return m_documentManager;
@@ -772,7 +772,7 @@ namespace Seltevel.ApplicationServices
         {
             get
             {
-                if (m_userConfigurationManager == (UserConfigurationManager)null) {
+                if (m_userConfigurationManager == null) {
                     m_userConfigurationManager = UserConfigurationManager.Create();
                 }
                 return m_userConfigurationManager;
@@ -812,7 +812,7 @@ namespace Seltevel.ApplicationServices
             get
             {
                 // Created on first access and reused for the rest of the process.
-                if (m_Publisher == (Publisher)null) {
+                if (m_Publisher == null) {
                     m_Publisher = new Publisher();
                 }
                 return m_Publisher;

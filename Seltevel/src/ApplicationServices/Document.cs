@@ -54,22 +54,22 @@ namespace Seltevel.ApplicationServices
         internal void OnCommandCancelledEvent(CommandEventArgs e)
         {
             // Each raiser does nothing when no one is subscribed.
-            if (m_pCommandCancelledEvent != (CommandEventHandler)null)
+            if (m_pCommandCancelledEvent != null)
                 m_pCommandCancelledEvent(this, e);
         }
         internal void OnCommandEndedEvent(CommandEventArgs e)
         {
-            if (m_pCommandEndedEvent != (CommandEventHandler)null)
+            if (m_pCommandEndedEvent != null)
                 m_pCommandEndedEvent(this, e);
         }
         internal void OnCommandFailedEvent(CommandEventArgs e)
         {
-            if (m_pCommandFailedEvent != (CommandEventHandler)null)
+            if (m_pCommandFailedEvent != null)
                 m_pCommandFailedEvent(this, e);
         }
         internal void OnCommandWillStartEvent(CommandEventArgs e)
         {
-            if (m_pCommandWillStartEvent != (CommandEventHandler)null)
+            if (m_pCommandWillStartEvent != null)
                 m_pCommandWillStartEvent(this, e);
         }
 
@@ -123,7 +123,7 @@ namespace Seltevel.ApplicationServices
         
         internal void OnImpliedSelectionChangedEvent(EventArgs e)
         {
-            if (m_pImpliedSelectionChangedEvent != (EventHandler)null)
+            if (m_pImpliedSelectionChangedEvent != null)
                 m_pImpliedSelectionChangedEvent(this, e);
         }
 
@@ -131,7 +131,7 @@ namespace Seltevel.ApplicationServices
 
         internal void OnViewChangedEvent(EventArgs e)
         {
-            if (m_pViewChangedEvent != (EventHandler)null) {
+            if (m_pViewChangedEvent != null) {
                 m_pViewChangedEvent(this, e);
             }
         }
@@ -140,13 +140,13 @@ namespace Seltevel.ApplicationServices
 
         internal void OnLayoutSwitchingEvent(LayoutSwitchingEventArgs e)
         {
-            if (m_pLayoutSwitchingEvent != (LayoutSwitchingEventHandler)null)
+            if (m_pLayoutSwitchingEvent != null)
                 m_pLayoutSwitchingEvent(this, e);
         }
 
         internal void OnLayoutSwitchedEvent(LayoutSwitchedEventArgs e)
         {
-            if (m_pLayoutSwitchedEvent != (LayoutSwitchedEventHandler)null)
+            if (m_pLayoutSwitchedEvent != null)
                 m_pLayoutSwitchedEvent(this, e);
         }
 
@@ -249,7 +249,7 @@ namespace Seltevel.ApplicationServices
             get
             {
                 // Created on first access. It lives as long as this Document object does.
-                if (m_hashTable == (Hashtable)null)
+                if (m_hashTable == null)
                     m_hashTable = new Hashtable();
                 return m_hashTable;
             }

@@ -10,7 +10,7 @@ namespace Seltevel.DirectModeling {
 	[Teigha.Runtime.Wrapper("AcDbModelerThreadLock")]
 	public class ModelerThreadLock : Teigha.Runtime.DisposableWrapper {
 		internal unsafe ModelerThreadLockImpl * GetImpObj() {
-			return (ModelerThreadLockImpl *)((System.IntPtr)this.UnmanagedObject).ToPointer();
+			return (ModelerThreadLockImpl *)this.UnmanagedObject.ToPointer();
 		}
 
 		/// <summary>
@@ -21,7 +21,7 @@ namespace Seltevel.DirectModeling {
 			ModelerThreadLockImpl * tmp = this.GetImpObj();
 			if (tmp != null) {
 				Module1.thx((AcDbModelerThreadLock *)tmp);
-				Module1.delete((void *)tmp, 8uL);
+				Module1.delete(tmp, 8uL);
 			}
 			GC.KeepAlive(this);
 		}

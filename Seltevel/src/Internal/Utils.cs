@@ -147,7 +147,7 @@ namespace Seltevel.Internal {
     public static unsafe void SetFocusToDwgView() {
       // The focus moves only when the text command line exists.
       if (Module1.acedGetAcadTextCmdLine() != null)
-        Module1.CWnd_SetFocus((CWnd*)Module1.acedGetAcadDwgView());
+        Module1.CWnd_SetFocus(Module1.acedGetAcadDwgView());
     }
 
     /// <summary>

@@ -16,7 +16,7 @@ namespace Seltevel.MechanicalComponents {
 		/// disposal.
 		/// </summary>
 		internal unsafe CyvivikComponentDefinition * GetImpObj() {
-			return (CyvivikComponentDefinition *)((System.IntPtr)this.UnmanagedObject).ToPointer();
+			return (CyvivikComponentDefinition *)this.UnmanagedObject.ToPointer();
 		}
 	}
 }

@@ -15,7 +15,7 @@ namespace Seltevel.MechanicalComponents {
 		/// disposal.
 		/// </summary>
 		internal unsafe CyvivikComponentInstance * GetImpObj() {
-			return (CyvivikComponentInstance *)((System.IntPtr)this.UnmanagedObject).ToPointer();
+			return (CyvivikComponentInstance *)this.UnmanagedObject.ToPointer();
 		}
 	}
 }

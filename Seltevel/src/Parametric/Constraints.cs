@@ -98,7 +98,7 @@ public class Constraint3d : DisposableWrapper {
     ConstraintHandle * handle = (ConstraintHandle *) base.UnmanagedObject.ToPointer();
     if (handle != null) {
       NativeMethods.DestroyConstraintHandle(handle);
-      NativeMethods.OperatorDelete((void *) handle, 16ul);
+      NativeMethods.OperatorDelete(handle, 16ul);
     }
     GC.KeepAlive(this);
   }
@@ -117,7 +117,7 @@ public class ConstraintsGroup3d : DisposableWrapper {
     ConstraintsGroupHandle * handle = (ConstraintsGroupHandle *) base.UnmanagedObject.ToPointer();
     if (handle != null) {
       NativeMethods.DestroyConstraintsGroupHandle(handle);
-      NativeMethods.OperatorDelete((void *) handle, 16ul);
+      NativeMethods.OperatorDelete(handle, 16ul);
     }
     GC.KeepAlive(this);
   }

@@ -27,7 +27,7 @@ namespace Seltevel.Runtime
       {
         string stat = string.Empty;
 
-        switch ((status))
+        switch (status)
         {
           case Acad.PromptStatus.eFailed:
             stat = "eFailed";
@@ -66,7 +66,7 @@ namespace Seltevel.Runtime
     {
       if (status != Acad.PromptStatus.eNone)
       {
-        switch ((status))
+        switch (status)
         {
           case Acad.PromptStatus.eCancel:
             return false;
