@@ -725,8 +725,7 @@ namespace Seltevel.ApplicationServices
                 // Marshal.GetObjectForIUnknown returns the runtime callable wrapper for the COM
                 // object behind this pointer.
                 IntPtr ptr = new IntPtr(Teigha.IntPtrs.Module1.acedGetIDispatch(0));
-                object objAutomation = Marshal.GetObjectForIUnknown(ptr);
-                return objAutomation;
+                return Marshal.GetObjectForIUnknown(ptr);
             }
         }
 
@@ -789,8 +788,7 @@ namespace Seltevel.ApplicationServices
                 // GetExecutingAssembly is the assembly holding this code, so this is the managed
                 // library's assembly version.
                 System.Reflection.Assembly assem = System.Reflection.Assembly.GetExecutingAssembly();
-                Version ver = assem.GetName().Version;
-                return ver;
+                return assem.GetName().Version;
             }
         }
 
