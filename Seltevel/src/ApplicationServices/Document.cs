@@ -282,7 +282,7 @@ namespace Seltevel.ApplicationServices
             // empty
         }
 
-        private void DestroyDocument_Moved()
+        private void ThrowIfNotClosed()
         {
             // Throws while this document's pointer is still in DocumentMap. Once the pointer has
             // been removed, this check does nothing.
@@ -335,7 +335,7 @@ namespace Seltevel.ApplicationServices
             {
                 try
                 {
-                    this.DestroyDocument_Moved();
+                    this.ThrowIfNotClosed();
                 }
                 finally
                 {
