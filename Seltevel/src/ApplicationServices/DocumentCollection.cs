@@ -198,8 +198,8 @@ namespace Seltevel.ApplicationServices
 		/// </summary>
 		void System.Collections.ICollection.CopyTo(System.Array array, int index)
 		{
-			int num = this.Count + index;
-			if (array.Length < num)
+			int requiredLength = this.Count + index;
+			if (array.Length < requiredLength)
 				throw new ArgumentOutOfRangeException("index");
 			System.Collections.IEnumerator  enumerator = this.GetEnumerator ();
 			try

@@ -23,12 +23,12 @@ namespace Seltevel.ApplicationServices
 
         protected unsafe override void DeleteUnmanagedObject()
         {
-            AcEdInplaceTextEditorSettings* ths = GetImpObj();
+            AcEdInplaceTextEditorSettings* settings = GetImpObj();
             // Skips native cleanup when no native object is attached.
-            if (ths != null)
+            if (settings != null)
             {
-                Seltevel.ApplicationServices.Module1.rtq(ths);
-                Seltevel.ApplicationServices.Module1.delete(ths, 8);
+                Seltevel.ApplicationServices.Module1.rtq(settings);
+                Seltevel.ApplicationServices.Module1.delete(settings, 8);
             }
             // Keeps this wrapper reachable until the native calls above are finished.
             GC.KeepAlive(this);

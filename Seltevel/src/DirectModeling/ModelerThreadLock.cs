@@ -18,10 +18,10 @@ namespace Seltevel.DirectModeling {
 		/// a null pointer skips both.
 		/// </summary>
 		protected override unsafe void DeleteUnmanagedObject() {
-			ModelerThreadLockImpl * tmp = this.GetImpObj();
-			if (tmp != null) {
-				Module1.thx((AcDbModelerThreadLock *)tmp);
-				Module1.delete(tmp, 8uL);
+			ModelerThreadLockImpl * imp = this.GetImpObj();
+			if (imp != null) {
+				Module1.thx((AcDbModelerThreadLock *)imp);
+				Module1.delete(imp, 8uL);
 			}
 			GC.KeepAlive(this);
 		}

@@ -29,10 +29,10 @@ namespace Seltevel.Parametric {
     protected sealed override unsafe void DeleteUnmanagedObject() {
       // On null nothing is destroyed; otherwise destroy and then free the 16 bytes the struct
       // layout declares.
-      DesignTableConfigurationEntryImp* _pThis = (DesignTableConfigurationEntryImp*)this.UnmanagedObject.ToPointer();
-      if (_pThis != null) {
-        Module1.Management_Paramerizer_DesignTableConfigurationEntry_Destructor(_pThis);
-        Module1.delete(_pThis, 16uL);
+      DesignTableConfigurationEntryImp* imp = (DesignTableConfigurationEntryImp*)this.UnmanagedObject.ToPointer();
+      if (imp != null) {
+        Module1.Management_Paramerizer_DesignTableConfigurationEntry_Destructor(imp);
+        Module1.delete(imp, 16uL);
       }
       GC.KeepAlive(this);
     }

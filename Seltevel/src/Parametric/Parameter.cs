@@ -13,12 +13,12 @@ namespace Seltevel.Parametric {
     protected sealed override unsafe void DeleteUnmanagedObject() {
       // The pointer is null once the wrapper was detached or never attached, so there is nothing
       // to destroy then.
-      ParameterImp* _pThis = (ParameterImp*)this.UnmanagedObject.ToPointer();
-      if (_pThis != null) {
+      ParameterImp* imp = (ParameterImp*)this.UnmanagedObject.ToPointer();
+      if (imp != null) {
         // The native destructor runs first and the 16-byte block is freed only after it, matching
         // the Size=16 layout of ParameterImp.
-        Module1.Management_Paramerizer_Parameter_Destructor(_pThis);
-        Module1.delete(_pThis, 16uL);
+        Module1.Management_Paramerizer_Parameter_Destructor(imp);
+        Module1.delete(imp, 16uL);
       }
       // Keeps this wrapper alive until the native calls have returned, so finalization cannot free
       // the object while it is still in use.
@@ -31,10 +31,10 @@ namespace Seltevel.Parametric {
     internal virtual unsafe AcVariable* GetImpObj() {
       // The returned pointer belongs to the native parameter and is valid only while this wrapper
       // is undisposed.
-      AcVariable* __retVal = Module1.Management_Paramerizer_Parameter_GetImpObj(
+      AcVariable* variable = Module1.Management_Paramerizer_Parameter_GetImpObj(
         (ParameterImp*)(this.UnmanagedObject).ToPointer());
       GC.KeepAlive(this);
-      return __retVal;
+      return variable;
     }
   }
 }
@@ -75,12 +75,12 @@ namespace Seltevel.Parametric {
     ///</summary>
     protected sealed override unsafe void DeleteUnmanagedObject() {
       // A null pointer means nothing is owned, so disposal does nothing.
-      DesignTableConfigurationImp* _pThis = (DesignTableConfigurationImp*)this.UnmanagedObject.ToPointer();
-      if (_pThis != null) {
+      DesignTableConfigurationImp* imp = (DesignTableConfigurationImp*)this.UnmanagedObject.ToPointer();
+      if (imp != null) {
         // Destroy before delete; the 16 passed to delete must match the Size=16 of
         // DesignTableConfigurationImp.
-        Module1.Management_Paramerizer_DesignTableConfiguration_Destructor(_pThis);
-        Module1.delete(_pThis, 16uL);
+        Module1.Management_Paramerizer_DesignTableConfiguration_Destructor(imp);
+        Module1.delete(imp, 16uL);
       }
       GC.KeepAlive(this);
     }
@@ -94,10 +94,10 @@ namespace Seltevel.Parametric {
     protected sealed override unsafe void DeleteUnmanagedObject() {
       // Same teardown rule as the other wrappers: destroy, then free the 16-byte block, and skip
       // both on null.
-      DesignTableImp* _pThis = (DesignTableImp*)this.UnmanagedObject.ToPointer();
-      if (_pThis != null) {
-        Module1.Management_Paramerizer_DesignTable_Destructor(_pThis);
-        Module1.delete(_pThis, 16uL);
+      DesignTableImp* imp = (DesignTableImp*)this.UnmanagedObject.ToPointer();
+      if (imp != null) {
+        Module1.Management_Paramerizer_DesignTable_Destructor(imp);
+        Module1.delete(imp, 16uL);
       }
       GC.KeepAlive(this);
     }
