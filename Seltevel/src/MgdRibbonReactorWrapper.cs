@@ -36,7 +36,7 @@ public class MgdRibbonReactorWrapper : DisposableWrapper
       NativeMethods.MgdRibbonReactor_destroy_static(m_pRenmeFenReactor);
       // Zeroing the pointer after destroy means a later DeleteUnmanagedObject passes null to the
       // native destroy rather than a freed pointer.
-      m_pRenmeFenReactor = (RenmeFenRibbonReactor*)0;
+      m_pRenmeFenReactor = null;
     }
 
 

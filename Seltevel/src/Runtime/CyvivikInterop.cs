@@ -121,7 +121,7 @@ public static resbuf* ObjectsToResbuf(params object[] input) {
         // Releases the whole chain built so far, starting from the head, so a half-built list is
         // never returned.
         Seltevel.ApplicationServices.Module1.acutRelRb(head);
-        return (resbuf*)0;
+        return null;
     }
 
     return head;
