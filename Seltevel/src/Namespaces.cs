@@ -1,7 +1,2 @@
 // Namespaces that files import (or alias) before any of their types is part of this build.
-namespace Seltevel.DatabaseServices
-{
-    internal sealed class NamespaceHolder
-    {
-    }
-}
+namespace Seltevel.DatabaseServices { }
