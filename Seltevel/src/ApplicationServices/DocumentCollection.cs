@@ -1,96 +1,267 @@
 using System;
 using System.Runtime.InteropServices;
-using Seltevel.Runtime;
+using System.Collections;
+using Teigha.Runtime;
+
+#pragma warning disable 1591
 
 namespace Seltevel.ApplicationServices
 {
-    /// <summary>
-    /// Event data for the DocumentCreated, DocumentToBeDestroyed, DocumentCreateFailed,
-    /// and DocumentBecomeCurrent events; Document is caller-allocated.
-    /// </summary>
-    public sealed class DocumentCollectionEventArgs : EventArgs
-    {
-        /// <summary>
-        /// Holds a reference to the given document. No null check is made.
-        /// </summary>
-        private Document m_document;
+	public sealed partial class DocumentCollection : System.MarshalByRefObject,
+	                                                 System.Collections.ICollection
+	{
 
-        // Init/ctor.
-        internal DocumentCollectionEventArgs(Document doc)
-        {
-            m_document = doc;
-        }
+		private unsafe DocumentCollectionEventHandler m_pDocumentActivatedEvent;
+		private unsafe DocumentActivationChangedEventHandler m_pDocumentActivationChangedEvent;
+		private unsafe DocumentCollectionEventHandler m_pDocumentBecameCurrentEvent;
+		private unsafe DocumentCollectionEventHandler m_pDocumentCreatedEvent;
+		private unsafe DocumentCollectionEventHandler m_pDocumentCreateStartedEvent;
+		private unsafe DocumentCollectionEventHandler m_pDocumentCreationCanceledEvent;
+		private unsafe DocumentCollectionEventHandler m_pDocumentToBeActivatedEvent;
+		private unsafe DocumentCollectionEventHandler m_pDocumentToBeDeactivatedEvent;
+		private unsafe DocumentCollectionEventHandler m_pDocumentToBeDestroyedEvent;
+		private unsafe DocumentDestroyedEventHandler m_pDocumentDestroyedEvent;
+		private unsafe DocumentLockModeChangedEventHandler m_pDocumentLockModeChangedEvent;
+		private unsafe DocumentLockModeWillChangeEventHandler m_pDocumentLockModeWillChangeEvent;
+		private unsafe DocumentLockModeChangeVetoedEventHandler m_pDocumentLockModeChangeVetoedEvent;
 
-        /// <summary>
-        /// Get the associated Document object.
-        /// </summary>
-        public Document Document { get { return m_document; } }
-    }
+		/// <summary>
+		/// Each call builds a new iterator, so every enumeration starts from the first open
+		/// drawing; Reset is not supported.
+		/// </summary>
+		public System.Collections.IEnumerator GetEnumerator ()
+		{
+			return new DocumentIterator();
+		}
 
-    /// <summary>
-    /// Event data for the DocumentActivationChanged event.
-    /// </summary>
-    public sealed class DocumentActivationChangedEventArgs : EventArgs
-    {
-        /// <summary>
-        /// The activation state after the change.
-        /// </summary>
-        private bool m_newvalue;
+		/// <summary>
+		/// The callback runs at once on the calling thread with the given data; nothing is queued
+		/// or switched.
+		/// </summary>
+		public void ExecuteInApplicationContext(ExecuteInApplicationContextCallback callback, System.Object data)
+		{
+			callback(data);
+		}
 
-        // Init/ctor.
-        internal DocumentActivationChangedEventArgs([MarshalAs(UnmanagedType.U1)] bool newvalue)
-        {
-            m_newvalue = newvalue;
-        }
+		public Document Open(string filename, bool readOnly)
+		{
+			return Open(filename, readOnly, null);
+		}
 
-        /// <summary>
-        /// Get the new document activation state.
-        /// </summary>
-        public bool NewValue { get { return m_newvalue; } }
-    }
+		public Document Open(string filename)
+		{
+			return Open(filename, false, null);
+		}
 
-    /// <summary>
-    /// Contains event data for the DocumentDestroyed event.
-    /// </summary>
-    public sealed class DocumentDestroyedEventArgs : EventArgs
-    {
-        /// <summary>
-        /// Carries only a file name, so handlers of this event get no Document object.
-        /// </summary>
-        private string m_filename;
+		internal unsafe DocumentCollection()
+		{}
 
-        // Init/ctor.
-        internal DocumentDestroyedEventArgs(string filename)
-        {
-            m_filename = filename;
-        }
+		/// <summary>
+		/// Returns null when the pointer has no wrapper in the shared map; no wrapper is created
+		/// here.
+		/// </summary>
+		internal unsafe Document FindDocument(AcApDocument* doc)
+		{
+			Document result = null;
+			Application.DocumentMap.TryGetValue(new IntPtr(doc), out result);
+			return result;
+		}
 
-        /// <summary>
-        /// Get the filename of the document being destroyed.
-        /// </summary>
-        public string FileName { get { return m_filename; } }
-    }
+		/// <summary>
+		/// Returns the existing wrapper for a known pointer, so one native drawing never gets two
+		/// managed wrappers. A null pointer yields null and nothing is stored.
+		/// </summary>
+		internal unsafe Document AddDocument(AcApDocument* doc)
+		{
+			if(doc == null) return null;
+			Document result = null;
+			if(!Application.DocumentMap.TryGetValue(new IntPtr(doc), out result)) {
+				result = new Document(doc);
+				Application.DocumentMap.Add(new IntPtr(doc), result);
+			}
+			return result;
+		}
 
-    /// <summary>
-    /// Event data for the DocLockModeChangeVetoed event.
-    /// </summary>
-    public sealed class DocumentLockModeChangeVetoedEventArgs : EventArgs
-    {
-        private string m_globalcommandname;
+		/// <summary>
+		/// An unknown pointer is ignored. The editor's resources are freed before the map entry
+		/// goes, while the wrapper is still reachable.
+		/// </summary>
+		internal unsafe void RemoveDocument(AcApDocument* doc)
+		{
+			Document document  = null;
+			if(Application.DocumentMap.TryGetValue(new IntPtr(doc), out document)) {
+				document.Editor.FreeResources();
+				Application.DocumentMap.Remove(new IntPtr(doc));
+			}
+		}
 
-        private Document m_document;
+		/// <summary>
+		/// Each raiser is a no-op when no handler is attached; the collection itself is passed as
+		/// sender.
+		/// </summary>
+		internal void OnDocumentActivatedEvent(DocumentCollectionEventArgs e)
+		{
+			if(m_pDocumentActivatedEvent != null)
+				m_pDocumentActivatedEvent(this, e);
+		}
 
-        // Init/ctor.
-        internal DocumentLockModeChangeVetoedEventArgs(string globalcommandname, Document document)
-        {
-            // Both values are stored as passed, with no null checks.
-            m_globalcommandname = globalcommandname;
-            m_document = document;
-        }
+		internal void OnDocumentActivationChangedEvent(DocumentActivationChangedEventArgs e)
+		{
+			if(m_pDocumentActivationChangedEvent != null)
+				m_pDocumentActivationChangedEvent(this, e);
+		}
 
-        public Document Document { get { return m_document; } }
+		internal void OnDocumentBecameCurrentEvent(DocumentCollectionEventArgs e)
+		{
+			if(m_pDocumentBecameCurrentEvent != null)
+				m_pDocumentBecameCurrentEvent(this, e);
+		}
 
+		internal void OnDocumentCreatedEvent(DocumentCollectionEventArgs e)
+		{
+			if(m_pDocumentCreatedEvent != null)
+				m_pDocumentCreatedEvent(this, e);
+		}
 
-        public string GlobalCommandName { get { return m_globalcommandname; } }
-    }
+		internal void OnDocumentCreateStartedEvent(DocumentCollectionEventArgs e)
+		{
+			if(m_pDocumentCreateStartedEvent != null)
+				m_pDocumentCreateStartedEvent(this, e);
+		}
+
+		internal void OnDocumentCreationCanceledEvent(DocumentCollectionEventArgs e)
+		{
+			if(m_pDocumentCreationCanceledEvent != null)
+				m_pDocumentCreationCanceledEvent(this, e);
+		}
+
+		internal void OnDocumentDestroyedEvent(DocumentDestroyedEventArgs e)
+		{
+			if(m_pDocumentDestroyedEvent != null)
+				m_pDocumentDestroyedEvent(this, e);
+		}
+
+		internal void OnDocumentLockModeChangedEvent(DocumentLockModeChangedEventArgs e)
+		{
+			if(m_pDocumentLockModeChangedEvent != null)
+				m_pDocumentLockModeChangedEvent(this, e);
+		}
+
+		internal void OnDocumentLockModeChangeVetoedEvent(DocumentLockModeChangeVetoedEventArgs e)
+		{
+			if(m_pDocumentLockModeChangeVetoedEvent != null)
+				m_pDocumentLockModeChangeVetoedEvent(this, e);
+		}
+
+		internal void OnDocumentLockModeWillChangeEvent(DocumentLockModeWillChangeEventArgs e)
+		{
+			if(m_pDocumentLockModeWillChangeEvent != null)
+				m_pDocumentLockModeWillChangeEvent(this, e);
+		}
+
+		internal void OnDocumentToBeActivatedEvent(DocumentCollectionEventArgs e)
+		{
+			if(m_pDocumentToBeActivatedEvent != null)
+				m_pDocumentToBeActivatedEvent(this, e);
+		}
+
+		internal void OnDocumentToBeDeactivatedEvent(DocumentCollectionEventArgs e)
+		{
+			if(m_pDocumentToBeDeactivatedEvent != null)
+				m_pDocumentToBeDeactivatedEvent(this, e);
+		}
+
+		internal void OnDocumentToBeDestroyedEvent(DocumentCollectionEventArgs e)
+		{
+			if(m_pDocumentToBeDestroyedEvent != null)
+				m_pDocumentToBeDestroyedEvent(this, e);
+		}
+
+		/// <summary>
+		/// Not synchronized and SyncRoot is null, so callers cannot lock on the collection through
+		/// ICollection.
+		/// </summary>
+		bool System.Collections.ICollection.IsSynchronized
+		{
+			[return:MarshalAs(UnmanagedType.U1)]
+			get { return false;}
+		}
+
+		object System.Collections.ICollection.SyncRoot
+		{
+			get { return null;}
+		}
+
+		/// <summary>
+		/// Fails before writing anything when Count elements from index would not fit; for example
+		/// Count 3 at index 2 needs a length of at least 5.
+		/// </summary>
+		void System.Collections.ICollection.CopyTo(System.Array array, int index)
+		{
+			int requiredLength = this.Count + index;
+			if (array.Length < requiredLength)
+				throw new ArgumentOutOfRangeException("index");
+			System.Collections.IEnumerator  enumerator = this.GetEnumerator ();
+			try
+			{
+				while (enumerator.MoveNext ())
+				{
+					Document document = (Document)enumerator.Current;
+					array.SetValue(document, index++);
+				}
+			}
+			finally
+			{
+				// Disposes the iterator even if SetValue throws, releasing the native iterator it
+				// wraps.
+				IDisposable disposable = enumerator as IDisposable;
+				if (disposable != null)
+					disposable.Dispose ();
+			}
+		}
+	}
+
+	[Teigha.Runtime.Wrapper("AcApDocumentIterator")]
+	public sealed partial class DocumentIterator : DisposableWrapper, System.Collections.IEnumerator
+	{
+		private bool m_moveNext;
+
+		/// <summary>
+		/// The native iteration cannot be rewound; get a fresh enumerator instead.
+		/// </summary>
+		public void Reset()
+		{
+			throw new System.NotSupportedException();
+		}
+
+		internal unsafe AcApDocumentIterator* GetImpObj()
+		{
+			return (AcApDocumentIterator*)UnmanagedObject.ToPointer();
+		}
+	};
+
+	public sealed partial class DocumentLock : System.IDisposable
+	{
+		private Document m_pDocument;
+
+		internal DocumentLock(Document documentToBeLocked)
+		{
+			m_pDocument = documentToBeLocked;
+		}
+
+		/// <summary>
+		/// Only an explicit Dispose releases the lock; finalization passes false and does nothing.
+		/// </summary>
+		protected void Dispose(System.Boolean disposing)
+		{
+			if (disposing)
+				ReleaseLock();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			System.GC.SuppressFinalize(this);
+		}
+	}
 }

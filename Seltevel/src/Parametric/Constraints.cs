@@ -98,7 +98,7 @@ public class Constraint3d : DisposableWrapper {
     ConstraintHandle * handle = (ConstraintHandle *) base.UnmanagedObject.ToPointer();
     if (handle != null) {
       NativeMethods.DestroyConstraintHandle(handle);
-      NativeMethods.OperatorDelete((void *) handle, 16ul);
+      NativeMethods.OperatorDelete(handle, 16ul);
     }
     GC.KeepAlive(this);
   }
@@ -117,7 +117,7 @@ public class ConstraintsGroup3d : DisposableWrapper {
     ConstraintsGroupHandle * handle = (ConstraintsGroupHandle *) base.UnmanagedObject.ToPointer();
     if (handle != null) {
       NativeMethods.DestroyConstraintsGroupHandle(handle);
-      NativeMethods.OperatorDelete((void *) handle, 16ul);
+      NativeMethods.OperatorDelete(handle, 16ul);
     }
     GC.KeepAlive(this);
   }
@@ -182,31 +182,6 @@ public class ConstraintsGroup3d : DisposableWrapper {
     AcConstraintsGroup * group = NativeMethods.GetConstraintsGroup((ConstraintsGroupHandle *) base.UnmanagedObject.ToPointer());
     GC.KeepAlive(this);
     return group;
-  }
-}
-
-/// <summary>
-/// Holds only the block reference id and parameter name. No native object is looked up here.
-/// </summary>
-public class BlockParameter {
-  internal ObjectId m_blockRefId;
-  internal String m_name;
-  
-  internal BlockParameter (ObjectId blockRefId, String name) {
-    m_blockRefId = blockRefId;
-    m_name = name;
-  }
-}
-
-public sealed class Utility {
-  /// <summary>
-  /// Only captures the arguments, so an id or name that matches nothing is not detected here.
-  /// </summary>
-  public static BlockParameter GetBlockParameter (ObjectId blockRefId, String name) {
-    return new BlockParameter(blockRefId, name);
-  }
-  
-  public Utility () {
   }
 }
 }
