@@ -7,5 +7,15 @@ namespace Seltevel.Windows
 {
     public partial class RibbonTextBox
     {
+        string m_textValue;
+
+        /// <summary>
+        /// Gets or sets the text typed in the box.
+        /// </summary>
+        public string TextValue
+        {
+            get { return m_textValue; }
+            set { m_textValue = value; NotifyPropertyChanged("TextValue"); }
+        }
     }
 }
