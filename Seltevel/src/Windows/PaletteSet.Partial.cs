@@ -47,7 +47,7 @@ namespace Seltevel.Windows
     /// Runs before the Window base closes the native set (which saves its settings through the
     /// persist event); afterwards no native call goes through this wrapper.
     /// </summary>
-    private unsafe void yzk()
+    private unsafe void DisposeManaged()
     {
       this.m_pImpObj = null;
       GC.KeepAlive(this);

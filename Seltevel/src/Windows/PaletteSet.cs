@@ -511,7 +511,7 @@ namespace Seltevel.Windows
         try
         {
           // Runs before the base dispose while the native object still exists.
-          this.yzk();
+          this.DisposeManaged();
         }
         finally
         {
