@@ -85,8 +85,8 @@ namespace Seltevel.Windows
             ShowText = source.ShowText;
             AcRibbonItem* pThis = GetImpObj();
             var button = source.GetImpObj();
-            AcRibbonUtils.RibbonButtonStyle style = AcRibbonUtilsMethods.getImpObj(button);
-            AcRibbonUtilsMethods.readonly_setStyle(pThis, style);
+            AcRibbonUtils.RibbonButtonStyle style = AcRibbonUtilsMethods.getStyle(button);
+            AcRibbonUtilsMethods.setStyle(pThis, style);
             GC.KeepAlive(this);
         }
 
@@ -343,7 +343,7 @@ namespace Seltevel.Windows
             get 
             {
                 // Every style except textOnly counts as showing an image.
-                if (AcRibbonUtilsMethods.getImpObj(GetImpObj()) != AcRibbonUtils.RibbonButtonStyle.textOnly)
+                if (AcRibbonUtilsMethods.getStyle(GetImpObj()) != AcRibbonUtils.RibbonButtonStyle.textOnly)
                 {
                     GC.KeepAlive(this);
                     return true;
@@ -356,22 +356,22 @@ namespace Seltevel.Windows
             {
                 if (value)
                 {
-                    if (AcRibbonUtilsMethods.getImpObj(GetImpObj()) != AcRibbonUtils.RibbonButtonStyle.textOnly)
+                    if (AcRibbonUtilsMethods.getStyle(GetImpObj()) != AcRibbonUtils.RibbonButtonStyle.textOnly)
                         return; //Already true
 
                     // Turning the image back on always picks the small style with text, whatever
                     // size was in effect before textOnly.
-                    AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithText);
+                    AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithText);
                 }
                 else          
                 {
-                    if (AcRibbonUtilsMethods.getImpObj(GetImpObj()) == AcRibbonUtils.RibbonButtonStyle.textOnly)
+                    if (AcRibbonUtilsMethods.getStyle(GetImpObj()) == AcRibbonUtils.RibbonButtonStyle.textOnly)
                     {
                         GC.KeepAlive(this);
                         return; //Already false
                     }
 
-                    AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.textOnly);
+                    AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.textOnly);
                 }
 
                 NotifyPropertyChanged("ShowImage");
@@ -390,7 +390,7 @@ namespace Seltevel.Windows
             [return: MarshalAs(UnmanagedType.U1)]
             get 
             {
-                AcRibbonUtils.RibbonButtonStyle style = AcRibbonUtilsMethods.getImpObj(GetImpObj());
+                AcRibbonUtils.RibbonButtonStyle style = AcRibbonUtilsMethods.getStyle(GetImpObj());
                 // Only the two "without text" styles, or an unknown style, report false.
                 if (style != AcRibbonUtils.RibbonButtonStyle.largeWithHorizontalText
                     && style != AcRibbonUtils.RibbonButtonStyle.largeWithText
@@ -408,26 +408,26 @@ namespace Seltevel.Windows
             {
                 if (value)
                 {
-                    AcRibbonUtils.RibbonButtonStyle style = AcRibbonUtilsMethods.getImpObj(GetImpObj());
+                    AcRibbonUtils.RibbonButtonStyle style = AcRibbonUtilsMethods.getStyle(GetImpObj());
                     // Only the two "without text" styles change; textOnly and the text styles
                     // count as already showing text and raise no notification.
                     if (style == AcRibbonUtils.RibbonButtonStyle.smallWithoutText)
-                        AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithText);
+                        AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithText);
                     else if (style == AcRibbonUtils.RibbonButtonStyle.largeWithoutText)
-                        AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.largeWithText);
+                        AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.largeWithText);
                     else
                         return; //Already true
                 }
                 else
                 {
-                    AcRibbonUtils.RibbonButtonStyle style = AcRibbonUtilsMethods.getImpObj(GetImpObj());
+                    AcRibbonUtils.RibbonButtonStyle style = AcRibbonUtilsMethods.getStyle(GetImpObj());
                     // textOnly is left unchanged, because hiding text there would leave nothing to
                     // show.
                     if (style == AcRibbonUtils.RibbonButtonStyle.largeWithHorizontalText
                         || style == AcRibbonUtils.RibbonButtonStyle.largeWithText)
-                        AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.largeWithoutText);
+                        AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.largeWithoutText);
                     else if (style == AcRibbonUtils.RibbonButtonStyle.smallWithText)
-                        AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithoutText);
+                        AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithoutText);
                     else
                     {
                         GC.KeepAlive(this);
@@ -450,7 +450,7 @@ namespace Seltevel.Windows
             {
                 // Unknown styles are reported as Standard, the same as the small and text-only
                 // styles.
-                switch (AcRibbonUtilsMethods.getImpObj(GetImpObj()))
+                switch (AcRibbonUtilsMethods.getStyle(GetImpObj()))
                 {
                     case AcRibbonUtils.RibbonButtonStyle.largeWithHorizontalText:
                     case AcRibbonUtils.RibbonButtonStyle.largeWithText: 
@@ -476,16 +476,16 @@ namespace Seltevel.Windows
                         // survives the size change. A textOnly item switched to Large becomes
                         // largeWithText.
                         if (ShowText)
-                            AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.largeWithText);
+                            AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.largeWithText);
                         else
-                            AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.largeWithoutText);
+                            AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.largeWithoutText);
                     }
                     else
                     {
                         if (ShowText)
-                            AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithText);
+                            AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithText);
                         else
-                            AcRibbonUtilsMethods.readonly_setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithoutText);
+                            AcRibbonUtilsMethods.setStyle(GetImpObj(), AcRibbonUtils.RibbonButtonStyle.smallWithoutText);
                     }
                     NotifyPropertyChanged(SizePropertyName);
                     GC.KeepAlive(this);

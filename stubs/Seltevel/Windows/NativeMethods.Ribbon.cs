@@ -103,9 +103,9 @@ internal static unsafe partial class NativeMethods
 internal static unsafe class AcRibbonUtilsMethods
 {
     /// <summary>The button style of the item.</summary>
-    internal static AcRibbonUtils.RibbonButtonStyle getImpObj(AcRibbonItem* item) => NativeRibbonItem.Get(item)?.Style ?? AcRibbonUtils.RibbonButtonStyle.smallWithText;
+    internal static AcRibbonUtils.RibbonButtonStyle getStyle(AcRibbonItem* item) => NativeRibbonItem.Get(item)?.Style ?? AcRibbonUtils.RibbonButtonStyle.smallWithText;
 
-    internal static void readonly_setStyle(AcRibbonItem* item, AcRibbonUtils.RibbonButtonStyle style)
+    internal static void setStyle(AcRibbonItem* item, AcRibbonUtils.RibbonButtonStyle style)
     {
         NativeRibbonItem s = NativeRibbonItem.Get(item);
         if (s != null)
