@@ -12,7 +12,7 @@ namespace Seltevel.Quad
   /// </summary>
   public class QuadBoundary : DisposableWrapper
   {
-    private unsafe AcBoundary* p_QuadItemRegistry;
+    private unsafe AcBoundary* pQuadBoundary;
     private protected unsafe AcBoundary* m_pAcBoundary;
 
     private protected QuadBoundary(IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] bool autoDelete) : base(unmanagedPointer, autoDelete)

@@ -12,16 +12,16 @@ namespace Seltevel.Quad
 		{
 			// The flag stays false if the native call throws, and the finally block then disposes
 			// the base wrapper.
-			bool flag = false;
+			bool constructed = false;
 			try
 			{
 				// The static field is shared by all instances, so each construction overwrites it.
 				p_QuadReactorManager = NativeMethods.acedQuadReactorManager();
-				flag = true;
+				constructed = true;
 			}
 			finally
 			{
-				if (!flag)
+				if (!constructed)
 				{
 					base.Dispose(true);
 				}
