@@ -20,7 +20,7 @@ namespace Seltevel.Windows
         {
             m_dockside = defaultDock;
             m_dockstack = defaultStackId;
-            m_z = (ushort)0;
+            m_z = 0;
         }
         /// <summary>
         /// No stack id is given, so DefaultStackId stays null.
@@ -28,7 +28,7 @@ namespace Seltevel.Windows
         public DockingTemplate(DockSides defaultDock)
         {
             m_dockside = defaultDock;
-            m_z = (ushort)0;
+            m_z = 0;
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace Seltevel.Windows
         public DockingTemplate()
         {
             m_dockside = DockSides.Left;
-            m_z = (ushort)0;
+            m_z = 0;
         }
 
         // DefaultDock: get and set methods

@@ -14,7 +14,7 @@ internal class NonFinalizableWindow : Window
     try {
 		// Finalization is suppressed as soon as the object is constructed, so the finalizer never
 		// runs for this wrapper. If suppression fails, the base is disposed at once.
-		System.GC.SuppressFinalize((object) this);
+		System.GC.SuppressFinalize(this);
 	    succeeded = true;
     } finally {
       if (!succeeded)
@@ -27,7 +27,7 @@ internal class NonFinalizableWindow : Window
   {
     bool succeeded = false;
     try {
-		System.GC.SuppressFinalize((object) this);
+		System.GC.SuppressFinalize(this);
 	    succeeded = true;
     } finally {
       if (!succeeded)
@@ -43,13 +43,13 @@ internal class NonFinalizableWindow : Window
 
   private void  DisposeManaged()
   {
-	System.GC.SuppressFinalize((object) this);
+	System.GC.SuppressFinalize(this);
     DisposeUnmanaged();
   }
   
   private void  DisposeUnmanaged()
   {
-    System.GC.SuppressFinalize((object) this);
+    System.GC.SuppressFinalize(this);
   }
 
   [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]

@@ -30,7 +30,7 @@ namespace Seltevel.Windows
       int count = Module1.tpa(pCAdUiPaletteSetPtr);
       for (int index = 0; index < count; index++)
       {
-        if ((void*) Module1.toz(pCAdUiPaletteSetPtr, index) == (void*) pPal)
+        if (Module1.toz(pCAdUiPaletteSetPtr, index) == pPal)
         {
           this.m_idx = index;
           GC.KeepAlive(this);

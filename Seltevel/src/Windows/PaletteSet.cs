@@ -115,7 +115,7 @@ namespace Seltevel.Windows
       host.Child = hCtrl as UIElement;
       // Maps the host's ForeColor onto the WPF child through the translator.
       host.PropertyMap.Add("ForeColor", new PropertyTranslator(Module1.qez));
-      global::Seltevel.Windows.Palette obj = this.Add(hName, (Control) host);
+      global::Seltevel.Windows.Palette obj = this.Add(hName, host);
       Module1.qfa(hCtrl);
       GC.KeepAlive(this);
       return obj;
@@ -225,7 +225,7 @@ namespace Seltevel.Windows
             bitmap = new global::System.Drawing.Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             if (bitmap != null)
             {
-              graphics = global::System.Drawing.Graphics.FromImage((global::System.Drawing.Image) bitmap);
+              graphics = global::System.Drawing.Graphics.FromImage(bitmap);
               if (graphics != null)
               {
                 graphics.DrawIcon(value, 0, 0);
@@ -247,11 +247,11 @@ namespace Seltevel.Windows
           {
             if (bitmap != null)
             {
-              ((IDisposable) bitmap).Dispose();
+              bitmap.Dispose();
             }
             if (graphics != null)
             {
-              ((IDisposable) graphics).Dispose();
+              graphics.Dispose();
             }
           }
           GC.KeepAlive(this);
@@ -381,12 +381,12 @@ namespace Seltevel.Windows
       {
         uint style = Module1.tpo((CAdUiPaletteSet*)this.GetImpObj());
         GC.KeepAlive(this);
-        return (PaletteSetStyles) (int) style;
+        return (PaletteSetStyles) style;
       }
       // Unlike the other setters there is no KeepAlive after the native call.
       set
       {
-        Module1.tpn((CAdUiPaletteSet*)this.GetImpObj(), (uint) (int) value);
+        Module1.tpn((CAdUiPaletteSet*)this.GetImpObj(), (uint) value);
       }
     }
 
@@ -461,41 +461,41 @@ namespace Seltevel.Windows
 
     internal void OnPalettePersistLoadEvent(PalettePersistEventArgs e)
     {
-      if (this.m_hLoad != (PalettePersistEventHandler) null)
+      if (this.m_hLoad != null)
       {
-        this.m_hLoad((object) this, e);
+        this.m_hLoad(this, e);
       }
     }
 
     internal void OnPalettePersistSaveEvent(PalettePersistEventArgs e)
     {
-      if (this.m_hSave != (PalettePersistEventHandler) null)
+      if (this.m_hSave != null)
       {
-        this.m_hSave((object) this, e);
+        this.m_hSave(this, e);
       }
     }
 
     internal void OnPaletteActivatedEvent(PaletteActivatedEventArgs e)
     {
-      if (this.m_hPaletteActivated != (PaletteActivatedEventHandler) null)
+      if (this.m_hPaletteActivated != null)
       {
-        this.m_hPaletteActivated((object) this, e);
+        this.m_hPaletteActivated(this, e);
       }
     }
 
     internal void OnPaletteSetStateEvent(PaletteSetStateEventArgs e)
     {
-      if (this.m_hState != (PaletteSetStateEventHandler) null)
+      if (this.m_hState != null)
       {
-        this.m_hState((object) this, e);
+        this.m_hState(this, e);
       }
     }
 
     internal void OnPaletteSetSizeEvent(PaletteSetSizeEventArgs e)
     {
-      if (this.m_hSize != (PaletteSetSizeEventHandler) null)
+      if (this.m_hSize != null)
       {
-        this.m_hSize((object) this, e);
+        this.m_hSize(this, e);
       }
     }
 

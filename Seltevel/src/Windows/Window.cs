@@ -16,7 +16,7 @@ public partial class Window : Teigha.Runtime.DisposableWrapper, IWin32Window
 {
 	private unsafe void  DisposeManaged()
 	{
-	  System.GC.SuppressFinalize((object) this);
+	  System.GC.SuppressFinalize(this);
 	  DisposeUnmanaged();
 	}
 

@@ -8,7 +8,7 @@ internal class WindowFromHandle : NonFinalizableWindow
   {
     bool succeeded = false;
     try {
-		System.GC.SuppressFinalize((object) this);
+		System.GC.SuppressFinalize(this);
 	    succeeded = true;
     } finally {
       if (!succeeded)
@@ -18,13 +18,13 @@ internal class WindowFromHandle : NonFinalizableWindow
 
     private void  DisposeManaged()
     {
-      System.GC.SuppressFinalize((object) this);
+      System.GC.SuppressFinalize(this);
       DisposeUnmanaged();
     }
 
     private void  DisposeUnmanaged()
     {
-      System.GC.SuppressFinalize((object) this);
+      System.GC.SuppressFinalize(this);
     }
 
   /// <summary>

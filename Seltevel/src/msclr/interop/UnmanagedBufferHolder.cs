@@ -9,20 +9,20 @@ namespace msclr.interop
 
     private unsafe  void ReleaseManaged()
     {
-	  Module1.FreeMemory((void *)_ptr);
+	  Module1.FreeMemory(_ptr);
       System.GC.KeepAlive(this);
     }
     
     private unsafe  void ReleaseUnmanaged()
     {
-      Module1.FreeMemory((void *)_ptr);
+      Module1.FreeMemory(_ptr);
       System.GC.KeepAlive(this);
     }
 
     [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
     protected virtual unsafe void Dispose(bool disposing) {
       if (disposing) {
-	    Module1.FreeMemory((void *)_ptr);
+	    Module1.FreeMemory(_ptr);
         System.GC.KeepAlive(this);
       }
       else {
