@@ -86,8 +86,7 @@ namespace Seltevel.Windows
     // and nothing is written past its end.
     while (i < m_owner.m_menuItems.Count && i + index < array.Length)
     {
-        MenuItem item = (MenuItem)m_owner.m_menuItems[i];
-        array[i + index] = item;
+        array[i + index] = (MenuItem)m_owner.m_menuItems[i];
         i++;
     }
   }

@@ -18,11 +18,10 @@ namespace Seltevel.Windows {
         /// </summary>
         public virtual object Current { get {
             if (this.m_idx >= 0) {
-                int idx = m_idx;
                 // The count is read again here, so if the set shrank after MoveNext this throws
                 // instead of returning a stale index.
-                if (idx < m_hPalSet.Count)
-                    return new Palette(m_hPalSet, idx);
+                if (m_idx < m_hPalSet.Count)
+                    return new Palette(m_hPalSet, m_idx);
             }
             throw new InvalidOperationException();
         } }

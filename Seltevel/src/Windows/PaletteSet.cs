@@ -144,8 +144,7 @@ namespace Seltevel.Windows
       while (index < count && index + idx < hPalArr.Length)
       {
         // Each index yields a fresh handle, so items are not reference-equal between calls.
-        global::Seltevel.Windows.Palette palette = this[index];
-        hPalArr[index + idx] = palette;
+        hPalArr[index + idx] = this[index];
         index = index + 1;
       }
     }
@@ -202,10 +201,9 @@ namespace Seltevel.Windows
     {
       get
       {
-        AcMgPaletteSet* pAcMgPaletteSetPtr = this.GetImpObj();
         // Icon.FromHandle does not take ownership, so the returned icon is valid only as long as
         // the native handle.
-        IntPtr handle = new IntPtr((void*)Module1.tpg((CAdUiPaletteSet*)pAcMgPaletteSetPtr, 0));
+        IntPtr handle = new IntPtr((void*)Module1.tpg((CAdUiPaletteSet*)this.GetImpObj(), 0));
         global::System.Drawing.Icon icon = global::System.Drawing.Icon.FromHandle(handle);
         GC.KeepAlive(this);
         return icon;

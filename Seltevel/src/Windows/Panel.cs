@@ -48,11 +48,9 @@ namespace Seltevel.Windows {
                 // Fill makes the host track the panel size whatever autoSize is set to.
                 host.Dock = System.Windows.Forms.DockStyle.Fill;
                 host.Child = e;
-                PropertyMap pmap = host.PropertyMap;
-                PropertyTranslator ptrans = new PropertyTranslator(TranslateForeColor);
                 // Maps the host's ForeColor onto the WPF content through TranslateForeColor, so
                 // the colour reaches the hosted element.
-                pmap.Add("ForeColor", ptrans);
+                host.PropertyMap.Add("ForeColor", new PropertyTranslator(TranslateForeColor));
                 CommonConstruct(name, dockTemplate, host);
                 // The element is invalidated only after the host is attached to the panel, so it
                 // is laid out again in its new container.

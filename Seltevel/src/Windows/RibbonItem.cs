@@ -109,8 +109,7 @@ namespace Seltevel.Windows
 
         internal unsafe AcRibbonItem* GetImpObj()
         {
-            System.IntPtr thisBase = UnmanagedObject;
-            return (AcRibbonItem*)thisBase.ToPointer();
+            return (AcRibbonItem*)UnmanagedObject.ToPointer();
         }
         #endregion
 
@@ -650,8 +649,7 @@ namespace Seltevel.Windows
 
         internal unsafe AcRibbonCommandItem* GetImpObj()
         {
-            System.IntPtr thisBase = UnmanagedObject;
-            return (AcRibbonCommandItem*)thisBase.ToPointer();
+            return (AcRibbonCommandItem*)UnmanagedObject.ToPointer();
         }
         #endregion
 

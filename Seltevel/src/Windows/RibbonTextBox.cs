@@ -10,18 +10,15 @@ namespace Seltevel.Windows
         private protected unsafe RibbonTextBox(IntPtr unmanagedPointer, bool autoDelete)
             : base(unmanagedPointer, autoDelete)
         {
-            bool show;
             try
             {
                 // Starts ShowText from the native state so the managed value matches it.
-                show = NativeMethods.GetTextBoxShowText(GetImpObj());
-                ShowText = show;
+                ShowText = NativeMethods.GetTextBoxShowText(GetImpObj());
 
                 // Turns the image off natively and in the managed property, so a text box starts
                 // with no image.
                 NativeMethods.SetTextBoxShowImage(GetImpObj(), false);
-                show = false;
-                ShowImage = show;
+                ShowImage = false;
 
                 GC.KeepAlive(this);
             }
@@ -58,15 +55,11 @@ namespace Seltevel.Windows
 
             if (propertyName == "ShowText")
             {
-                bool cur = ShowText;
-                byte val = (byte)(cur ? 1 : 0);
-                NativeMethods.SetTextBoxShowText(GetImpObj(), val != 0);
+                NativeMethods.SetTextBoxShowText(GetImpObj(), ShowText);
             }
             else if (propertyName == "ShowImage")
             {
-                bool cur = ShowImage;
-                byte val = (byte)(cur ? 1 : 0);
-                NativeMethods.SetTextBoxShowImage(GetImpObj(), val != 0);
+                NativeMethods.SetTextBoxShowImage(GetImpObj(), ShowImage);
             }
             GC.KeepAlive(this);
         }

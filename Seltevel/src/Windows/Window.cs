@@ -45,10 +45,7 @@ public partial class Window : Teigha.Runtime.DisposableWrapper, IWin32Window
 		public void SetLocation(Point value)
 		{
 			// Convert System.Drawing.Point to System.Windows.Point
-			Point locVal = value;
-			
-			System.Windows.Point p = Seltevel.ApplicationServices.Application.ToSystemWindowsPoint(locVal);
-			DeviceIndependentLocation = p;
+			DeviceIndependentLocation = Seltevel.ApplicationServices.Application.ToSystemWindowsPoint(value);
 		}
 
 		/// <summary>
@@ -58,10 +55,7 @@ public partial class Window : Teigha.Runtime.DisposableWrapper, IWin32Window
 		public void SetSize(Size value)
 		{
 			// Convert System.Drawing.Size to System.Windows.Size
-			Size valObj = value;
-			
-			System.Windows.Size s = Seltevel.ApplicationServices.Application.ToSystemWindowsSize(valObj);
-			DeviceIndependentSize = s;
+			DeviceIndependentSize = Seltevel.ApplicationServices.Application.ToSystemWindowsSize(value);
 		}
 		
 		/// <summary>
@@ -103,10 +97,7 @@ public partial class Window : Teigha.Runtime.DisposableWrapper, IWin32Window
 	}
 	
 	private protected virtual unsafe CWnd * GetWnd() {
-	  System.IntPtr ptr = UnmanagedObject;
-
-	  CWnd * cwnd = (CWnd *)ptr.ToPointer();
-	  return cwnd;
+	  return (CWnd *)UnmanagedObject.ToPointer();
 	}
 	
 		/// <summary>
@@ -161,10 +152,8 @@ public partial class Window : Teigha.Runtime.DisposableWrapper, IWin32Window
 				if (pWnd == null)
 				    throw new System.NullReferenceException("Window handle is null");
 
-				System.Windows.Size sizeVal = value;
-				
 				// Convert from device independent logical coordinates
-				Seltevel.ApplicationServices.Core.POINT pos = Seltevel.ApplicationServices.Core.Application.ConvertToPixelCoords(new System.Windows.Point(sizeVal.Width, sizeVal.Height));
+				Seltevel.ApplicationServices.Core.POINT pos = Seltevel.ApplicationServices.Core.Application.ConvertToPixelCoords(new System.Windows.Point(value.Width, value.Height));
 				
 				// Flags 22 are SWP_NOMOVE | SWP_NOZORDER | SWP_NOACTIVATE, so only the size
 				// changes. The converted point carries width and height: pos.x is the pixel width

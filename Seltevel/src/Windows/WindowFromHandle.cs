@@ -32,9 +32,7 @@ internal class WindowFromHandle : NonFinalizableWindow
   /// of being cast.
   /// </summary>
   private protected override unsafe CWnd * GetWnd() {
-    System.IntPtr ptr = UnmanagedObject;
-
-	CWnd * cwnd = Module1.GetWndFromHandle((HWND__ *)ptr.ToPointer());
+	CWnd * cwnd = Module1.GetWndFromHandle((HWND__ *)UnmanagedObject.ToPointer());
     System.GC.KeepAlive(this);
     return cwnd;
   }

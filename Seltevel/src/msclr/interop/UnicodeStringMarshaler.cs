@@ -10,8 +10,7 @@ namespace msclr.interop
   	{
 			// The string is copied to unmanaged memory and the pointer is written through
 			// _to_object. The pointer is valid only until this marshaler is disposed.
-			IntPtr ip = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(_from_object);
-			_ip = ip;
+			_ip = System.Runtime.InteropServices.Marshal.StringToHGlobalUni(_from_object);
 		    *(System.IntPtr *)_to_object = _ip;
 	}
 
