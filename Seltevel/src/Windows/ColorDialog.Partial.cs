@@ -8,7 +8,7 @@ namespace Seltevel.Windows
 		public System.Windows.Forms.DialogResult ShowDialog()
 		{
 			Teigha.Colors.Color color;
-			if (Module1.acedSetColorDialogTrueColor(mColor, mIncludeByBlockByLayer, (int)mTabs, out color) != 5100)
+			if (Module1.acedSetColorDialogTrueColor(mColor, mIncludeByBlockByLayer, (int)mTabs, out color) != (int)Acad.PromptStatus.eNormal)
 				return System.Windows.Forms.DialogResult.Cancel;
 			mColor = color;
 			return System.Windows.Forms.DialogResult.OK;

@@ -10,7 +10,7 @@ namespace Seltevel.Windows
 		private bool? ShowModal()
 		{
 			LineWeight lineWeight;
-			if (Module1.acedLineWeightDialog(mLineWeight, mIncludeByBlockByLayer, out lineWeight) != 5100)
+			if (Module1.acedLineWeightDialog(mLineWeight, mIncludeByBlockByLayer, out lineWeight) != (int)Acad.PromptStatus.eNormal)
 				return false;
 			mLineWeight = lineWeight;
 			return true;

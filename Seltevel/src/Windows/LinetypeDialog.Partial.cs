@@ -11,7 +11,7 @@ namespace Seltevel.Windows
 		public System.Windows.Forms.DialogResult ShowDialog()
 		{
 			ObjectId linetype;
-			if (Module1.acedLinetypeDialog(mLinetype, mIncludeByBlockByLayer, out linetype) != 5100)
+			if (Module1.acedLinetypeDialog(mLinetype, mIncludeByBlockByLayer, out linetype) != (int)Acad.PromptStatus.eNormal)
 				return System.Windows.Forms.DialogResult.Cancel;
 			mLinetype = linetype;
 			return System.Windows.Forms.DialogResult.OK;

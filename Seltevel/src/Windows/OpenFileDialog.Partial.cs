@@ -9,7 +9,7 @@ namespace Seltevel.Windows
 		public System.Windows.Forms.DialogResult ShowDialog()
 		{
 			string[] files;
-			if (Module1.acedGetFileNavDialog(m_title, m_defaultName, m_extension, m_dialogName, (int)m_flags, false, out files) != 5100)
+			if (Module1.acedGetFileNavDialog(m_title, m_defaultName, m_extension, m_dialogName, (int)m_flags, false, out files) != (int)Acad.PromptStatus.eNormal)
 				return System.Windows.Forms.DialogResult.Cancel;
 			m_files = files;
 			return System.Windows.Forms.DialogResult.OK;

@@ -8,7 +8,7 @@ namespace Seltevel.Windows
 		public System.Windows.Forms.DialogResult ShowDialog()
 		{
 			string[] files;
-			if (Module1.acedGetFileNavDialog(m_title, m_defaultName, m_extension, m_dialogName, (int)m_flags, true, out files) != 5100)
+			if (Module1.acedGetFileNavDialog(m_title, m_defaultName, m_extension, m_dialogName, (int)m_flags, true, out files) != (int)Acad.PromptStatus.eNormal)
 				return System.Windows.Forms.DialogResult.Cancel;
 			m_saveFile = files[0];
 			return System.Windows.Forms.DialogResult.OK;
