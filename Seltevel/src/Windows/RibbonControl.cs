@@ -47,7 +47,7 @@ namespace Seltevel.Windows {
 		}
 		#endregion
 
-		#region Internal methodsB
+		#region Internal methods
 		/// <summary>
 		/// Returns the underlying unmanaged implementation object
 		/// </summary>
