@@ -26,11 +26,11 @@ namespace Seltevel.Windows
     internal unsafe Palette(global::Seltevel.Windows.PaletteSet hSet, CAdUiPalette* pPal)
     {
       this.m_hSet = hSet;
-      CAdUiPaletteSet* pCAdUiPaletteSetPtr = (CAdUiPaletteSet*) hSet.GetImpObj();
-      int count = Module1.tpa(pCAdUiPaletteSetPtr);
+      CAdUiPaletteSet* pPaletteSet = (CAdUiPaletteSet*) hSet.GetImpObj();
+      int count = Module1.tpa(pPaletteSet);
       for (int index = 0; index < count; index++)
       {
-        if (Module1.toz(pCAdUiPaletteSetPtr, index) == pPal)
+        if (Module1.toz(pPaletteSet, index) == pPal)
         {
           this.m_idx = index;
           GC.KeepAlive(this);

@@ -217,7 +217,7 @@ namespace Seltevel.Windows
           global::System.Drawing.Graphics graphics = null;
           try
           {
-            IntPtr intPtr;
+            IntPtr iconHandle;
             // The icon is redrawn onto a 16x16 ARGB bitmap, so larger icons are clipped or scaled
             // by DrawIcon.
             bitmap = new global::System.Drawing.Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format32bppArgb);
@@ -229,13 +229,13 @@ namespace Seltevel.Windows
                 graphics.DrawIcon(value, 0, 0);
                 unsafe
                 {
-                  HICON__ *pHICON__Ptr;
+                  HICON__ *hIcon;
                   // GetHicon creates a new handle that no managed code here destroys.
-                  intPtr = bitmap.GetHicon();
-                  pHICON__Ptr = (HICON__*) intPtr.ToPointer();
-                  if (pHICON__Ptr != (void*) IntPtr.Zero)
+                  iconHandle = bitmap.GetHicon();
+                  hIcon = (HICON__*) iconHandle.ToPointer();
+                  if (hIcon != (void*) IntPtr.Zero)
                   {
-                    Module1.tpf((CAdUiPaletteSet*)this.GetImpObj(), pHICON__Ptr, 0);
+                    Module1.tpf((CAdUiPaletteSet*)this.GetImpObj(), hIcon, 0);
                   }
                 }
               }
@@ -424,7 +424,7 @@ namespace Seltevel.Windows
       }
       [param: MarshalAs(UnmanagedType.U1)] set
       {
-        AcMgPaletteSet* pAcMgPaletteSetPtr = this.GetImpObj();
+        AcMgPaletteSet* pPaletteSet = this.GetImpObj();
         // The initial dock side is applied only on the first show; later shows keep the user's
         // layout.
         if (this.m_visibleFirstTime && value)
@@ -432,19 +432,19 @@ namespace Seltevel.Windows
           switch (this.m_hDock)
           {
             case DockSides.None:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59423u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59423u, 0L);
               break;
             case DockSides.Left:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59420u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59420u, 0L);
               break;
             case DockSides.Top:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59419u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59419u, 0L);
               break;
             case DockSides.Right:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59421u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59421u, 0L);
               break;
             case DockSides.Bottom:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59422u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59422u, 0L);
               break;
           }
           this.m_visibleFirstTime = false;
@@ -452,7 +452,7 @@ namespace Seltevel.Windows
         // The managed flag is always set true; visibility is then driven by the frame call with
         // value.
         base.Visible = true;
-        Module1.tps((CFrameWnd*) Module1.acedGetAcadFrame(), (CControlBar*) pAcMgPaletteSetPtr, value ? 1 : 0, 0);
+        Module1.tps((CFrameWnd*) Module1.acedGetAcadFrame(), (CControlBar*) pPaletteSet, value ? 1 : 0, 0);
         GC.KeepAlive(this);
       }
     }
