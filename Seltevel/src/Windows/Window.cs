@@ -1,11 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using Teigha.Runtime;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Collections;
-using System.Collections.Generic;
-using Seltevel.Runtime;
 
 
 
