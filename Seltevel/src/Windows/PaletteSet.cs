@@ -115,7 +115,7 @@ namespace Seltevel.Windows
       host.Child = hCtrl as UIElement;
       // Maps the host's ForeColor onto the WPF child through the translator.
       host.PropertyMap.Add("ForeColor", new PropertyTranslator(Module1.qez));
-      global::Seltevel.Windows.Palette obj = this.Add(hName, (Control) host);
+      global::Seltevel.Windows.Palette obj = this.Add(hName, host);
       Module1.qfa(hCtrl);
       GC.KeepAlive(this);
       return obj;
@@ -144,8 +144,7 @@ namespace Seltevel.Windows
       while (index < count && index + idx < hPalArr.Length)
       {
         // Each index yields a fresh handle, so items are not reference-equal between calls.
-        global::Seltevel.Windows.Palette palette = this[index];
-        hPalArr[index + idx] = palette;
+        hPalArr[index + idx] = this[index];
         index = index + 1;
       }
     }
@@ -202,10 +201,9 @@ namespace Seltevel.Windows
     {
       get
       {
-        AcMgPaletteSet* pAcMgPaletteSetPtr = this.GetImpObj();
         // Icon.FromHandle does not take ownership, so the returned icon is valid only as long as
         // the native handle.
-        IntPtr handle = new IntPtr((void*)Module1.tpg((CAdUiPaletteSet*)pAcMgPaletteSetPtr, 0));
+        IntPtr handle = new IntPtr((void*)Module1.tpg((CAdUiPaletteSet*)this.GetImpObj(), 0));
         global::System.Drawing.Icon icon = global::System.Drawing.Icon.FromHandle(handle);
         GC.KeepAlive(this);
         return icon;
@@ -219,25 +217,25 @@ namespace Seltevel.Windows
           global::System.Drawing.Graphics graphics = null;
           try
           {
-            IntPtr intPtr;
+            IntPtr iconHandle;
             // The icon is redrawn onto a 16x16 ARGB bitmap, so larger icons are clipped or scaled
             // by DrawIcon.
             bitmap = new global::System.Drawing.Bitmap(16, 16, global::System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             if (bitmap != null)
             {
-              graphics = global::System.Drawing.Graphics.FromImage((global::System.Drawing.Image) bitmap);
+              graphics = global::System.Drawing.Graphics.FromImage(bitmap);
               if (graphics != null)
               {
                 graphics.DrawIcon(value, 0, 0);
                 unsafe
                 {
-                  HICON__ *pHICON__Ptr;
+                  HICON__ *hIcon;
                   // GetHicon creates a new handle that no managed code here destroys.
-                  intPtr = bitmap.GetHicon();
-                  pHICON__Ptr = (HICON__*) intPtr.ToPointer();
-                  if (pHICON__Ptr != (void*) IntPtr.Zero)
+                  iconHandle = bitmap.GetHicon();
+                  hIcon = (HICON__*) iconHandle.ToPointer();
+                  if (hIcon != (void*) IntPtr.Zero)
                   {
-                    Module1.tpf((CAdUiPaletteSet*)this.GetImpObj(), pHICON__Ptr, 0);
+                    Module1.tpf((CAdUiPaletteSet*)this.GetImpObj(), hIcon, 0);
                   }
                 }
               }
@@ -247,11 +245,11 @@ namespace Seltevel.Windows
           {
             if (bitmap != null)
             {
-              ((IDisposable) bitmap).Dispose();
+              bitmap.Dispose();
             }
             if (graphics != null)
             {
-              ((IDisposable) graphics).Dispose();
+              graphics.Dispose();
             }
           }
           GC.KeepAlive(this);
@@ -381,12 +379,12 @@ namespace Seltevel.Windows
       {
         uint style = Module1.tpo((CAdUiPaletteSet*)this.GetImpObj());
         GC.KeepAlive(this);
-        return (PaletteSetStyles) (int) style;
+        return (PaletteSetStyles) style;
       }
       // Unlike the other setters there is no KeepAlive after the native call.
       set
       {
-        Module1.tpn((CAdUiPaletteSet*)this.GetImpObj(), (uint) (int) value);
+        Module1.tpn((CAdUiPaletteSet*)this.GetImpObj(), (uint) value);
       }
     }
 
@@ -426,7 +424,7 @@ namespace Seltevel.Windows
       }
       [param: MarshalAs(UnmanagedType.U1)] set
       {
-        AcMgPaletteSet* pAcMgPaletteSetPtr = this.GetImpObj();
+        AcMgPaletteSet* pPaletteSet = this.GetImpObj();
         // The initial dock side is applied only on the first show; later shows keep the user's
         // layout.
         if (this.m_visibleFirstTime && value)
@@ -434,19 +432,19 @@ namespace Seltevel.Windows
           switch (this.m_hDock)
           {
             case DockSides.None:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59423u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59423u, 0L);
               break;
             case DockSides.Left:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59420u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59420u, 0L);
               break;
             case DockSides.Top:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59419u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59419u, 0L);
               break;
             case DockSides.Right:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59421u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59421u, 0L);
               break;
             case DockSides.Bottom:
-              Module1.tpu((CAdUiDockControlBar*) pAcMgPaletteSetPtr, 59422u, 0L);
+              Module1.tpu((CAdUiDockControlBar*) pPaletteSet, 59422u, 0L);
               break;
           }
           this.m_visibleFirstTime = false;
@@ -454,48 +452,48 @@ namespace Seltevel.Windows
         // The managed flag is always set true; visibility is then driven by the frame call with
         // value.
         base.Visible = true;
-        Module1.tps((CFrameWnd*) Module1.acedGetAcadFrame(), (CControlBar*) pAcMgPaletteSetPtr, value ? 1 : 0, 0);
+        Module1.tps((CFrameWnd*) Module1.acedGetAcadFrame(), (CControlBar*) pPaletteSet, value ? 1 : 0, 0);
         GC.KeepAlive(this);
       }
     }
 
     internal void OnPalettePersistLoadEvent(PalettePersistEventArgs e)
     {
-      if (this.m_hLoad != (PalettePersistEventHandler) null)
+      if (this.m_hLoad != null)
       {
-        this.m_hLoad((object) this, e);
+        this.m_hLoad(this, e);
       }
     }
 
     internal void OnPalettePersistSaveEvent(PalettePersistEventArgs e)
     {
-      if (this.m_hSave != (PalettePersistEventHandler) null)
+      if (this.m_hSave != null)
       {
-        this.m_hSave((object) this, e);
+        this.m_hSave(this, e);
       }
     }
 
     internal void OnPaletteActivatedEvent(PaletteActivatedEventArgs e)
     {
-      if (this.m_hPaletteActivated != (PaletteActivatedEventHandler) null)
+      if (this.m_hPaletteActivated != null)
       {
-        this.m_hPaletteActivated((object) this, e);
+        this.m_hPaletteActivated(this, e);
       }
     }
 
     internal void OnPaletteSetStateEvent(PaletteSetStateEventArgs e)
     {
-      if (this.m_hState != (PaletteSetStateEventHandler) null)
+      if (this.m_hState != null)
       {
-        this.m_hState((object) this, e);
+        this.m_hState(this, e);
       }
     }
 
     internal void OnPaletteSetSizeEvent(PaletteSetSizeEventArgs e)
     {
-      if (this.m_hSize != (PaletteSetSizeEventHandler) null)
+      if (this.m_hSize != null)
       {
-        this.m_hSize((object) this, e);
+        this.m_hSize(this, e);
       }
     }
 
@@ -511,7 +509,7 @@ namespace Seltevel.Windows
         try
         {
           // Runs before the base dispose while the native object still exists.
-          this.yzk();
+          this.DisposeManaged();
         }
         finally
         {
