@@ -7,7 +7,7 @@ namespace Seltevel.PlottingServices
 		/// <summary>
 		/// Gives back this wrapper's reference to the native config; later calls do nothing.
 		/// </summary>
-		private unsafe void yxl()
+		private unsafe void ReleaseImpObj()
 		{
 			if (this.p_AcPlConf != null)
 			{

@@ -28,7 +28,7 @@ namespace Seltevel.PlottingServices
 			// The native release runs only on explicit Dispose; there is no finalizer here, so an
 			// undisposed wrapper releases nothing.
 			if (disposing)
-				yxl();
+				ReleaseImpObj();
 		}
 		public void Dispose()
 		{

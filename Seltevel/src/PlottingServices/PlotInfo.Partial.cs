@@ -7,7 +7,7 @@ namespace Seltevel.PlottingServices
 		/// <summary>
 		/// Destroys the native plot info and frees its block; later calls do nothing.
 		/// </summary>
-		private unsafe void yxm()
+		private unsafe void DestroyImpObj()
 		{
 			if (this.p_AcPlotInfo != null)
 			{

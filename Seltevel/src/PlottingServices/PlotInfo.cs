@@ -58,7 +58,7 @@ namespace Seltevel.PlottingServices
 		protected virtual void Dispose(bool disposing)
 		{
 			if (disposing)
-				yxm();
+				DestroyImpObj();
 		}
 		public void Dispose()
 		{

@@ -7,7 +7,7 @@ public partial class PlotPageInfo
   /// <summary>
   /// Destroys the native page info and frees its block; later calls do nothing.
   /// </summary>
-  private unsafe void yxn()
+  private unsafe void DestroyImpObj()
   {
     if (this.p_PltPagInfo != null) {
       Module1.rvi((void*) this.p_PltPagInfo);

@@ -13,7 +13,7 @@ public partial class PlotPageInfo : IDisposable
   protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
   {
     if (disposing)
-      this.yxn();
+      this.DestroyImpObj();
   }
 
   public void Dispose()

@@ -5,7 +5,7 @@ namespace Seltevel.PlottingServices
     /// <summary>
     /// The host owns the native progress object, so the wrapper only drops its pointer to it.
     /// </summary>
-    private unsafe void yxo()
+    private unsafe void DropImpObj()
     {
       this.p_PltPrg = null;
     }

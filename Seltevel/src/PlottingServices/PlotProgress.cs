@@ -21,7 +21,7 @@ namespace Seltevel.PlottingServices
     {
       if (disposing) {
         try {
-          this.yxo();
+          this.DropImpObj();
         }
         finally {
           // Runs even if native cleanup throws, so the base wrapper state is always released.
