@@ -4,7 +4,7 @@ using Teigha.Geometry;
 namespace Seltevel.PlottingServices {
 	public class MediaBounds {
 		private Point2d m_pgSz;
-		private Point2d m_printableAreaLF;
+		private Point2d m_printableAreaLL;
 		private Point2d m_printableAreaUR;
 
 		public Point2d UpperRightPrintableArea {
@@ -18,10 +18,10 @@ namespace Seltevel.PlottingServices {
 
 		public Point2d LowerLeftPrintableArea {
 			get {
-				return this.m_printableAreaLF;
+				return this.m_printableAreaLL;
 			}
 			set {
-				this.m_printableAreaLF = value;
+				this.m_printableAreaLL = value;
 			}
 		}
 
@@ -36,14 +36,14 @@ namespace Seltevel.PlottingServices {
 
 		public MediaBounds(Point2d pageSize, Point2d lowerLeftPrintableArea, Point2d upperRightPrintableArea) {
 			this.m_pgSz = pageSize;
-			this.m_printableAreaLF = lowerLeftPrintableArea;
+			this.m_printableAreaLL = lowerLeftPrintableArea;
 			this.m_printableAreaUR = upperRightPrintableArea;
 		}
 
 		public string ToString(IFormatProvider fProvider) {
 			object[] objArray = new object[3];
 			objArray[0] = this.m_pgSz;
-			objArray[1] = this.m_printableAreaLF;
+			objArray[1] = this.m_printableAreaLL;
 			objArray[2] = this.m_printableAreaUR;
 			return string.Format(fProvider, "({0},{1},{2})", objArray);
 		}
@@ -84,7 +84,7 @@ namespace Seltevel.PlottingServices {
 		/// lower-left, then upper-right.
 		/// </summary>
 		public bool IsEqualTo(MediaBounds a, Tolerance tol) {
-			return this.m_pgSz.IsEqualTo(a.m_pgSz, tol) && this.m_printableAreaLF.IsEqualTo(a.m_printableAreaLF, tol) && this.m_printableAreaUR.IsEqualTo(a.m_printableAreaUR, tol);
+			return this.m_pgSz.IsEqualTo(a.m_pgSz, tol) && this.m_printableAreaLL.IsEqualTo(a.m_printableAreaLL, tol) && this.m_printableAreaUR.IsEqualTo(a.m_printableAreaUR, tol);
 		}
 	}
 }

@@ -10,8 +10,8 @@ namespace Seltevel.PlottingServices
     /// </summary>
     private unsafe void DecrementHandlerCount()
     {
-      --this.m_handler;
-      if (this.m_handler == 0 && this.pPlSRct != null) {
+      --this.m_handlerCount;
+      if (this.m_handlerCount == 0 && this.pPlSRct != null) {
         Module1.PlotReactorMgr_RemoveReactor(Module1.acplPlotReactorMgrPtr(), (AcPlPlotReactor*) this.pPlSRct);
         Module1.delete((void*) this.pPlSRct, 48UL);
         this.pPlSRct = (CPlReactorImpl*) 0L;

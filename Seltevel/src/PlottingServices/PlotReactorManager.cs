@@ -11,7 +11,7 @@ namespace Seltevel.PlottingServices
     /// </summary>
     private unsafe void IncrementHandlerCount()
     {
-      CPlReactorImpl* plReactorImplPtr = this.m_handler == 0 ? (CPlReactorImpl*) Module1.@new(48UL) : null;
+      CPlReactorImpl* plReactorImplPtr = this.m_handlerCount == 0 ? (CPlReactorImpl*) Module1.@new(48UL) : null;
       bool flag = false;
       CPlReactorImpl* reactor;
       try {
@@ -28,14 +28,14 @@ namespace Seltevel.PlottingServices
         if (!flag)
           Module1.delete((void*) plReactorImplPtr, 48UL);
       }
-      if (this.m_handler == 0)
+      if (this.m_handlerCount == 0)
         this.pPlSRct = reactor;
       // Registers once, on the 0 to 1 transition; later adds only raise the count.
-      if (this.m_handler == 0)
+      if (this.m_handlerCount == 0)
         Module1.tmm(Module1.acplPlotReactorMgrPtr(), (AcPlPlotReactor*) this.pPlSRct);
       // Count of all subscriptions across the eight events, balanced by DecrementHandlerCount on
       // every remove.
-      ++this.m_handler;
+      ++this.m_handlerCount;
       GC.KeepAlive((object) this);
     }
 
@@ -215,7 +215,7 @@ namespace Seltevel.PlottingServices
 
     internal void FireEndDocument(EndDocumentEventArgs e) => this.OnEndDocumentEvent(e);
 
-    internal void FIreEndPage(EndPageEventArgs e) => this.OnEndPageEvent(e);
+    internal void FireEndPage(EndPageEventArgs e) => this.OnEndPageEvent(e);
 
     internal void FireEndPlot(EndPlotEventArgs e) => this.OnEndPlotEvent(e);
 
@@ -236,7 +236,7 @@ namespace Seltevel.PlottingServices
       this.beginPlot = (BeginPlotEventHandler) null;
       this.beginPage = (BeginPageEventHandler) null;
       this.beginDocument = (BeginDocumentEventHandler) null;
-      this.m_handler = 0;
+      this.m_handlerCount = 0;
       this.pPlSRct = (CPlReactorImpl*) 0L;
     }
 
@@ -256,7 +256,7 @@ namespace Seltevel.PlottingServices
 
     private BeginDocumentEventHandler beginDocument;
 
-    private int m_handler;
+    private int m_handlerCount;
 
     private unsafe CPlReactorImpl* pPlSRct;
   }

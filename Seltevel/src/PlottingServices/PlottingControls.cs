@@ -94,18 +94,18 @@ namespace Seltevel.PlottingServices
     public BeginPlotEventArgs(PlotProgress prg, CYVIVIK_PlotType plotType)
     {
       this.m_hProgress = prg;
-      this.m_lotType = plotType;
+      this.m_plotType = plotType;
     }
 
     private BeginPlotEventArgs()
     {
     }
 
-    public CYVIVIK_PlotType CYVIVIK_PlotType => this.m_lotType;
+    public CYVIVIK_PlotType CYVIVIK_PlotType => this.m_plotType;
 
     public PlotProgress PlotProgress => this.m_hProgress;
 
-    private CYVIVIK_PlotType m_lotType;
+    private CYVIVIK_PlotType m_plotType;
 
     private PlotProgress m_hProgress;
   }

@@ -111,13 +111,13 @@ internal static unsafe class PlotHost
                 if (i + 1 == cancelPage)
                 {
                     Tell(m => m.FirePageCancelled(EventArgs.Empty));
-                    Tell(m => m.FIreEndPage(new EndPageEventArgs(SheetCancelStatus.CancelledByCancelButton)));
+                    Tell(m => m.FireEndPage(new EndPageEventArgs(SheetCancelStatus.CancelledByCancelButton)));
                     Module1.rvi(page);
                     status = PlotCancelStatus.CancelledByCancelButton;
                     Tell(m => m.FirePlotCancelled(EventArgs.Empty));
                     break;
                 }
-                Tell(m => m.FIreEndPage(new EndPageEventArgs(SheetCancelStatus.NotCancelled)));
+                Tell(m => m.FireEndPage(new EndPageEventArgs(SheetCancelStatus.NotCancelled)));
                 Module1.rvi(page);
                 plotted++;
             }
