@@ -2752,13 +2752,13 @@ public sealed class IfcEnumValue : DisposableWrapper
         {
             unsafe
             {
-                sbyte* a;
+                sbyte* text;
                 // The native call receives a raw pointer, not a reference to this wrapper. Without
                 // the KeepAlive, the wrapper could be collected while the call is still running,
                 // and its finalizer could free the native object underneath it.
                 try
                 {
-                    a = IfcApiLoader.GetEnumValue(GetImpObj());
+                    text = IfcApiLoader.GetEnumValue(GetImpObj());
                 }
                 finally
                 {
@@ -2769,7 +2769,7 @@ public sealed class IfcEnumValue : DisposableWrapper
 
                 // The bytes are read up to the first zero and widened using the system's default
                 // ANSI code page. A null pointer yields an empty string rather than an exception.
-                return new string(a);
+                return new string(text);
             }
         }
     }
@@ -2780,35 +2780,33 @@ public sealed class IfcEnumValue : DisposableWrapper
     /// </summary>
     protected sealed override unsafe void DeleteUnmanagedObject()
     {
-        _bstr_t* a;
         // The native destructor runs first, then its 8-byte block is freed. These two calls must
         // stay in this order, because the block is gone once it has been freed.
-        var c = GetImpObj();
-        if (c != null)
+        var impObj = GetImpObj();
+        if (impObj != null)
         {
-            IfcApiLoader.DeleteEnumValue(c);
-            IfcApiLoader.operator_delete(c, 8uL);
+            IfcApiLoader.DeleteEnumValue(impObj);
+            IfcApiLoader.operator_delete(impObj, 8uL);
         }
 
         // The field is copied to a local so the release below works on one fixed pointer.
-        var b = m_pData;
-        if (b != null)
+        var holder = m_pData;
+        if (holder != null)
         {
-            a = b;
             // The first 8 bytes of the holder are the handle. When they are zero, no string was
             // allocated and only the holder itself is freed.
-            var length = (ulong)(long)(*(long*)a);
-            if (length != 0L)
+            var handle = (ulong)*(long*)holder;
+            if (handle != 0L)
             {
                 // The handle word is zeroed right after the release, so a later pass over the same
                 // holder will not release the string a second time.
-                IfcApiLoader.SysFreeString(length);
-                *(long*)a = 0L;
+                IfcApiLoader.SysFreeString(handle);
+                *(long*)holder = 0L;
             }
 
             // The field is cleared after the holder is freed. A repeated call then finds it null
             // and skips this whole block.
-            IfcApiLoader.operator_delete(a, 8uL);
+            IfcApiLoader.operator_delete(holder, 8uL);
             m_pData = null;
         }
 
