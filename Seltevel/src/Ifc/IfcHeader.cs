@@ -64,18 +64,18 @@ namespace Seltevel.Ifc
                     {
                         // The size passed must match the size used at allocation, so both use
                         // sizeof(String).
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
                 // When allocation failed, this is a zero pointer, and a zero pointer is what
                 // reaches CreateIfcString.
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 // This keeps the header wrapper alive through the native getter. Otherwise a
                 // finalizer could free the header while it is still being read.
                 GC.KeepAlive(this);
                 // With autoDelete true, disposing the returned IfcString frees the native block
                 // allocated above.
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
         }
@@ -96,12 +96,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // The native setter receives the value's native pointer. A null value throws before
@@ -133,12 +133,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // A null value throws NullReferenceException at GetImpObj, before the header is
@@ -168,12 +168,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // A null value throws NullReferenceException at GetImpObj, before the header is
@@ -203,12 +203,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // A null value throws NullReferenceException at GetImpObj, before the header is
@@ -238,12 +238,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // A null value throws NullReferenceException at GetImpObj, before the header is
@@ -273,12 +273,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // A null value throws NullReferenceException at GetImpObj, before the header is
@@ -308,12 +308,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // A null value throws NullReferenceException at GetImpObj, before the header is
@@ -343,12 +343,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // A null value throws NullReferenceException at GetImpObj, before the header is
@@ -378,12 +378,12 @@ namespace Seltevel.Ifc
                 {
                     if (retStr == null)
                     {
-                        pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.String));
+                        pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.String));
                     }
                 }
-                IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+                IntPtr retVal = new IntPtr(retStr);
                 GC.KeepAlive(this);
-                return IfcString.CreateIfcString(retVal2, true);
+                return IfcString.CreateIfcString(retVal, true);
             }
 
             // A null value throws NullReferenceException at GetImpObj, before the header is

@@ -119,26 +119,26 @@ namespace Seltevel.Ifc
             // The native entity is built into a block allocated here. If the call succeeds, the
             // block passes to the returned IfcEntity.
             Ice.IfcApi.Entity* pRet = (Ice.IfcApi.Entity*) pinvoke._new_ncu64((ulong)sizeof(Ice.IfcApi.Entity));
-            Ice.IfcApi.Entity* retStr = null;
+            Ice.IfcApi.Entity* retEntity = null;
             try
             {
                 // The index is widened to ulong. A negative index such as -1 becomes
                 // 18446744073709551615 rather than a negative number.
-                retStr = (pRet != null) ?
+                retEntity = (pRet != null) ?
                     pinvoke.Model_GetEntity(this.GetImpObj(),pRet, (ulong)index) : null;
             }
             finally
             {
                 // The block is freed here only when no entity came back or the native call threw.
-                if (retStr == null)
+                if (retEntity == null)
                 {
-                    pinvoke._delete_nc14u64((void*)pRet,(ulong)sizeof(Ice.IfcApi.Entity));
+                    pinvoke._delete_nc14u64(pRet,(ulong)sizeof(Ice.IfcApi.Entity));
                 }
             }
-            IntPtr retVal2 = new IntPtr((Ice.IfcApi.String*) retStr);
+            IntPtr retVal = new IntPtr(retEntity);
             GC.KeepAlive(this);
             // With autoDelete true, disposing the returned IfcEntity frees the native block.
-            return IfcEntity.CreateIfcEntity(retVal2, true);
+            return IfcEntity.CreateIfcEntity(retVal, true);
         }
     }
 }
