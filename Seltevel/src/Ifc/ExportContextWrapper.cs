@@ -22,8 +22,7 @@ namespace Seltevel.Ifc
     }
     internal static ExportContext CreateExportContext(System.IntPtr unmanagedPointer, bool autodelete)
     {
-      ExportContext retObj = new ExportContext(unmanagedPointer, autodelete);
-      return retObj;
+      return new ExportContext(unmanagedPointer, autodelete);
     }
     /// <summary>
     /// Unlike the value wrappers, this frees the context with no separate destructor call and no

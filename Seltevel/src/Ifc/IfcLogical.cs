@@ -58,8 +58,7 @@ namespace Seltevel.Ifc
             IntPtr unmanagedPointer, bool autodelete)
         {
             // When autodelete is true, disposing this wrapper destroys the native logical as well.
-            IfcLogical wrapperObject = new IfcLogical(unmanagedPointer, autodelete);
-            return wrapperObject;
+            return new IfcLogical(unmanagedPointer, autodelete);
         }
         //---------------------------------------------------------------------------
         // Properties

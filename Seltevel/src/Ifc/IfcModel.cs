@@ -40,8 +40,7 @@ namespace Seltevel.Ifc
         {
             // With autoDelete false, the caller's native model outlives this wrapper and is never
             // freed by it.
-            IfcModel wrapperObject = new IfcModel(unmanagedPointer, autoDelete);
-            return wrapperObject;
+            return new IfcModel(unmanagedPointer, autoDelete);
         }
         //---------------------------------------------------------------------------
         /// <summary>
@@ -65,9 +64,7 @@ namespace Seltevel.Ifc
         {
             // This builds a new native model for the given schema, so the returned wrapper owns
             // it.
-            global::Seltevel.Ifc.IfcModel retVal = new global::Seltevel.Ifc.IfcModel(
-                setSchema);
-            return retVal;
+            return new IfcModel(setSchema);
         }
 
 

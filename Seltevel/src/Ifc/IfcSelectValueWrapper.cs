@@ -43,8 +43,7 @@ namespace Seltevel.Ifc
     /// </summary>
     internal static IfcSelectValue CreateIfcSelectValue(System.IntPtr unmanagedPointer, bool autodelete)
     {
-      IfcSelectValue retObj = new IfcSelectValue(unmanagedPointer, autodelete);
-      return retObj;
+      return new IfcSelectValue(unmanagedPointer, autodelete);
     }
 
     public bool IsNull

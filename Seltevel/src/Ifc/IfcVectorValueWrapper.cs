@@ -50,8 +50,7 @@ namespace Seltevel.Ifc
     /// </summary>
     internal static IfcVectorValue CreateIfcVectorValue(System.IntPtr unmanagedPointer, bool autodelete)
     {
-      IfcVectorValue retObj = new IfcVectorValue(unmanagedPointer, autodelete);
-      return retObj;
+      return new IfcVectorValue(unmanagedPointer, autodelete);
     }
 
     /// <summary>

@@ -19,8 +19,7 @@ namespace Seltevel.Ifc
     }
     internal static ImportContext CreateImportContext(System.IntPtr unmanagedPointer, bool autodelete)
     {
-      ImportContext retObj = new ImportContext(unmanagedPointer, autodelete);
-      return retObj;
+      return new ImportContext(unmanagedPointer, autodelete);
     }
     /// <summary>
     /// Frees the context with no null check and no separate destructor step.

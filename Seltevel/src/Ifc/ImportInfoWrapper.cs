@@ -22,8 +22,7 @@ namespace Seltevel.Ifc
     }
     internal static ImportInfo CreateImportInfo(System.IntPtr unmanagedPointer, bool autodelete)
     {
-      ImportInfo retObj = new ImportInfo(unmanagedPointer, autodelete);
-      return retObj;
+      return new ImportInfo(unmanagedPointer, autodelete);
     }
 
     /// <summary>
