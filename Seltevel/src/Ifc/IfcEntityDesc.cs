@@ -954,11 +954,11 @@ namespace Seltevel.Ifc
     public static unsafe bool operator ==(IfcEntityDesc a, IfcEntityDesc b) {
       // Null handling comes before any native call, so GetImpObj is never called on a null
       // reference. Two nulls are equal, and exactly one null is unequal.
-      if (object.ReferenceEquals(a, (object)null))
-        return object.ReferenceEquals(b, (object)null);
+      if (object.ReferenceEquals(a, null))
+        return object.ReferenceEquals(b, null);
       // Once both sides are non-null, the native comparison decides equality. Two distinct wrapper
       // objects can therefore compare equal when they describe the same entity type.
-      if (object.ReferenceEquals(b, (object)null))
+      if (object.ReferenceEquals(b, null))
         return false;
       else
         return Module1.smg(a.GetImpObj(), b.GetImpObj());
@@ -986,7 +986,7 @@ namespace Seltevel.Ifc
         sbyte* pchar = Module1.smf(this.GetImpObj());
         // Keeps this wrapper reachable until the native call has returned, so it cannot be
         // collected or finalized while its pointer is still in use.
-        System.GC.KeepAlive((object)this);
+        System.GC.KeepAlive(this);
         // The string(sbyte*) constructor copies bytes up to the first zero byte and decodes them
         // with the platform's default ANSI code page. The resulting managed string no longer
         // depends on the native buffer. A null pointer here produces an empty string.
@@ -1015,10 +1015,10 @@ namespace Seltevel.Ifc
       // A null desc short-circuits to false before desc.GetImpObj() could be called on it.
       // Otherwise the native side decides derivation for this descriptor against desc under the
       // chosen schema.
-      bool flag = object.ReferenceEquals(desc, (object)null) ? false : Module1.sme(this.GetImpObj(), desc.GetImpObj(), schemaId);
+      bool flag = object.ReferenceEquals(desc, null) ? false : Module1.sme(this.GetImpObj(), desc.GetImpObj(), schemaId);
       // Keeps this wrapper alive across the native call that uses its pointer. The desc wrapper
       // stays reachable through its parameter only until its pointer has been read.
-      System.GC.KeepAlive((object)this);
+      System.GC.KeepAlive(this);
       // The result is stored in flag before returning so that KeepAlive runs after the native call
       // completes.
       return flag;

@@ -30,7 +30,7 @@ public sealed partial class DsdData : DisposableWrapper
   {
     DsdData dsdData = new DsdData();
     Module1.tkh(dsdData.GetImpObj(), this.GetImpObj());
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return dsdData;
   }
 
@@ -51,7 +51,7 @@ public sealed partial class DsdData : DisposableWrapper
         entries = Module1.tir(allocated, 0, 8);
         flag = true;
       } else {
-        entries = (NativeEntryCollection*) 0L;
+        entries = null;
         flag = true;
       }
     }
@@ -63,7 +63,7 @@ public sealed partial class DsdData : DisposableWrapper
     // dispose.
     Module1.tkg(this.GetImpObj(), entries);
     IntPtr unmanagedPointer = new IntPtr((void*) entries);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return new DsdEntryCollection(unmanagedPointer, true);
   }
 
@@ -71,7 +71,7 @@ public sealed partial class DsdData : DisposableWrapper
   {
     // Passes the collection's native list; the entries are handed over from it by the native call.
     Module1.tkf(this.GetImpObj(), entries.GetImpObj());
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   public unsafe string LogFilePath
@@ -81,10 +81,10 @@ public sealed partial class DsdData : DisposableWrapper
       // Empty native strings come back as null, so callers test for null rather than empty.
       string val = new string(Module1.tkb(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -95,10 +95,10 @@ public sealed partial class DsdData : DisposableWrapper
     {
       string val = new string(Module1.tjz(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -109,10 +109,10 @@ public sealed partial class DsdData : DisposableWrapper
     {
       string val = new string(Module1.tjx(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -123,10 +123,10 @@ public sealed partial class DsdData : DisposableWrapper
     {
       string val = new string(Module1.tjv(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -137,10 +137,10 @@ public sealed partial class DsdData : DisposableWrapper
     {
       string val = new string(Module1.tjt(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -151,10 +151,10 @@ public sealed partial class DsdData : DisposableWrapper
     {
       string val = new string(Module1.tjr(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -165,10 +165,10 @@ public sealed partial class DsdData : DisposableWrapper
     {
       string val = new string(Module1.tjp(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -188,13 +188,13 @@ public sealed partial class DsdData : DisposableWrapper
         num2 = 0;
       else
         num2 = 1;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (byte) num2 != (byte) 0;
     }
     [param: MarshalAs(UnmanagedType.U1)] set
     {
       Module1.tjm(this.GetImpObj(), value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -212,13 +212,13 @@ public sealed partial class DsdData : DisposableWrapper
         num2 = 0;
       else
         num2 = 1;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (byte) num2 != (byte) 0;
     }
     [param: MarshalAs(UnmanagedType.U1)] set
     {
       Module1.tjk(this.GetImpObj(), value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -236,13 +236,13 @@ public sealed partial class DsdData : DisposableWrapper
         num2 = 0;
       else
         num2 = 1;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (byte) num2 != (byte) 0;
     }
     [param: MarshalAs(UnmanagedType.U1)] set
     {
       Module1.tji(this.GetImpObj(), value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -253,13 +253,13 @@ public sealed partial class DsdData : DisposableWrapper
       // The native count is unsigned; values above int.MaxValue come out negative, and negative
       // inputs wrap to large unsigned values.
       uint num = Module1.tjh(this.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (int) num;
     }
     set
     {
       Module1.tjg(this.GetImpObj(), (uint) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -268,13 +268,13 @@ public sealed partial class DsdData : DisposableWrapper
     get
     {
       uint num = Module1.tjf(this.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (int) num;
     }
     set
     {
       Module1.tje(this.GetImpObj(), (uint) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -283,13 +283,13 @@ public sealed partial class DsdData : DisposableWrapper
     get
     {
       uint num = Module1.tjd(this.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (int) num;
     }
     set
     {
       Module1.tjc(this.GetImpObj(), (uint) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 
@@ -300,13 +300,13 @@ public sealed partial class DsdData : DisposableWrapper
       // Cast straight from the native enum, so managed SheetType must keep the same numeric
       // values.
       AcPlDSDEntry.SheetType num = Module1.tja(this.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return (SheetType) num;
     }
     set
     {
       Module1.tiz(this.GetImpObj(), (AcPlDSDEntry.SheetType) value);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 

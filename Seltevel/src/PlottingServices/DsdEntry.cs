@@ -13,7 +13,7 @@ public sealed partial class DsdEntry : DisposableWrapper
   {
     DsdEntry dsdEntry = new DsdEntry();
     Module1.tku(dsdEntry.GetImpObj(), this.GetImpObj());
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return dsdEntry;
   }
 
@@ -24,10 +24,10 @@ public sealed partial class DsdEntry : DisposableWrapper
       // Empty strings are turned into null, as in DsdData.
       string val = new string(Module1.tkt(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -38,10 +38,10 @@ public sealed partial class DsdEntry : DisposableWrapper
     {
       string val = new string(Module1.tks(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -52,10 +52,10 @@ public sealed partial class DsdEntry : DisposableWrapper
     {
       string val = new string(Module1.tkq(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -66,10 +66,10 @@ public sealed partial class DsdEntry : DisposableWrapper
     {
       string val = new string(Module1.tko(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -80,10 +80,10 @@ public sealed partial class DsdEntry : DisposableWrapper
     {
       string val = new string(Module1.tkm(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }
@@ -94,10 +94,10 @@ public sealed partial class DsdEntry : DisposableWrapper
     {
       string val = new string(Module1.tkk(this.GetImpObj()));
       if (string.IsNullOrEmpty(val)) {
-        GC.KeepAlive((object) this);
-        return (string) null;
+        GC.KeepAlive(this);
+        return null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return val;
     }
   }

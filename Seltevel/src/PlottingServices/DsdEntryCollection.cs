@@ -25,11 +25,11 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
     AcPlDSDEntry* data = value.GetImpObj();
     Module1.tky(impObj, Module1.tla(impObj), data);
     int num = Module1.tla(impObj) - 1;
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
     return num;
   }
 
-  public void CopyTo(DsdEntry[] array, int index) => ((ICollection) this).CopyTo((Array) array, index);
+  public void CopyTo(DsdEntry[] array, int index) => ((ICollection) this).CopyTo(array, index);
 
   /// <summary>
   /// An index equal to Count appends; anything outside 0..Count throws.
@@ -39,7 +39,7 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
     NativeEntryCollection* impObj = this.GetImpObj();
     if (index >= 0 && index <= Module1.tla(impObj)) {
       Module1.tky(impObj, index, value.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     } else
       throw new ArgumentOutOfRangeException();
   }
@@ -51,10 +51,10 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
     // Erases the range 0..Count-1; an empty list is left as is since that range would be invalid.
     if (num1 != 0)
       Module1.tlc(impObj, 0, num1 - 1);
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
-  public IEnumerator GetEnumerator() => (IEnumerator) new DsdEntryCollectionEnumerator(this);
+  public IEnumerator GetEnumerator() => new DsdEntryCollectionEnumerator(this);
 
   public unsafe void RemoveAt(int index)
   {
@@ -62,7 +62,7 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
     // Unlike Insert, Count itself is out of range here.
     if (index >= 0 && index < Module1.tla(impObj)) {
       Module1.tlb(impObj, index);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     } else
       throw new ArgumentOutOfRangeException();
   }
@@ -72,7 +72,7 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
     [return: MarshalAs(UnmanagedType.U1)] get => false;
   }
 
-  internal object SyncRoot => (object) null;
+  internal object SyncRoot => null;
 
   bool ICollection.IsSynchronized => this.IsSynchronized;
 
@@ -94,7 +94,7 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
     try {
       while (enumerator.MoveNext()) {
         DsdEntry current = (DsdEntry) enumerator.Current;
-        array.SetValue((object) current, index++);
+        array.SetValue(current, index++);
       }
     }
     finally {
@@ -115,7 +115,7 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
       Module1.tkw(impObj);
       Module1.delete((void*) impObj, 24UL);
     }
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   public unsafe int Count
@@ -123,7 +123,7 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
     get
     {
       int num = Module1.tla(this.GetImpObj());
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return num;
     }
   }
@@ -135,7 +135,7 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
       NativeEntryCollection* impObj = this.GetImpObj();
       if (index >= 0 && index < Module1.tla(impObj)) {
         AcPlDSDEntry* data = Module1.tkz(impObj, index);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
         // Returns a non-owning view into the list; it is only valid while the list and that slot
         // are unchanged.
         return new DsdEntry(data, false);
@@ -149,7 +149,7 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
         AcPlDSDEntry* impObj1 = value.GetImpObj();
         // Replaces the entry at index with the given entry's data.
         Module1.tkx(impObj, index, impObj1);
-        GC.KeepAlive((object) this);
+        GC.KeepAlive(this);
       } else
         throw new ArgumentOutOfRangeException();
     }

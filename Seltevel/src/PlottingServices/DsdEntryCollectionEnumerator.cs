@@ -36,8 +36,8 @@ internal class DsdEntryCollectionEnumerator :
       // wrapper.
       if (num >= 0 && count > num) {
         AcPlDSDEntry* acPlDsdEntryPtr = Module1.tkz(this.m_Col.GetImpObj(), i);
-        GC.KeepAlive((object) this);
-        return (object) new DsdEntry(acPlDsdEntryPtr, false);
+        GC.KeepAlive(this);
+        return new DsdEntry(acPlDsdEntryPtr, false);
       }
       throw new InvalidOperationException();
     }

@@ -20,7 +20,7 @@ public partial class PlotPageInfo : IDisposable
   {
     this.Dispose(true);
     // The native object is already released, so finalization would add nothing.
-    GC.SuppressFinalize((object) this);
+    GC.SuppressFinalize(this);
   }
 
   /// <summary>
@@ -53,7 +53,7 @@ public partial class PlotPageInfo : IDisposable
     this.p_PltPagInfo = info;
     // Keeps this wrapper reachable until the pointer is stored, so it cannot be collected
     // mid-construction.
-    GC.KeepAlive((object) this);
+    GC.KeepAlive(this);
   }
 
   internal unsafe AcPlPlotPageInfo* GetImpObj() => this.p_PltPagInfo;
@@ -65,7 +65,7 @@ public partial class PlotPageInfo : IDisposable
       // Each counter reads the native page info directly; KeepAlive holds the wrapper until the
       // native call returns.
       int num = Module1.tmk(this.p_PltPagInfo);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return num;
     }
   }
@@ -75,7 +75,7 @@ public partial class PlotPageInfo : IDisposable
     get
     {
       int num = Module1.tmj(this.p_PltPagInfo);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return num;
     }
   }
@@ -85,7 +85,7 @@ public partial class PlotPageInfo : IDisposable
     get
     {
       int num = Module1.tmi(this.p_PltPagInfo);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return num;
     }
   }
@@ -95,7 +95,7 @@ public partial class PlotPageInfo : IDisposable
     get
     {
       int num = Module1.tmh(this.p_PltPagInfo);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return num;
     }
   }
@@ -105,7 +105,7 @@ public partial class PlotPageInfo : IDisposable
     get
     {
       int num = Module1.tmg(this.p_PltPagInfo);
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
       return num;
     }
   }

@@ -14,9 +14,9 @@ namespace Seltevel.PlottingServices
       if (this.m_handlerCount == 0 && this.pPlSRct != null) {
         Module1.PlotReactorMgr_RemoveReactor(Module1.acplPlotReactorMgrPtr(), (AcPlPlotReactor*) this.pPlSRct);
         Module1.delete((void*) this.pPlSRct, 48UL);
-        this.pPlSRct = (CPlReactorImpl*) 0L;
+        this.pPlSRct = null;
       }
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
   }
 }

@@ -19,7 +19,7 @@ namespace Seltevel.PlottingServices
           reactor = Module1.pwk(plReactorImplPtr, this);
           flag = true;
         } else {
-          reactor = (CPlReactorImpl*) 0L;
+          reactor = null;
           flag = true;
         }
       }
@@ -36,7 +36,7 @@ namespace Seltevel.PlottingServices
       // Count of all subscriptions across the eight events, balanced by DecrementHandlerCount on
       // every remove.
       ++this.m_handlerCount;
-      GC.KeepAlive((object) this);
+      GC.KeepAlive(this);
     }
 
     public event BeginDocumentEventHandler BeginDocument
@@ -46,13 +46,13 @@ namespace Seltevel.PlottingServices
         // Counted before the delegate is combined, so the reactor is live once the handler is
         // attached.
         this.IncrementHandlerCount();
-        this.beginDocument = (BeginDocumentEventHandler) Delegate.Combine((Delegate) this.beginDocument, (Delegate) value);
+        this.beginDocument = (BeginDocumentEventHandler) Delegate.Combine(this.beginDocument, value);
       }
       remove
       {
         // Count drops on every remove, even when the delegate was not subscribed, so unmatched
         // removes unbalance it.
-        this.beginDocument = (BeginDocumentEventHandler) Delegate.Remove((Delegate) this.beginDocument, (Delegate) value);
+        this.beginDocument = (BeginDocumentEventHandler) Delegate.Remove(this.beginDocument, value);
         this.DecrementHandlerCount();
       }
     }
@@ -62,11 +62,11 @@ namespace Seltevel.PlottingServices
       add
       {
         this.IncrementHandlerCount();
-        this.beginPage = (BeginPageEventHandler) Delegate.Combine((Delegate) this.beginPage, (Delegate) value);
+        this.beginPage = (BeginPageEventHandler) Delegate.Combine(this.beginPage, value);
       }
       remove
       {
-        this.beginPage = (BeginPageEventHandler) Delegate.Remove((Delegate) this.beginPage, (Delegate) value);
+        this.beginPage = (BeginPageEventHandler) Delegate.Remove(this.beginPage, value);
         this.DecrementHandlerCount();
       }
     }
@@ -76,11 +76,11 @@ namespace Seltevel.PlottingServices
       add
       {
         this.IncrementHandlerCount();
-        this.beginPlot = (BeginPlotEventHandler) Delegate.Combine((Delegate) this.beginPlot, (Delegate) value);
+        this.beginPlot = (BeginPlotEventHandler) Delegate.Combine(this.beginPlot, value);
       }
       remove
       {
-        this.beginPlot = (BeginPlotEventHandler) Delegate.Remove((Delegate) this.beginPlot, (Delegate) value);
+        this.beginPlot = (BeginPlotEventHandler) Delegate.Remove(this.beginPlot, value);
         this.DecrementHandlerCount();
       }
     }
@@ -90,11 +90,11 @@ namespace Seltevel.PlottingServices
       add
       {
         this.IncrementHandlerCount();
-        this.endDocument = (EndDocumentEventHandler) Delegate.Combine((Delegate) this.endDocument, (Delegate) value);
+        this.endDocument = (EndDocumentEventHandler) Delegate.Combine(this.endDocument, value);
       }
       remove
       {
-        this.endDocument = (EndDocumentEventHandler) Delegate.Remove((Delegate) this.endDocument, (Delegate) value);
+        this.endDocument = (EndDocumentEventHandler) Delegate.Remove(this.endDocument, value);
         this.DecrementHandlerCount();
       }
     }
@@ -104,11 +104,11 @@ namespace Seltevel.PlottingServices
       add
       {
         this.IncrementHandlerCount();
-        this.endPage = (EndPageEventHandler) Delegate.Combine((Delegate) this.endPage, (Delegate) value);
+        this.endPage = (EndPageEventHandler) Delegate.Combine(this.endPage, value);
       }
       remove
       {
-        this.endPage = (EndPageEventHandler) Delegate.Remove((Delegate) this.endPage, (Delegate) value);
+        this.endPage = (EndPageEventHandler) Delegate.Remove(this.endPage, value);
         this.DecrementHandlerCount();
       }
     }
@@ -118,11 +118,11 @@ namespace Seltevel.PlottingServices
       add
       {
         this.IncrementHandlerCount();
-        this.endPlot = (EndPlotEventHandler) Delegate.Combine((Delegate) this.endPlot, (Delegate) value);
+        this.endPlot = (EndPlotEventHandler) Delegate.Combine(this.endPlot, value);
       }
       remove
       {
-        this.endPlot = (EndPlotEventHandler) Delegate.Remove((Delegate) this.endPlot, (Delegate) value);
+        this.endPlot = (EndPlotEventHandler) Delegate.Remove(this.endPlot, value);
         this.DecrementHandlerCount();
       }
     }
@@ -132,11 +132,11 @@ namespace Seltevel.PlottingServices
       add
       {
         this.IncrementHandlerCount();
-        this.pageCancelled = (PageCancelledEventHandler) Delegate.Combine((Delegate) this.pageCancelled, (Delegate) value);
+        this.pageCancelled = (PageCancelledEventHandler) Delegate.Combine(this.pageCancelled, value);
       }
       remove
       {
-        this.pageCancelled = (PageCancelledEventHandler) Delegate.Remove((Delegate) this.pageCancelled, (Delegate) value);
+        this.pageCancelled = (PageCancelledEventHandler) Delegate.Remove(this.pageCancelled, value);
         this.DecrementHandlerCount();
       }
     }
@@ -146,11 +146,11 @@ namespace Seltevel.PlottingServices
       add
       {
         this.IncrementHandlerCount();
-        this.plotCancelled = (PlotCancelledEventHandler) Delegate.Combine((Delegate) this.plotCancelled, (Delegate) value);
+        this.plotCancelled = (PlotCancelledEventHandler) Delegate.Combine(this.plotCancelled, value);
       }
       remove
       {
-        this.plotCancelled = (PlotCancelledEventHandler) Delegate.Remove((Delegate) this.plotCancelled, (Delegate) value);
+        this.plotCancelled = (PlotCancelledEventHandler) Delegate.Remove(this.plotCancelled, value);
         this.DecrementHandlerCount();
       }
     }
@@ -159,49 +159,49 @@ namespace Seltevel.PlottingServices
     {
       // Events are raised only when a handler is attached; the manager is the sender.
       if (this.beginDocument != null)
-        this.beginDocument((object) this, e);
+        this.beginDocument(this, e);
     }
 
     internal void OnBeginPageEvent(BeginPageEventArgs e)
     {
       if (this.beginPage != null)
-        this.beginPage((object) this, e);
+        this.beginPage(this, e);
     }
 
     internal void OnBeginPlotEvent(BeginPlotEventArgs e)
     {
       if (this.beginPlot != null)
-        this.beginPlot((object) this, e);
+        this.beginPlot(this, e);
     }
 
     internal void OnEndDocumentEvent(EndDocumentEventArgs e)
     {
       if (this.endDocument != null)
-        this.endDocument((object) this, e);
+        this.endDocument(this, e);
     }
 
     internal void OnEndPageEvent(EndPageEventArgs e)
     {
       if (this.endPage != null)
-        this.endPage((object) this, e);
+        this.endPage(this, e);
     }
 
     internal void OnEndPlotEvent(EndPlotEventArgs e)
     {
       if (this.endPlot != null)
-        this.endPlot((object) this, e);
+        this.endPlot(this, e);
     }
 
     internal void OnPageCancelledEvent(EventArgs e)
     {
       if (this.pageCancelled != null)
-        this.pageCancelled((object) this, e);
+        this.pageCancelled(this, e);
     }
 
     internal void OnPlotCancelledEvent(EventArgs e)
     {
       if (this.plotCancelled != null)
-        this.plotCancelled((object) this, e);
+        this.plotCancelled(this, e);
     }
 
     /// <summary>
@@ -228,16 +228,16 @@ namespace Seltevel.PlottingServices
     /// </summary>
     public unsafe PlotReactorManager()
     {
-      this.plotCancelled = (PlotCancelledEventHandler) null;
-      this.pageCancelled = (PageCancelledEventHandler) null;
-      this.endPlot = (EndPlotEventHandler) null;
-      this.endPage = (EndPageEventHandler) null;
-      this.endDocument = (EndDocumentEventHandler) null;
-      this.beginPlot = (BeginPlotEventHandler) null;
-      this.beginPage = (BeginPageEventHandler) null;
-      this.beginDocument = (BeginDocumentEventHandler) null;
+      this.plotCancelled = null;
+      this.pageCancelled = null;
+      this.endPlot = null;
+      this.endPage = null;
+      this.endDocument = null;
+      this.beginPlot = null;
+      this.beginPage = null;
+      this.beginDocument = null;
       this.m_handlerCount = 0;
-      this.pPlSRct = (CPlReactorImpl*) 0L;
+      this.pPlSRct = null;
     }
 
     private PlotCancelledEventHandler plotCancelled;
