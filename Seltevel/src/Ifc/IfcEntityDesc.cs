@@ -1015,13 +1015,13 @@ namespace Seltevel.Ifc
       // A null desc short-circuits to false before desc.GetImpObj() could be called on it.
       // Otherwise the native side decides derivation for this descriptor against desc under the
       // chosen schema.
-      bool flag = object.ReferenceEquals(desc, null) ? false : Module1.sme(this.GetImpObj(), desc.GetImpObj(), schemaId);
+      bool derived = object.ReferenceEquals(desc, null) ? false : Module1.sme(this.GetImpObj(), desc.GetImpObj(), schemaId);
       // Keeps this wrapper alive across the native call that uses its pointer. The desc wrapper
       // stays reachable through its parameter only until its pointer has been read.
       System.GC.KeepAlive(this);
-      // The result is stored in flag before returning so that KeepAlive runs after the native call
+      // The result is stored in derived before returning so that KeepAlive runs after the native call
       // completes.
-      return flag;
+      return derived;
     }
   }
 }

@@ -45,18 +45,18 @@ public sealed partial class DsdData : DisposableWrapper
     // Allocates a 24-byte native list with 0 initial length and 8 as the second sizing argument;
     // freed here only if its constructor throws.
     NativeEntryCollection* allocated = (NativeEntryCollection*) Module1.@new(24UL);
-    bool flag = false;
+    bool constructed = false;
     try {
       if (allocated != null) {
         entries = Module1.tir(allocated, 0, 8);
-        flag = true;
+        constructed = true;
       } else {
         entries = null;
-        flag = true;
+        constructed = true;
       }
     }
     finally {
-      if (!flag)
+      if (!constructed)
         Module1.delete((void*) allocated, 24UL);
     }
     // Fills the list from this data; the returned collection owns the list and deletes it on

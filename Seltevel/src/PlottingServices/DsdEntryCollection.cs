@@ -47,10 +47,10 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
   public unsafe void Clear()
   {
     NativeEntryCollection* impObj = this.GetImpObj();
-    int num1 = Module1.tla(impObj);
+    int count = Module1.tla(impObj);
     // Erases the range 0..Count-1; an empty list is left as is since that range would be invalid.
-    if (num1 != 0)
-      Module1.tlc(impObj, 0, num1 - 1);
+    if (count != 0)
+      Module1.tlc(impObj, 0, count - 1);
     GC.KeepAlive(this);
   }
 
@@ -146,9 +146,9 @@ public sealed class DsdEntryCollection : DisposableWrapper, ICollection
     {
       NativeEntryCollection* impObj = this.GetImpObj();
       if (index >= 0 && index < Module1.tla(impObj)) {
-        AcPlDSDEntry* impObj1 = value.GetImpObj();
+        AcPlDSDEntry* data = value.GetImpObj();
         // Replaces the entry at index with the given entry's data.
-        Module1.tkx(impObj, index, impObj1);
+        Module1.tkx(impObj, index, data);
         GC.KeepAlive(this);
       } else
         throw new ArgumentOutOfRangeException();

@@ -31,10 +31,9 @@ internal class DsdEntryCollectionEnumerator :
     {
       int i = this.m_I;
       int count = this.m_Col.Count;
-      int num = i;
       // Throws before the first MoveNext and after the end; each read builds a new non-owning
       // wrapper.
-      if (num >= 0 && count > num) {
+      if (i >= 0 && count > i) {
         AcPlDSDEntry* acPlDsdEntryPtr = Module1.tkz(this.m_Col.GetImpObj(), i);
         GC.KeepAlive(this);
         return new DsdEntry(acPlDsdEntryPtr, false);

@@ -38,15 +38,15 @@ namespace Seltevel.PlottingServices
     /// </summary>
     internal unsafe PlotProgress(AcPlPlotProgress* p_PltPrgs) : base(new IntPtr((void*) p_PltPrgs), false)
     {
-      bool flag = false;
+      bool stored = false;
       try {
         this.p_PltPrg = p_PltPrgs;
-        flag = true;
+        stored = true;
       }
       finally {
-        // Releases the base object if storing the pointer failed; a plain field store leaves flag
+        // Releases the base object if storing the pointer failed; a plain field store leaves stored
         // true in practice.
-        if (!flag)
+        if (!stored)
           base.Dispose(true);
       }
     }

@@ -11,22 +11,22 @@ namespace Seltevel.PlottingServices
     /// </summary>
     private unsafe void IncrementHandlerCount()
     {
-      CPlReactorImpl* plReactorImplPtr = this.m_handlerCount == 0 ? (CPlReactorImpl*) Module1.@new(48UL) : null;
-      bool flag = false;
+      CPlReactorImpl* allocated = this.m_handlerCount == 0 ? (CPlReactorImpl*) Module1.@new(48UL) : null;
+      bool constructed = false;
       CPlReactorImpl* reactor;
       try {
-        if (plReactorImplPtr != null) {
-          reactor = Module1.pwk(plReactorImplPtr, this);
-          flag = true;
+        if (allocated != null) {
+          reactor = Module1.pwk(allocated, this);
+          constructed = true;
         } else {
           reactor = null;
-          flag = true;
+          constructed = true;
         }
       }
       finally {
         // Frees the raw allocation only when the native constructor threw.
-        if (!flag)
-          Module1.delete((void*) plReactorImplPtr, 48UL);
+        if (!constructed)
+          Module1.delete((void*) allocated, 48UL);
       }
       if (this.m_handlerCount == 0)
         this.pPlSRct = reactor;
