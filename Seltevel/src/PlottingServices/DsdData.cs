@@ -177,19 +177,9 @@ public sealed partial class DsdData : DisposableWrapper
   {
     [return: MarshalAs(UnmanagedType.U1)] get
     {
-      int num1;
-      // Normalizes the native bool to 0 or 1 before returning.
-      if (!Module1.tjn(this.GetImpObj()))
-        num1 = 0;
-      else
-        num1 = 1;
-      int num2;
-      if ((byte) num1 == (byte) 0)
-        num2 = 0;
-      else
-        num2 = 1;
+      bool result = Module1.tjn(this.GetImpObj());
       GC.KeepAlive(this);
-      return (byte) num2 != (byte) 0;
+      return result;
     }
     [param: MarshalAs(UnmanagedType.U1)] set
     {
@@ -202,18 +192,9 @@ public sealed partial class DsdData : DisposableWrapper
   {
     [return: MarshalAs(UnmanagedType.U1)] get
     {
-      int num1;
-      if (!Module1.tjl(this.GetImpObj()))
-        num1 = 0;
-      else
-        num1 = 1;
-      int num2;
-      if ((byte) num1 == (byte) 0)
-        num2 = 0;
-      else
-        num2 = 1;
+      bool result = Module1.tjl(this.GetImpObj());
       GC.KeepAlive(this);
-      return (byte) num2 != (byte) 0;
+      return result;
     }
     [param: MarshalAs(UnmanagedType.U1)] set
     {
@@ -226,18 +207,9 @@ public sealed partial class DsdData : DisposableWrapper
   {
     [return: MarshalAs(UnmanagedType.U1)] get
     {
-      int num1;
-      if (!Module1.tjj(this.GetImpObj()))
-        num1 = 0;
-      else
-        num1 = 1;
-      int num2;
-      if ((byte) num1 == (byte) 0)
-        num2 = 0;
-      else
-        num2 = 1;
+      bool result = Module1.tjj(this.GetImpObj());
       GC.KeepAlive(this);
-      return (byte) num2 != (byte) 0;
+      return result;
     }
     [param: MarshalAs(UnmanagedType.U1)] set
     {
