@@ -73,8 +73,7 @@ namespace Seltevel.Ifc
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                // Applying ! twice returns the same bool unchanged.
-                bool retVal = !! pinvoke.Logical_get_IsKnown(this.GetImpObj());
+                bool retVal = pinvoke.Logical_get_IsKnown(this.GetImpObj());
                 GC.KeepAlive(this);
                 return retVal;
             }
@@ -91,7 +90,7 @@ namespace Seltevel.Ifc
             {
                 // The native object tracks known and unknown separately, so this value is read
                 // directly rather than derived from IsKnown.
-                bool retVal = !! pinvoke.Logical_get_IsUnknown(this.GetImpObj());
+                bool retVal = pinvoke.Logical_get_IsUnknown(this.GetImpObj());
                 GC.KeepAlive(this);
                 return retVal;
             }
@@ -107,7 +106,7 @@ namespace Seltevel.Ifc
             get
             {
                 // This reads the stored truth value. It is meaningful only when IsKnown is true.
-                bool retVal = !! pinvoke.Logical_get_Value(this.GetImpObj());
+                bool retVal = pinvoke.Logical_get_Value(this.GetImpObj());
                 GC.KeepAlive(this);
                 return retVal;
             }

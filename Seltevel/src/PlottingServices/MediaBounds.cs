@@ -41,11 +41,7 @@ namespace Seltevel.PlottingServices {
 		}
 
 		public string ToString(IFormatProvider fProvider) {
-			object[] objArray = new object[3];
-			objArray[0] = this.m_pgSz;
-			objArray[1] = this.m_printableAreaLL;
-			objArray[2] = this.m_printableAreaUR;
-			return string.Format(fProvider, "({0},{1},{2})", objArray);
+			return string.Format(fProvider, "({0},{1},{2})", this.m_pgSz, this.m_printableAreaLL, this.m_printableAreaUR);
 		}
 
 		/// <summary>
