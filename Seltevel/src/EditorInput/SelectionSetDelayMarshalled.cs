@@ -1,33 +1,53 @@
 using System;
+using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using Teigha.DatabaseServices;
 
 namespace Seltevel.EditorInput {
-internal sealed partial class SelectionSetDelayMarshalled {
-  /// <summary>
-  /// Wraps a native selection set handed to a selection event; the ids are read now, each
-  /// SelectedObject only when asked for. With autoDelete the set is freed on Dispose.
-  /// </summary>
-  internal unsafe SelectionSetDelayMarshalled (NativeSelectionSet * selectionSet, AcEdSelectionSetService * service, [MarshalAs(UnmanagedType.U1)] Boolean autoDelete) : base(new IntPtr(selectionSet), autoDelete) {
-    m_ssService = service;
-    Int32 count = MgdAcEditorReactorDispatcher.acedSSLength(selectionSet);
-    m_ids = new ObjectId[count];
-    for (Int32 i = 0; i < count; i = i + 1) {
-      m_ids[i] = SelectionSetFullyMarshalled.ReadEntry(selectionSet, i).ObjectId;
-    }
+/// <summary>
+/// Selection set whose ids live in m_ids. Count, GetObjectIds and enumeration all read that array,
+/// and GetObjectIds returns the array itself rather than a copy.
+/// </summary>
+internal sealed partial class SelectionSetDelayMarshalled : SelectionSet {
+  private Boolean m_bIsSubIndex;
+  private ObjectId[] m_ids;
+  private unsafe AcEdSelectionSetService * m_ssService;
+  
+  internal SelectionSetDelayMarshalled (IntPtr unmanagedPointer, [MarshalAs(UnmanagedType.U1)] Boolean autoDelete) : base(unmanagedPointer, autoDelete) {
   }
   
-  public sealed override unsafe SelectedObject this[Int32 idx] {
+  private unsafe void ReleaseNative () {
+    m_ssService = null;
+    m_ids = null;
+  }
+  
+  public sealed override global::System.Collections.IEnumerator GetEnumerator () {
+    return new SelectedObjectEnumerator(this);
+  }
+  
+  public sealed override ObjectId[] GetObjectIds () {
+    return m_ids;
+  }
+  
+  public sealed override Int32 Count {
     get {
-      if (idx < 0 || idx >= m_ids.Length) {
-        throw new ArgumentOutOfRangeException("idx");
-      }
-      return SelectionSetFullyMarshalled.ReadEntry((NativeSelectionSet *) UnmanagedObject.ToPointer(), idx);
+      return m_ids.Length;
     }
   }
   
-  protected sealed override unsafe void DeleteUnmanagedObject () {
-    MgdAcEditorReactorDispatcher.acedSSFree((NativeSelectionSet *) UnmanagedObject.ToPointer());
+  [HandleProcessCorruptedStateExceptions]
+  protected sealed override void Dispose ([MarshalAs(UnmanagedType.U1)] Boolean disposing) {
+    if (disposing) {
+      try {
+        // base.Dispose always runs, even if releasing the fields throws.
+        ReleaseNative();
+      }
+      finally {
+        base.Dispose(true);
+      }
+    } else {
+      base.Dispose(false);
+    }
   }
 }
 }
