@@ -1,35 +1,97 @@
 using System;
-using Teigha.Geometry;
+using System.Runtime.InteropServices;
 
 namespace Seltevel.EditorInput {
-public partial class PromptDragOptions {
-  /// <summary>
-  /// Drags the selection until a point is given: the native side calls the sampler with each
-  /// cursor point, and the sampler asks the callback for the transform that moves the objects
-  /// there.
-  /// </summary>
-  protected internal override unsafe PromptResult DoIt () {
-    DragSamplerType sampler = new DragSamplerType(Sample);
-    Double * pnt = stackalloc Double[3];
-    InitGet();
-    Int32 rc = MgdAcEditorReactorDispatcher.acedDragGen(FormatPrompt(), (m_sel != null) ? m_sel.GetObjectIds() : null, (Int32) m_cursor, sampler, pnt);
-    GC.KeepAlive(sampler);
-    String s = KeywordInput(rc);
-    ApplyDefaults(&rc, ref s);
-    return new PromptPointResult((PromptStatus) rc, s, (rc == 5100) ? new Point3d(pnt[0], pnt[1], pnt[2]) : new Point3d());
+public partial class PromptDragOptions : PromptEditorOptions {
+  private DragCallback m_callback;
+  private DragCursor m_cursor;
+  private SelectionSet m_sel;
+  
+  public PromptDragOptions (SelectionSet selection, String messageAndKeywords, DragCallback callback) : base(messageAndKeywords) {
+    m_sel = selection;
+    m_callback = callback;
+    m_cursor = default(DragCursor);
   }
   
-  private unsafe Int32 Sample (Double * current, c.BlockTransform * xform) {
-    Matrix3d transform = Matrix3d.Identity;
-    SamplerStatus status = SamplerStatus.NoChange;
-    if (m_callback != null) {
-      status = m_callback(new Point3d(current[0], current[1], current[2]), ref transform);
-    }
-    Double[] values = transform.ToArray();
-    for (Int32 i = 0; i < 16; i = i + 1) {
-      xform->m[i] = values[i];
-    }
-    return (Int32) status;
+  public PromptDragOptions (SelectionSet selection, String messageAndKeywords, String globalKeywords, DragCallback callback) : base(messageAndKeywords, globalKeywords) {
+    m_sel = selection;
+    m_callback = callback;
+    m_cursor = default(DragCursor);
   }
+  
+  public Boolean AllowArbitraryInput {
+    [return: MarshalAs(UnmanagedType.U1)]
+    get {
+      // Reads bit 7 (value 128) of m_getFlags. In the setter, -129 is ~128 and clears only that
+      // bit.
+      return (m_getFlags >> 7 & 1) != 0;
+    }
+    [param: MarshalAs(UnmanagedType.U1)]
+    set {
+      if (value) {
+        throwIfReadOnly();
+        m_getFlags |= 128;
+        return;
+      } else {
+        throwIfReadOnly();
+        m_getFlags &= -129;
+      }
+    }
+  }
+  
+  public Boolean AllowNone {
+    [return: MarshalAs(UnmanagedType.U1)]
+    get {
+      // This bit is inverted: bit 0 set means an empty reply is refused. Setting AllowNone to true
+      // clears it, since -2 is ~1.
+      return (~m_getFlags & 1) != 0;
+    }
+    [param: MarshalAs(UnmanagedType.U1)]
+    set {
+      if (value) {
+        throwIfReadOnly();
+        m_getFlags &= -2;
+        return;
+      } else {
+        throwIfReadOnly();
+        m_getFlags |= 1;
+      }
+    }
+  }
+  
+  public DragCallback Callback {
+    get {
+      return m_callback;
+    }
+    set {
+      m_callback = value;
+    }
+  }
+  
+  public DragCursor Cursor {
+    get {
+      return m_cursor;
+    }
+    set {
+      m_cursor = value;
+    }
+  }
+  
+  public SelectionSet Selection {
+    get {
+      return m_sel;
+    }
+    set {
+      m_sel = value;
+    }
+  }
+  
+  private void CommonInit (SelectionSet selection, DragCallback callback) {
+    m_sel = selection;
+    m_callback = callback;
+    m_cursor = default(DragCursor);
+  }
+  
+  internal unsafe delegate Int32 DragSamplerType (Double * current, c.BlockTransform * xform);
 }
 }

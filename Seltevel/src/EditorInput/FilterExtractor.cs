@@ -1,0 +1,6 @@
+namespace Seltevel.EditorInput {
+internal sealed class FilterExtractor {
+  private FilterExtractor () {
+  }
+}
+}
