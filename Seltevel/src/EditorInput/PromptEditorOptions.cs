@@ -1,44 +1,78 @@
 namespace Seltevel.EditorInput {
-    using Teigha.Geometry;
+    /// <summary>
+    /// Adds the m_getFlags input-control bits. Here a set bit usually forbids something: bit 0
+    /// forbids an empty reply, bit 1 forbids zero, bit 2 forbids negatives, and bit 3 turns off
+    /// limit checking. Bit 5 (dashed line) and bit 7 (arbitrary input) enable features when set.
+    /// </summary>
+    public abstract unsafe partial class PromptEditorOptions : PromptOptions {
+        // Methods
+        internal PromptEditorOptions(char* promptMsg, int initGetFlag, char* pKwords, object defVal)
+            : base(promptMsg, pKwords, defVal) {
+            this.m_getFlags = initGetFlag;
+        }
 
-    public abstract unsafe partial class PromptEditorOptions {
-        /// <summary>
-        /// Hands the init-get flags and the enabled keywords to the native side for the next
-        /// request. With a default value or a default keyword an empty reply is let through, since
-        /// ApplyDefaults turns it into the default.
-        /// </summary>
-        private protected void InitGet() {
-            int flags = m_getFlags;
-            if (UseDefaultVal || HasDefaultKword) {
-                flags &= -2;
-            }
-            MgdAcEditorReactorDispatcher.acedInitGet(flags, Keywords.GetNativeList());
+        internal PromptEditorOptions(char* promptMsg, int initGetFlag, char* pKwords)
+            : base(promptMsg, pKwords) {
+            this.m_getFlags = initGetFlag;
+        }
+
+        protected internal PromptEditorOptions(string promptAndKwords, string glKwords)
+            : base(promptAndKwords, glKwords) {
+            // A starting value of 1 sets bit 0, so options built from strings reject an empty
+            // reply until AllowNone is set to true.
+            m_getFlags = 1;
+        }
+
+        protected internal PromptEditorOptions(string msg)
+            : base(msg) {
+            m_getFlags = 1;
+        }
+
+        public PromptEditorOptions() {
         }
 
         /// <summary>
-        /// For a keyword reply (-5005) the keyword's global name, or the text typed as arbitrary
-        /// input; otherwise null.
+        /// Applies defaults to a result code of 5000. A stored default value wins: the code becomes
+        /// 5100, the code the result constructors treat as carrying a value, and that value is
+        /// returned. Otherwise a default keyword is copied into stringRes and the code becomes
+        /// -5005. Any other code passes val through unchanged.
         /// </summary>
-        private protected static string KeywordInput(int resNum) {
-            string input = null;
-            if (resNum == -5005) {
-                MgdAcEditorReactorDispatcher.acedGetInput(out input);
+        private protected object ApplyDefaults(int* resNum, ref string stringRes, object val) {
+            KeywordCollection coll = this.Keywords;
+            // Order matters here. When both a default value and a default keyword exist, the
+            // keyword is never used.
+            if (*resNum == 5000) {
+                if (UseDefaultVal) {
+                    *resNum = 5100;
+                    return DefaultValWorker;
+                }
+                if (HasDefaultKword) {
+                    stringRes = coll.Default;
+                    *resNum = -5005;
+                }
             }
-            return input;
+            return val;
         }
 
-        /// <summary>
-        /// Writes the base point as a native point and returns it, or returns null when no base
-        /// point is used.
-        /// </summary>
-        private protected static double* ToNativePoint(Point3d pnt, double* buffer, bool use) {
-            if (!use) {
-                return null;
-            }
-            buffer[0] = pnt.X;
-            buffer[1] = pnt.Y;
-            buffer[2] = pnt.Z;
-            return buffer;
+        private protected void ApplyDefaults(int* resNum, ref string stringRes) {
+            ApplyDefaults(resNum, ref stringRes, null);
         }
+
+        private void CommonInit() {
+            m_getFlags = 1;
+        }
+
+        private int InitGetFlags {
+            set {
+                throwIfReadOnly();
+                m_getFlags = value;
+            }
+            get {
+                return m_getFlags;
+            }
+        }
+
+        // Fields
+        private protected int m_getFlags;
     }
 }

@@ -1,53 +1,110 @@
 namespace Seltevel.EditorInput {
     using System;
+    using System.Collections;
     using Teigha.Runtime;
-    using Teigha.DatabaseServices;
 
-    public sealed unsafe partial class PromptEntityOptions {
-        /// <summary>
-        /// Asks for one object. An object of a class not allowed is refused with the reject
-        /// message and asked for again.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            long* name = stackalloc long[2];
-            double* pnt = stackalloc double[3];
-            for (;;) {
-                InitGet();
-                int rc = MgdAcEditorReactorDispatcher.acedEntSel(FormatPrompt(), name, pnt);
-                string s = KeywordInput(rc);
-                ApplyDefaults(&rc, ref s);
-                if (rc == 5100 && this.m_permittedClasses != null && !IsAllowed(new ObjectId(new IntPtr(name[0])))) {
-                    MgdAcEditorReactorDispatcher.acutPrintf(this.m_rejectMsg);
-                    continue;
-                }
-                return new PromptEntityResult(rc, s, name, pnt);
-            }
+    /// <summary>
+    /// Object-pick prompt. It can be limited to certain classes, which requires a reject message
+    /// first.
+    /// </summary>
+    public sealed unsafe partial class PromptEntityOptions : PromptEditorOptions {
+        // Methods
+        internal PromptEntityOptions(char* pPrompts, int initGetFlags, char* pKwords, bool allowObjOnLockedLayer)
+            : base(pPrompts, initGetFlags, pKwords) {
+            this.m_permitObjectOnLockedLayer = allowObjOnLockedLayer;
+        }
+
+        public PromptEntityOptions(string promptAndKwords, string glKwords)
+            : base(promptAndKwords, glKwords) {
+            m_permitObjectOnLockedLayer = false;
+        }
+
+        public PromptEntityOptions(string msg)
+            : base(msg) {
+            m_permitObjectOnLockedLayer = false;
         }
 
         /// <summary>
-        /// True when the object's class is one of the allowed ones, or derives from one that was
-        /// added without exact match.
+        /// SetRejectMessage must be called before this, or it throws. A class already in the list
+        /// is ignored, so its first match flag is kept.
         /// </summary>
-        private bool IsAllowed(ObjectId id) {
-            string[] classes = MgdAcEditorReactorDispatcher.acdbGetObjectClasses(id);
-            foreach (AllowedClass allowed in this.m_permittedClasses) {
-                for (int i = 0; i < classes.Length; i++) {
-                    if (classes[i] == allowed.m_allowedTeighaClass.Name && (i == 0 || !allowed.m_exactMatch)) {
-                        return true;
+        public void AddAllowedClass(Type type, bool match) {
+            int num;
+            this.throwIfReadOnly();
+            if (this.m_rejectMsg == null) {
+                throw new InvalidOperationException("Use SetRejectMessage first!");
+            }
+            RXClass teighaClass = RXObject.GetClass(type);
+            if (this.m_permittedClasses == null) {
+                this.m_permittedClasses = new ArrayList();
+            }
+            int count = this.m_permittedClasses.Count;
+            for (num = 0; num < count; num++) {
+                // Classes are compared by the RXClass found for the type, so two types that map to
+                // the same RXClass count as duplicates.
+                if (((AllowedClass)this.m_permittedClasses[num]).m_allowedTeighaClass == teighaClass) {
+                    return;
+                }
+            }
+            AllowedClass value = new AllowedClass(teighaClass, match);
+            this.m_permittedClasses.Add(value);
+        }
+
+        /// <summary>
+        /// Removes only the first matching entry. An unknown type, or an empty list, does nothing.
+        /// </summary>
+        public void RemoveAllowedClass(Type type) {
+            int num;
+            this.throwIfReadOnly();
+            if (this.m_permittedClasses != null) {
+                RXClass teighaClass = RXObject.GetClass(type);
+                int count = this.m_permittedClasses.Count;
+                for (num = 0; num < count; num++) {
+                    if (((AllowedClass)this.m_permittedClasses[num]).m_allowedTeighaClass == teighaClass) {
+                        this.m_permittedClasses.RemoveAt(num);
+                        break;
                     }
                 }
             }
-            return false;
         }
 
-        private sealed class AllowedClass {
-            internal RXClass m_allowedTeighaClass;
-            internal bool m_exactMatch;
+        public void SetRejectMessage(string msg) {
+            this.throwIfReadOnly();
+            this.m_rejectMsg = msg;
+        }
 
-            internal AllowedClass(RXClass teighaClass, bool exactMatch) {
-                m_allowedTeighaClass = teighaClass;
-                m_exactMatch = exactMatch;
+        // Properties
+        public bool AllowNone {
+            get {
+                // Same bit 0 rule as the other AllowNone properties: a cleared bit means an empty
+                // reply is accepted.
+                return (((~this.m_getFlags & 1) == 1));
+            }
+            set {
+                if (value) {
+                    throwIfReadOnly();
+                    this.m_getFlags = this.m_getFlags & -2;
+                }
+                else {
+                    throwIfReadOnly();
+                    this.m_getFlags = this.m_getFlags | 1;
+                }
             }
         }
+
+        public bool AllowObjectOnLockedLayer {
+            get {
+                return m_permitObjectOnLockedLayer;
+            }
+            set {
+                this.throwIfReadOnly();
+                m_permitObjectOnLockedLayer = value;
+            }
+        }
+
+        // Fields
+        private ArrayList m_permittedClasses;
+        private bool m_permitObjectOnLockedLayer;
+        private string m_rejectMsg;
     }
 }

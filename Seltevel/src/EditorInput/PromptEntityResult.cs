@@ -3,17 +3,40 @@ namespace Seltevel.EditorInput {
     using Teigha.Geometry;
     using Teigha.DatabaseServices;
 
-    public unsafe partial class PromptEntityResult {
-        /// <summary>
-        /// From a native entity name (the id in its first word) and pick point, read only for code
-        /// 5100.
-        /// </summary>
-        internal PromptEntityResult(int retNum, string strRes, long* name, double* pnt)
-            : base((PromptStatus)retNum, strRes) {
-            if (retNum == 5100) {
-                m_id = new ObjectId(new IntPtr(name[0]));
-                m_pickPnt = new Point3d(pnt[0], pnt[1], pnt[2]);
+    /// <summary>
+    /// Carries the picked object and the point where it was picked.
+    /// </summary>
+    public unsafe partial class PromptEntityResult : PromptResult {
+        // Methods
+        internal PromptEntityResult(PromptStatus st, string stringRes, ObjectId objId, Point3d pickPnt)
+            : base(st, stringRes) {
+            m_pickPnt = pickPnt;
+            m_id = objId;
+        }
+
+        public string ToString(IFormatProvider frPr) {
+            return string.Format(frPr, "( {0}, {1}, {2} )", base.ToString(frPr), m_id, m_pickPnt);
+        }
+
+        public override string ToString() {
+            return ToString(null);
+        }
+
+        // Properties
+        public ObjectId ObjectId {
+            get {
+                return m_id;
             }
         }
+
+        public Point3d PickedPoint {
+            get {
+                return m_pickPnt;
+            }
+        }
+
+        // Fields
+        private Point3d m_pickPnt;
+        private ObjectId m_id;
     }
 }

@@ -1,22 +1,71 @@
 namespace Seltevel.EditorInput {
-    public sealed unsafe partial class PromptNestedEntityOptions {
-        /// <summary>
-        /// Asks for an object, nested ones included; the given pick point is used in place of the
-        /// user's pick while UseNonInteractivePickPoint is true.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            long* name = stackalloc long[2];
-            double* pnt = stackalloc double[3];
-            blm mtx;
-            resbuf* cnts = null;
-            ToNativePoint(m_givenPickPnt, pnt, true);
-            InitGet();
-            int rc = MgdAcEditorReactorDispatcher.acedNEntSelP(FormatPrompt(), name, pnt, m_useGivenPickPnt ? 1 : 0, &mtx, &cnts);
-            string s = KeywordInput(rc);
-            ApplyDefaults(&rc, ref s);
-            PromptNestedEntityResult result = new PromptNestedEntityResult(rc, s, name, pnt, &mtx, cnts);
-            Seltevel.ApplicationServices.Module1.acutRelRb(cnts);
-            return result;
+    using Teigha.Geometry;
+
+    public sealed unsafe partial class PromptNestedEntityOptions : PromptEditorOptions {
+        // Methods
+        internal PromptNestedEntityOptions(char* pPrompts, int pickFlag, int initGetFlags, char* pKeywords)
+            : base(pPrompts, initGetFlags, pKeywords) {
+            // Any non-zero pickFlag turns on the given pick point.
+            if (pickFlag != 0) {
+                m_useGivenPickPnt = true;
+            }
+            else {
+                m_useGivenPickPnt = false;
+            }
         }
+
+        public PromptNestedEntityOptions(string promptAndKwords, string glKwords)
+            : base(promptAndKwords, glKwords) {
+            m_useGivenPickPnt = false;
+        }
+
+        public PromptNestedEntityOptions(string msg)
+            : base(msg) {
+            m_useGivenPickPnt = false;
+        }
+
+        // Properties
+        public bool AllowNone {
+            get {
+                return (((~this.m_getFlags & 1) != 0));
+            }
+            set {
+                if (value) {
+                    throwIfReadOnly();
+                    this.m_getFlags = this.m_getFlags & -2;
+                }
+                else {
+                    throwIfReadOnly();
+                    this.m_getFlags = this.m_getFlags | 1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Used in place of an interactive pick only while UseNonInteractivePickPoint is true.
+        /// </summary>
+        public Point3d NonInteractivePickPoint {
+            get {
+                return m_givenPickPnt;
+            }
+            set {
+                this.throwIfReadOnly();
+                m_givenPickPnt = value;
+            }
+        }
+
+        public bool UseNonInteractivePickPoint {
+            get {
+                return m_useGivenPickPnt;
+            }
+            set {
+                this.throwIfReadOnly();
+                m_useGivenPickPnt = value;
+            }
+        }
+
+        // Fields
+        private bool m_useGivenPickPnt;
+        private Point3d m_givenPickPnt;
     }
 }

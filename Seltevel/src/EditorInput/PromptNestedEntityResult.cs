@@ -1,22 +1,54 @@
-using Teigha.DatabaseServices;
+namespace Seltevel.EditorInput {
+    using System;
+    using Teigha.Geometry;
+    using Teigha.DatabaseServices;
+    using Seltevel.ApplicationServices;
 
-namespace Seltevel.EditorInput
-{
-    public sealed unsafe partial class PromptNestedEntityResult
-    {
-        /// <summary>
-        /// The containers from the native list, innermost first; each buffer holds an entity name
-        /// whose first word is the id. A null list gives no containers.
-        /// </summary>
-        private void InitContainers(resbuf* buf)
-        {
-            int count = 0;
-            for (resbuf* rb = buf; rb != null; rb = rb->lnext)
-                count++;
-            m_cnts = new ObjectId[count];
-            int i = 0;
-            for (resbuf* rb = buf; rb != null; rb = rb->lnext)
-                m_cnts[i++] = new ObjectId(new System.IntPtr(rb->rlname0));
+    public sealed unsafe partial class PromptNestedEntityResult : PromptEntityResult {
+        // Methods
+        internal PromptNestedEntityResult(int retNum, string strRes, long* name, double* pnt, blm* mtx, resbuf* buf)
+            : base(retNum, strRes, name, pnt) {
+            // The transform and container list are read from native data only for code 5100.
+            if (retNum == 5100) {
+                Matrix3d matrixd = Module1.ToMatrix3d1(mtx);
+                m_mtx = matrixd;
+                InitContainers(buf);
+            }
+            // Keeps this object alive until the native reads above have finished.
+            GC.KeepAlive(this);
         }
+
+        internal PromptNestedEntityResult(PromptStatus st, string stringRes, ObjectId objId, Point3d pickPnt, Matrix3d mtx, resbuf* cnts)
+            : base(st, stringRes, objId, pickPnt) {
+            m_mtx = mtx;
+            InitContainers(cnts);
+        }
+
+        /// <summary>
+        /// Returns the stored array itself and not a copy, so changes made by callers affect this
+        /// result.
+        /// </summary>
+        public ObjectId[] GetContainers() {
+            return m_cnts;
+        }
+
+        public string ToString(IFormatProvider frPr) {
+            return string.Format(frPr, "( {0}, {1}, {2} )", base.ToString(frPr), m_mtx.ToString(frPr), m_cnts);
+        }
+
+        public sealed override string ToString() {
+            return ToString(null);
+        }
+
+        // Properties
+        public Matrix3d Transform {
+            get {
+                return m_mtx;
+            }
+        }
+
+        // Fields
+        private ObjectId[] m_cnts;
+        private Matrix3d m_mtx;
     }
 }

@@ -1,21 +1,29 @@
 namespace Seltevel.EditorInput {
-    using Teigha.Geometry;
-
-    public unsafe partial class PromptPointOptions {
-        public PromptPointOptions(string message)
-            : base(message, new Point3d()) {
-            m_useBasePnt = false;
+    public unsafe partial class PromptPointOptions : PromptCornerOptions {
+        // Methods
+        internal PromptPointOptions(AcGePoint3d* pntIn, char* pPrompts, int initGetFlags, char* pKwords)
+            : base(pntIn, pPrompts, initGetFlags, pKwords) {
+            // A base point is used only when the native side supplied one.
+            if (pntIn != null) {
+                m_useBasePnt = true;
+            }
+            else {
+                m_useBasePnt = false;
+            }
         }
 
-        /// <summary>
-        /// Asks for a point, with a rubber band from BasePoint while UseBasePoint is true.
-        /// </summary>
-        protected internal override PromptResult DoIt() {
-            double* bp = stackalloc double[3];
-            double* pnt = stackalloc double[3];
-            InitGet();
-            int rc = MgdAcEditorReactorDispatcher.acedGetPoint(ToNativePoint(BasePoint, bp, m_useBasePnt), FormatPrompt(), pnt);
-            return PointResult(rc, pnt);
+        // Properties
+        public bool UseBasePoint {
+            get {
+                return m_useBasePnt;
+            }
+            set {
+                this.throwIfReadOnly();
+                m_useBasePnt = value;
+            }
         }
+
+        // Fields
+        private bool m_useBasePnt;
     }
 }
