@@ -16,44 +16,6 @@ using Rectangle = System.Drawing.Rectangle;
 
 namespace Seltevel.EditorInput
 {
-    public partial class SelectionDetails
-    {
-        private Teigha.DatabaseServices.ObjectId[] m_cntrs;
-
-        private Matrix3d m_mtx;
-
-        public Teigha.DatabaseServices.ObjectId[] GetContainers()
-        {
-            // Returns the stored array itself, so changes made by the caller affect this object.
-            return m_cntrs;
-        }
-
-        public string ToString(IFormatProvider fmPr)
-        {
-
-            System.Text.StringBuilder b = new StringBuilder();
-            b.Append("(");
-            b.Append(m_mtx.ToString(fmPr));
-            // Ids are appended one after another with no separator between them.
-            foreach (Teigha.DatabaseServices.ObjectId id in m_cntrs)
-                b.Append(id.ToString());
-            b.Append(")");
-            return (b.ToString());
-
-        }
-
-        public override string ToString()
-        {
-            // A null provider leaves formatting to the current culture.
-            return ToString(null);
-        }
-
-        public Matrix3d Transform
-        {
-            get { return m_mtx; }
-        }
-    }
-
     public class SelectedObject
     {
         private SelectionDetails m_det;
@@ -178,43 +140,6 @@ namespace Seltevel.EditorInput
             get { return (Int32)m_markerIntPtr; }
         }
 
-    }
-
-    internal sealed partial class SelectionSetFullyMarshalled : SelectionSet
-    {
-
-        private ArrayList m_imp;
-
-        internal SelectionSetFullyMarshalled(IntPtr unmanagedPointer, bool autoDelete)
-            : base(unmanagedPointer, autoDelete)
-        {
-        }
-
-        public override sealed IEnumerator GetEnumerator()
-        {
-            // m_imp is not filled by the constructor, so every member calls CommonConstruct before
-            // reading it.
-            CommonConstruct();
-            return m_imp.GetEnumerator();
-        }
-
-        public override sealed int Count
-        {
-            get
-            {
-                CommonConstruct();
-                return m_imp.Count;
-            }
-        }
-
-        public override sealed SelectedObject this[int idx]
-        {
-            get
-            {
-                CommonConstruct();
-                return (SelectedObject)m_imp[idx];
-            }
-        }
     }
 
 } // end namespace
