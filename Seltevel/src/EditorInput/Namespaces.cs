@@ -1,4 +1,4 @@
-// The namespaces that c4.cs, c5.cs and c8.cs import and that hold nothing; declaring them here keeps
+// Namespaces that files of this assembly import and that hold nothing; declaring them here keeps
 // those using directives valid.
 namespace Seltevel.GraphicsInterface { }
 namespace Seltevel.Colors { }
