@@ -78,10 +78,10 @@ public sealed class CommandResult : Object, INotifyCompletion {
       // as true.
       m_completed = true;
       m_continuation();
-      return 5100;
+      return (Int32) PromptStatus.OK;
     }
     catch (System.Exception ) {
-      result = -5002;
+      result = (Int32) PromptStatus.Cancel;
     }
     return result;
   }

@@ -222,7 +222,7 @@ namespace Seltevel.EditorInput {
       },
       name);
     PromptSelectionResult result = new PromptSelectionResult((PromptStatus)rc, name);
-    if (rc == 5100)
+    if (rc == (int)PromptStatus.OK)
       MgdAcEditorReactorDispatcher.acedSSFree((NativeSelectionSet*)name[0]);
     if (result.Value != null && opts.PrepareOptionalDetails)
     {
@@ -239,7 +239,7 @@ namespace Seltevel.EditorInput {
     long* name = stackalloc long[2];
     int rc = MgdAcEditorReactorDispatcher.acedSSGet(mode, points, filter != null ? filter.GetFilter() : null, name);
     PromptSelectionResult result = new PromptSelectionResult((PromptStatus)rc, name);
-    if (rc == 5100)
+    if (rc == (int)PromptStatus.OK)
       MgdAcEditorReactorDispatcher.acedSSFree((NativeSelectionSet*)name[0]);
     GC.KeepAlive(this);
     return result;

@@ -26,7 +26,7 @@ namespace Seltevel.EditorInput {
         private protected PromptPointResult PointResult(int rc, double* pnt) {
             string s = KeywordInput(rc);
             ApplyDefaults(&rc, ref s);
-            return new PromptPointResult((PromptStatus)rc, s, rc == 5100 ? new Point3d(pnt[0], pnt[1], pnt[2]) : new Point3d());
+            return new PromptPointResult((PromptStatus)rc, s, rc == (int)PromptStatus.OK ? new Point3d(pnt[0], pnt[1], pnt[2]) : new Point3d());
         }
     }
 }

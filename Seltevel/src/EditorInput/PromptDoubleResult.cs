@@ -13,7 +13,7 @@ namespace Seltevel.EditorInput
         internal PromptDoubleResult(int retRes, string strRes, double val)
             : base((PromptStatus)retRes, strRes)
         {
-            if (retRes == 5100)
+            if (retRes == (int)PromptStatus.OK)
                 m_Val = val;
         }
 

@@ -16,7 +16,7 @@ public partial class PromptDragOptions {
     GC.KeepAlive(sampler);
     String s = KeywordInput(rc);
     ApplyDefaults(&rc, ref s);
-    return new PromptPointResult((PromptStatus) rc, s, (rc == 5100) ? new Point3d(pnt[0], pnt[1], pnt[2]) : new Point3d());
+    return new PromptPointResult((PromptStatus) rc, s, (rc == (Int32) PromptStatus.OK) ? new Point3d(pnt[0], pnt[1], pnt[2]) : new Point3d());
   }
   
   private unsafe Int32 Sample (Double * current, c.BlockTransform * xform) {

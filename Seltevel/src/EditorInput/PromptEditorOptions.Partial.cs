@@ -21,7 +21,7 @@ namespace Seltevel.EditorInput {
         /// </summary>
         private protected static string KeywordInput(int resNum) {
             string input = null;
-            if (resNum == -5005) {
+            if (resNum == (int)PromptStatus.Keyword) {
                 MgdAcEditorReactorDispatcher.acedGetInput(out input);
             }
             return input;

@@ -41,14 +41,14 @@ namespace Seltevel.EditorInput {
             KeywordCollection coll = this.Keywords;
             // Order matters here. When both a default value and a default keyword exist, the
             // keyword is never used.
-            if (*resNum == 5000) {
+            if (*resNum == (int)PromptStatus.None) {
                 if (UseDefaultVal) {
-                    *resNum = 5100;
+                    *resNum = (int)PromptStatus.OK;
                     return DefaultValWorker;
                 }
                 if (HasDefaultKword) {
                     stringRes = coll.Default;
-                    *resNum = -5005;
+                    *resNum = (int)PromptStatus.Keyword;
                 }
             }
             return val;

@@ -16,7 +16,7 @@ namespace Seltevel.EditorInput {
                 int rc = MgdAcEditorReactorDispatcher.acedEntSel(FormatPrompt(), name, pnt);
                 string s = KeywordInput(rc);
                 ApplyDefaults(&rc, ref s);
-                if (rc == 5100 && this.m_permittedClasses != null && !IsAllowed(new ObjectId(new IntPtr(name[0])))) {
+                if (rc == (int)PromptStatus.OK && this.m_permittedClasses != null && !IsAllowed(new ObjectId(new IntPtr(name[0])))) {
                     MgdAcEditorReactorDispatcher.acutPrintf(this.m_rejectMsg);
                     continue;
                 }

@@ -10,7 +10,7 @@ namespace Seltevel.EditorInput {
         /// </summary>
         internal PromptEntityResult(int retNum, string strRes, long* name, double* pnt)
             : base((PromptStatus)retNum, strRes) {
-            if (retNum == 5100) {
+            if (retNum == (int)PromptStatus.OK) {
                 m_id = new ObjectId(new IntPtr(name[0]));
                 m_pickPnt = new Point3d(pnt[0], pnt[1], pnt[2]);
             }

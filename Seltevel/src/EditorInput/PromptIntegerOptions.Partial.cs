@@ -10,7 +10,7 @@ namespace Seltevel.EditorInput {
                 int rc = MgdAcEditorReactorDispatcher.acedGetInt(FormatPrompt(), &val);
                 string s = KeywordInput(rc);
                 val = (int)ApplyDefaults(&rc, ref s, val);
-                if (rc == 5100 && (val < m_lowerBound || val > m_upperBound)) {
+                if (rc == (int)PromptStatus.OK && (val < m_lowerBound || val > m_upperBound)) {
                     MgdAcEditorReactorDispatcher.acutPrintf(string.Format("Value must be between {0} and {1}.", m_lowerBound, m_upperBound));
                     continue;
                 }

@@ -9,7 +9,7 @@ namespace Seltevel.EditorInput {
         internal PromptIntegerResult(int retNum, string strRes, int val)
             : base((PromptStatus)retNum, strRes) {
             // The value is stored only for code 5100. Any other code leaves Value at 0.
-            if (retNum == 5100) {
+            if (retNum == (int)PromptStatus.OK) {
                 m_Val = val;
             }
         }

@@ -13,8 +13,8 @@ namespace Seltevel.EditorInput
       int rc = MgdAcEditorReactorDispatcher.acedGetKword(FormatPrompt(), out s);
       ApplyDefaults(&rc, ref s);
       // The default keyword is the answer of a keyword prompt, not an interruption of it.
-      if (rc == -5005)
-        rc = 5100;
+      if (rc == (int)PromptStatus.Keyword)
+        rc = (int)PromptStatus.OK;
       return new PromptResult((PromptStatus)rc, s);
     }
   }

@@ -9,7 +9,7 @@ namespace Seltevel.EditorInput {
         internal PromptNestedEntityResult(int retNum, string strRes, long* name, double* pnt, blm* mtx, resbuf* buf)
             : base(retNum, strRes, name, pnt) {
             // The transform and container list are read from native data only for code 5100.
-            if (retNum == 5100) {
+            if (retNum == (int)PromptStatus.OK) {
                 Matrix3d matrixd = Module1.ToMatrix3d1(mtx);
                 m_mtx = matrixd;
                 InitContainers(buf);

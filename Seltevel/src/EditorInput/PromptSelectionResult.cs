@@ -15,7 +15,7 @@ namespace Seltevel.EditorInput
     {
       CommonInit((PromptStatus)st);
       // Only status code 5100 builds a set. Every other code leaves Value null.
-      if (st == 5100)
+      if (st == (int)PromptStatus.OK)
         m_val = new SelectionSetFullyMarshalled(dbObjArr);
     }
 
