@@ -56,9 +56,8 @@ namespace Seltevel.EditorInput
         {
             object[] tempObj = new object[2];
 
-            string tempStr = base.ToString(frPr);
-            tempObj[0] = (object)tempStr;
-            tempObj[1] = (object)m_Val;
+            tempObj[0] = base.ToString(frPr);
+            tempObj[1] = m_Val;
 
             return string.Format(frPr, "( {0}, {1} )", tempObj);
         }

@@ -10,8 +10,7 @@ namespace Seltevel.EditorInput {
             : base(retNum, strRes, name, pnt) {
             // The transform and container list are read from native data only for code 5100.
             if (retNum == (int)PromptStatus.OK) {
-                Matrix3d matrixd = Module1.ToMatrix3d1(mtx);
-                m_mtx = matrixd;
+                m_mtx = Module1.ToMatrix3d1(mtx);
                 InitContainers(buf);
             }
             // Keeps this object alive until the native reads above have finished.

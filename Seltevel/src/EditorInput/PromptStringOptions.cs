@@ -39,8 +39,7 @@ namespace Seltevel.EditorInput
     {
       get
       {
-        object temp = DefaultValWorker;
-        return (string)temp;
+        return (string)DefaultValWorker;
 
       }
       set

@@ -90,8 +90,7 @@ namespace Seltevel.EditorInput
 
                     if (subEnt != null)
                     {
-                        SelectedSubObject so = subEnt;
-                        b.Append(so.ToString(fmPr));
+                        b.Append(subEnt.ToString(fmPr));
                     }
                 }
             }
