@@ -1,37 +1,5 @@
 using System;
-using System.Runtime;
-using System.Runtime.CompilerServices;
-using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
-using System.Runtime.Versioning;
-using System.Runtime.ExceptionServices;
-using System.Security.Permissions;
-using System.IO;
-using Seltevel;
-using Seltevel.Runtime;
-using Seltevel.ApplicationServices;
-using Seltevel.EditorInput;
-using Seltevel.GraphicsInterface;
-using Seltevel.PlottingServices;
-using Seltevel.Colors;
-using Seltevel.Plugins;
-using Seltevel.Windows;
-using Seltevel.PublishInterface;
-using Seltevel.BR;
-using Seltevel.Internal;
-using Seltevel.LayerManager;
-using Seltevel.Threading;
-using Seltevel.Parametric;
-using Teigha.Colors;
-using Teigha.DatabaseServices;
-using Teigha.DataExchange;
-using Teigha.DataLinks;
-using Teigha.Geometry;
-using Teigha.LayoutManager;
-using Teigha.UsrTraits;
-using Teigha.Plctrans;
-using Teigha.Runtime;
-using c;
 
 namespace Seltevel.EditorInput {
 /// <summary>

@@ -1,15 +1,6 @@
 namespace Seltevel.EditorInput {
     using System;
-    using System.Collections;
-    using System.ComponentModel;
     using System.Text;
-    using Teigha.Runtime;
-    using Teigha.Geometry;
-    using Teigha.DatabaseServices;
-    using Seltevel.Runtime;
-    using Seltevel.ApplicationServices;
-    using Teigha;
-    using c;
 
     /// <summary>
     /// Base for all prompt option sets. Instances built from native strings are read-only, and

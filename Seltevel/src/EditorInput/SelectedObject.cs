@@ -1,18 +1,5 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Text;
-
-
-using Teigha.GraphicsInterface;
-using Teigha.Geometry;
-using Teigha.GraphicsSystem;
-
-using Seltevel.Runtime;
-using Seltevel.ApplicationServices;
-using Seltevel.EditorInput;
-
-using Rectangle = System.Drawing.Rectangle;
 
 namespace Seltevel.EditorInput
 {
