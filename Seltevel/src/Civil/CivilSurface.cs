@@ -83,8 +83,7 @@ namespace Seltevel.Civil
     /// <param name="includeInvisible">Whether to include invisible data</param>
     public GeneralSurfaceProperties GetGeneralProperties([MarshalAs(UnmanagedType.U1)] bool includeInvisible)
     {
-      byte invFlag = (byte) (includeInvisible ? 1 : 0);
-      return new GeneralSurfaceProperties(this, invFlag != 0);
+      return new GeneralSurfaceProperties(this, includeInvisible);
     }
 
     /// <summary>

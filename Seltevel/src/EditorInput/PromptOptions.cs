@@ -102,8 +102,7 @@ namespace Seltevel.EditorInput {
             // The default is shown only while a default value is set, and its text comes from the
             // overridable GetDefaultValueString.
             if (m_defVal != null) {
-                string str = GetDefaultValueString();
-                sb.AppendFormat(" <{0}>", str);
+                sb.AppendFormat(" <{0}>", GetDefaultValueString());
             }
             sb.Append(": ");
             return sb.ToString();

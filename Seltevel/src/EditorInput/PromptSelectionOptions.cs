@@ -168,14 +168,12 @@ namespace Seltevel.EditorInput
         /// </summary>
         unsafe internal void FireSelectionTextKeyword(char* str)
         {
-            SelectionTextInputEventArgs stiea = new SelectionTextInputEventArgs(str);
-            OnSelectionTextKeywordInputEvent(stiea);
+            OnSelectionTextKeywordInputEvent(new SelectionTextInputEventArgs(str));
         }
 
         unsafe internal void FireSelectionTextUnknownInput(char* str)
         {
-            SelectionTextInputEventArgs stiea = new SelectionTextInputEventArgs(str);
-            OnSelectionTextUnknownInputEvent(stiea);
+            OnSelectionTextUnknownInputEvent(new SelectionTextInputEventArgs(str));
         }
 
         internal void OnSelectionTextKeywordInputEvent(SelectionTextInputEventArgs e)

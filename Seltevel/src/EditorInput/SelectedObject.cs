@@ -29,8 +29,7 @@ namespace Seltevel.EditorInput
             m_id = objId;
             m_met = selMet;
             // The int marker is widened to IntPtr so both constructors store it the same way.
-            IntPtr p = new IntPtr(marker);
-            m_markerIntPtr = p;
+            m_markerIntPtr = new IntPtr(marker);
         }
 
         /// <summary>

@@ -46,8 +46,7 @@ namespace Seltevel.EditorInput {
         // every loop.
         for (int i = 0; i < this.Count; i++)
         {
-           SelectedObject selObj = this[i];
-           strbuilder.Append(selObj.ToString(fmPr));
+           strbuilder.Append(this[i].ToString(fmPr));
         }
         strbuilder.Append(")");
         return strbuilder.ToString();
@@ -78,8 +77,7 @@ namespace Seltevel.EditorInput {
     {
         for (int i=0; i<this.Count; ++i)
         {
-            SelectedObject selObj = this[i];
-            arrSelObj[i+index] = selObj;
+            arrSelObj[i+index] = this[i];
         }
     }
 
