@@ -25,15 +25,12 @@ namespace Seltevel.EditorInput {
         /// ToString. Reading the default throws if none is set.
         /// </summary>
         protected internal sealed override string GetDefaultValueString() {
-            object val;
-            double num;
-            val = DefaultValWorker;
+            object val = DefaultValWorker;
             if (val == null) {
                 throw new System.NullReferenceException();
             }
             if (val.GetType().Equals(typeof(double))) {
-                num = (double)val;
-                return Seltevel.Runtime.Converter.AngleToString(num, Seltevel.Runtime.AngularUnitFormat.Current, -1);
+                return Seltevel.Runtime.Converter.AngleToString((double)val, Seltevel.Runtime.AngularUnitFormat.Current, -1);
             }
             return val.ToString();
         }

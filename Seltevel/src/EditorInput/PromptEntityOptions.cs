@@ -29,7 +29,7 @@ namespace Seltevel.EditorInput {
         /// is ignored, so its first match flag is kept.
         /// </summary>
         public void AddAllowedClass(Type type, bool match) {
-            int num;
+            int index;
             this.throwIfReadOnly();
             if (this.m_rejectMsg == null) {
                 throw new InvalidOperationException("Use SetRejectMessage first!");
@@ -39,29 +39,28 @@ namespace Seltevel.EditorInput {
                 this.m_permittedClasses = new ArrayList();
             }
             int count = this.m_permittedClasses.Count;
-            for (num = 0; num < count; num++) {
+            for (index = 0; index < count; index++) {
                 // Classes are compared by the RXClass found for the type, so two types that map to
                 // the same RXClass count as duplicates.
-                if (((AllowedClass)this.m_permittedClasses[num]).m_allowedTeighaClass == teighaClass) {
+                if (((AllowedClass)this.m_permittedClasses[index]).m_allowedTeighaClass == teighaClass) {
                     return;
                 }
             }
-            AllowedClass value = new AllowedClass(teighaClass, match);
-            this.m_permittedClasses.Add(value);
+            this.m_permittedClasses.Add(new AllowedClass(teighaClass, match));
         }
 
         /// <summary>
         /// Removes only the first matching entry. An unknown type, or an empty list, does nothing.
         /// </summary>
         public void RemoveAllowedClass(Type type) {
-            int num;
+            int index;
             this.throwIfReadOnly();
             if (this.m_permittedClasses != null) {
                 RXClass teighaClass = RXObject.GetClass(type);
                 int count = this.m_permittedClasses.Count;
-                for (num = 0; num < count; num++) {
-                    if (((AllowedClass)this.m_permittedClasses[num]).m_allowedTeighaClass == teighaClass) {
-                        this.m_permittedClasses.RemoveAt(num);
+                for (index = 0; index < count; index++) {
+                    if (((AllowedClass)this.m_permittedClasses[index]).m_allowedTeighaClass == teighaClass) {
+                        this.m_permittedClasses.RemoveAt(index);
                         break;
                     }
                 }
