@@ -13,7 +13,7 @@ namespace Seltevel.EditorInput
         internal PromptDoubleResult(int retRes, string strRes, double val)
             : base((PromptStatus)retRes, strRes)
         {
-            if (retRes == 5100)
+            if (retRes == (int)PromptStatus.OK)
                 m_Val = val;
         }
 
@@ -56,9 +56,8 @@ namespace Seltevel.EditorInput
         {
             object[] tempObj = new object[2];
 
-            string tempStr = base.ToString(frPr);
-            tempObj[0] = (object)tempStr;
-            tempObj[1] = (object)m_Val;
+            tempObj[0] = base.ToString(frPr);
+            tempObj[1] = m_Val;
 
             return string.Format(frPr, "( {0}, {1} )", tempObj);
         }
