@@ -19,9 +19,9 @@ namespace Seltevel.PlottingServices
 		/// </summary>
 		public void Destroy()
 		{
-			if ((object)this != null)
+			if (this != null)
 			{
-				((System.IDisposable)this).Dispose();
+				this.Dispose();
 			}
 		}
 	}
